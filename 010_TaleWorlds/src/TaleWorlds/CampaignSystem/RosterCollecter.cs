@@ -1,0 +1,6 @@
+namespace TaleWorlds.CampaignSystem
+{
+	public class RosterCollecter
+	{
+	}
+}

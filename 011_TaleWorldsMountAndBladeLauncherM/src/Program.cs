@@ -1,0 +1,70 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
+
+namespace TaleWorlds.MountAndBlade.Launcher.Multiplayer
+{
+    public class Program
+    {
+        private const string StarterExecutable = "Bannerlord.exe";
+
+        private const string AntiCheatExecutable = "Bannerlord_BE.exe";
+
+        /// <summary>
+        /// Registered in the static constructor so the handler exists before Main first touches the
+        /// starter library type, whose assembly is found through OnAssemblyResolve.
+        /// </summary>
+        static Program()
+        {
+            AppDomain.CurrentDomain.AssemblyResolve += OnAssemblyResolve;
+        }
+
+        private static int Main(string[] args)
+        {
+            var result = 0;
+            var list = new List<string>();
+            // One element holding both switches; the library receives it as a single argument
+            // string.
+            list.Add("/multiplayer _MODULES_*Native*_MODULES_");
+            var executablePath = Directory.GetCurrentDirectory() + "\\" + AntiCheatExecutable;
+            if (File.Exists(executablePath))
+            {
+                var commandLine = GetCommandLine(list.ToArray());
+                // The started process is not awaited, so Main returns 0 whatever it does.
+                Process.Start(new ProcessStartInfo(executablePath, commandLine));
+            }
+            else
+            {
+                result = Starter.Library.Program.Main(list.ToArray());
+            }
+            return result;
+        }
+
+        private static string GetCommandLine(string[] arguments)
+        {
+            var text = "";
+            for (var i = 0; i < arguments.Length; i++)
+            {
+                var value = arguments[i];
+                text += value;
+                if (i + 1 < arguments.Length)
+                {
+                    text += " ";
+                }
+            }
+            return text;
+        }
+
+        private static Assembly OnAssemblyResolve(object sender, ResolveEventArgs args)
+        {
+            if (args.Name.Contains("ManagedStarter"))
+            {
+                // Relative path, so it is resolved against the current directory.
+                return Assembly.LoadFrom(StarterExecutable);
+            }
+            return null;
+        }
+    }
+}

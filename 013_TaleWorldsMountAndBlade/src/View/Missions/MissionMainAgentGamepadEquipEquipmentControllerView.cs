@@ -1,0 +1,14 @@
+using TaleWorlds.MountAndBlade.View.MissionViews;
+
+namespace TaleWorlds.MountAndBlade.View.Missions
+{
+	/// <summary>
+	/// Mission view with no overrides; inherits all MissionView behaviour unchanged.
+	/// </summary>
+	public class MissionMainAgentGamepadEquipEquipmentControllerView : MissionView
+	{
+		public MissionMainAgentGamepadEquipEquipmentControllerView()
+		{
+		}
+	}
+}

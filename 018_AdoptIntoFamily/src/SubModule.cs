@@ -1,0 +1,63 @@
+using System;
+using System.Collections.Generic;
+using TaleWorlds.CampaignSystem;
+using TaleWorlds.CampaignSystem.Actions;
+using TaleWorlds.Core;
+using TaleWorlds.MountAndBlade;
+
+namespace AdoptIntoFamily
+{
+    public class SubModule : MBSubModuleBase
+    {
+        /// <summary>
+        /// Shared across all instances and filled from game callbacks; drained once per application
+        /// tick.
+        /// </summary>
+        private static readonly List<Action> ActionsToExecuteNextTick = new List<Action>();
+
+        protected override void OnBeforeInitialModuleScreenSetAsRoot()
+        {
+            base.OnBeforeInitialModuleScreenSetAsRoot();
+        }
+
+        protected override void OnGameStart(Game game, IGameStarter gameStarterObject)
+        {
+            if (game.GameType is Campaign)
+            {
+                ((CampaignGameStarter)gameStarterObject).AddBehavior(new AdoptIntoFamilyBehavior());
+            }
+        }
+
+        /// <summary>
+        /// Null actions are ignored so the tick loop never has to check for them.
+        /// </summary>
+        public static void ExecuteActionOnNextTick(Action action)
+        {
+            if (action == null)
+            {
+                return;
+            }
+
+            ActionsToExecuteNextTick.Add(action);
+        }
+
+        protected override void OnApplicationTick(float dt)
+        {
+            base.OnApplicationTick(dt);
+            // Actions queued while this loop runs would change the list being enumerated and
+            // throw.
+            foreach (Action action in ActionsToExecuteNextTick)
+            {
+                action();
+            }
+
+            // Cleared only after every action runs, so each queued action runs exactly once.
+            ActionsToExecuteNextTick.Clear();
+        }
+
+        protected override void OnSubModuleLoad()
+        {
+            base.OnSubModuleLoad();
+        }
+    }
+}

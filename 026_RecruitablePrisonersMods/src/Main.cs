@@ -1,0 +1,68 @@
+using System.Linq;
+using RecruitablePrisonersMods.RecruitMods;
+using RecruitablePrisonersMods.RecruitMods.Models;
+using TaleWorlds.CampaignSystem;
+using TaleWorlds.CampaignSystem.SandBox.CampaignBehaviors;
+using TaleWorlds.Core;
+using TaleWorlds.Library;
+using TaleWorlds.MountAndBlade;
+
+namespace RecruitablePrisonersMods;
+
+public class Main : MBSubModuleBase
+{
+    protected override void OnBeforeInitialModuleScreenSetAsRoot()
+    {
+        InformationManager.DisplayMessage(new InformationMessage
+            ("RecruitablePrisoners by Kestrel loaded!!!", Color.ConvertStringToColor("#42FF00FF")));
+    }
+
+    
+
+    protected override void OnGameStart(Game game, IGameStarter gameStarterObject)
+    {
+        if (game.GameType is Campaign current)
+        {
+            // This is for replacing PrisonerRecruitmentCalculationModel, why in this way? Explained in method
+            gameStarterObject.AddModel(new RecruitFactory());
+            
+            // The as-cast gives null if the starter is not a CampaignGameStarter, and the next
+            // line would then throw.
+            var prisonBehavior =
+                gameStarterObject as CampaignGameStarter;
+            
+            // This is for groundwork
+            prisonBehavior.AddBehavior(new SoonRecruitPrisonersCampaignBehavior());
+            
+            // A second starter builds its own behavior list, kept apart from the one passed in.
+            var campaignGameStarter = new CampaignGameStarter(current.GameMenuManager, current.ConversationManager,
+                current.CurrentGame.GameTextManager, current.CampaignGameLoadingType ==
+                                                     Campaign.GameLoadingType.Tutorial);
+            // For a loaded save the behavior is set up on the existing manager and the method
+            // returns early, so no new manager is made.
+            if (current.CampaignGameLoadingType == Campaign.GameLoadingType.SavedCampaign)
+            {
+                campaignGameStarter.AddBehavior(new SoonRecruitPrisonersCampaignBehavior());
+                current.CampaignBehaviorManager.InitializeCampaignBehaviors(campaignGameStarter.CampaignBehaviors);
+                return;
+            }
+
+            // Adds the behavior only if the list lacks it, so the new manager never holds two
+            // copies.
+            if (!campaignGameStarter.CampaignBehaviors.OfType<SoonRecruitPrisonersCampaignBehavior>().Any())
+            {
+                campaignGameStarter.CampaignBehaviors.Add(new SoonRecruitPrisonersCampaignBehavior());
+            }
+
+            current.AddCampaignBehaviorManager(new CampaignBehaviorManager(campaignGameStarter.CampaignBehaviors));
+        }
+    }
+    
+    public override void OnCampaignStart(Game game, object starterObject)
+    {
+        if (starterObject is CampaignGameStarter campaignGameStarter)
+        {
+            campaignGameStarter.AddBehavior(new SoonRecruitPrisonersCampaignBehavior());
+        }
+    }
+}

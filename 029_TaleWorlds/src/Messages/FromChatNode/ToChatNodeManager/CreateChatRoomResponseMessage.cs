@@ -1,0 +1,26 @@
+using System;
+using System.Runtime.Serialization;
+using TaleWorlds.Diamond;
+using TaleWorlds.Diamond.ChatSystem.Messages;
+
+namespace Messages.FromChatNode.ToChatNodeManager
+{
+    /// <summary>
+    /// The node's reply to a room creation. Id echoes the requested room.
+    /// </summary>
+    [MessageDescription(ServerPeerTypes.ChatNode, ServerPeerTypes.ChatNodeManager)]
+    [Serializable]
+    [DataContract]
+    public class CreateChatRoomResponseMessage : Message
+    {
+        public bool Result { get; private set; }
+
+        public Guid Id { get; private set; }
+
+        public CreateChatRoomResponseMessage(bool result, Guid id)
+        {
+            Result = result;
+            Id = id;
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace TaleWorlds.GauntletUI
+{
+    /// <summary>
+    /// Default value is None, as the first member equals zero.
+    /// </summary>
+    enum ButtonClickState
+    {
+        None,
+        HandlingClick,
+        HandlingAlternateClick
+    }
+}

@@ -1,0 +1,10 @@
+namespace Microsoft.CodeAnalysis
+{
+    /// <summary>
+    /// Marks types the compiler embeds in this assembly, so consumers do not treat them as public
+    /// API.
+    /// </summary>
+    internal sealed class EmbeddedAttribute : System.Attribute
+    {
+    }
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace Microsoft.CodeAnalysis
+{
+	/// <summary>
+	/// Marks compiler-embedded types.
+	/// </summary>
+	[Embedded]
+	internal sealed class EmbeddedAttribute : Attribute
+	{
+	}
+}

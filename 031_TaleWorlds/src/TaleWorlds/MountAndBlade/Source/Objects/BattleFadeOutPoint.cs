@@ -1,0 +1,22 @@
+using System.Collections.Generic;
+using System.Linq;
+using TaleWorlds.Core;
+
+namespace TaleWorlds.MountAndBlade.Source.Objects
+{
+	public class BattleFadeOutPoint : VolumeBox
+	{
+		/// <summary>
+		/// On every tick, every agent inside the volume whose team is on the Defender side starts a
+		/// gradual fade-out, without hiding its mount.
+		/// </summary>
+		protected internal override void OnTick(float dt)
+		{
+			List<Agent> list = GetAgentsIn((Agent a) => a.Team != null && a.Team.Side == BattleSideEnum.Defender).ToList();
+			for (int num = list.Count - 1; num >= 0; num--)
+			{
+				list[num].FadeOut(hideInstantly: false, hideMount: false);
+			}
+		}
+	}
+}
