@@ -28,7 +28,7 @@ namespace TaleWorlds.MountAndBlade.Launcher.Multiplayer
             // One element holding both switches; the library receives it as a single argument
             // string.
             list.Add("/multiplayer _MODULES_*Native*_MODULES_");
-            var executablePath = Directory.GetCurrentDirectory() + "\\" + AntiCheatExecutable;
+            var executablePath = Path.Combine(Directory.GetCurrentDirectory(), AntiCheatExecutable);
             if (File.Exists(executablePath))
             {
                 var commandLine = GetCommandLine(list.ToArray());

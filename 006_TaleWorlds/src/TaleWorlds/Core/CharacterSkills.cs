@@ -29,13 +29,12 @@ namespace TaleWorlds.Core
             Initialize();
             foreach (XmlNode childNode in node.ChildNodes)
             {
-                if (childNode.NodeType != XmlNodeType.Comment)
+                // Children named by their own tag carry no "id"; the second pass reads them.
+                if (childNode.NodeType != XmlNodeType.Comment && childNode.Attributes["id"] != null)
                 {
                     XmlAttributeCollection attributes = childNode.Attributes;
-                    // Every non-comment child must carry both "id" and "value" attributes, or this
-                    // pass throws before the second pass runs.
                     var objectName = attributes["id"].Value;
-                    var propertyValue = attributes["value"].Value;
+                    var propertyValue = attributes["value"]?.Value;
                     var gameEntity = Game.Current.ObjectManager.GetObject<SkillObject>(objectName);
                     if (gameEntity != null)
                     {

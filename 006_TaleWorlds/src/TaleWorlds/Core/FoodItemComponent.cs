@@ -1,4 +1,5 @@
 using System.Xml;
+using TaleWorlds.ObjectSystem;
 using TaleWorlds.SaveSystem;
 
 namespace TaleWorlds.Core

@@ -1,0 +1,41 @@
+// Stand-in for the running game: its type (campaign, custom battle, ...), object manager and state.
+using TaleWorlds.ObjectSystem;
+
+namespace TaleWorlds.Core
+{
+    public class Game
+    {
+        public enum State
+        {
+            Running,
+            Destroyed
+        }
+
+        public static Game Current { get; private set; }
+
+        public GameType GameType { get; private set; }
+
+        public MBObjectManager ObjectManager { get; private set; }
+
+        public State CurrentState { get; private set; }
+
+        private Game(GameType gameType, MBObjectManager objectManager)
+        {
+            GameType = gameType;
+            ObjectManager = objectManager;
+        }
+
+        public static Game CreateGame(GameType gameType)
+        {
+            Current = new Game(gameType, MBObjectManager.Init());
+            Current.CurrentState = State.Running;
+            return Current;
+        }
+
+        public void Destroy()
+        {
+            CurrentState = State.Destroyed;
+            Current = null;
+        }
+    }
+}

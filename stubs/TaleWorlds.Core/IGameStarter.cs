@@ -1,0 +1,7 @@
+// Stand-in for what a game type hands to each SubModule at game start to register its parts.
+namespace TaleWorlds.Core
+{
+    public interface IGameStarter
+    {
+    }
+}

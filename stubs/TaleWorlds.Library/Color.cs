@@ -1,0 +1,35 @@
+// Stand-in for the engine library's RGBA colour.
+namespace TaleWorlds.Library
+{
+    public struct Color
+    {
+        public float Red;
+
+        public float Green;
+
+        public float Blue;
+
+        public float Alpha;
+
+        public Color(float red, float green, float blue, float alpha = 1f)
+        {
+            Red = red;
+            Green = green;
+            Blue = blue;
+            Alpha = alpha;
+        }
+
+        /// <summary>
+        /// Reads 0xAARRGGBB.
+        /// </summary>
+        public static Color FromUint(uint color)
+        {
+            return new Color(((color >> 16) & 0xFF) / 255f, ((color >> 8) & 0xFF) / 255f, (color & 0xFF) / 255f, ((color >> 24) & 0xFF) / 255f);
+        }
+
+        public uint ToUnsignedInteger()
+        {
+            return ((uint)(Alpha * 255f) << 24) | ((uint)(Red * 255f) << 16) | ((uint)(Green * 255f) << 8) | (uint)(Blue * 255f);
+        }
+    }
+}
