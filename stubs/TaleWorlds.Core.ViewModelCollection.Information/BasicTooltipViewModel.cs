@@ -1,0 +1,26 @@
+// Stand-in for the game's tooltip view model: a tooltip of a screen element, shown while the pointer rests on it.
+using TaleWorlds.Library;
+
+namespace TaleWorlds.Core.ViewModelCollection.Information
+{
+    public class BasicTooltipViewModel : ViewModel
+    {
+        private bool _isShown;
+
+        public bool IsShown
+        {
+            get => _isShown;
+            set { if (value != _isShown) { _isShown = value; OnPropertyChangedWithValue(value, "IsShown"); } }
+        }
+
+        public void ExecuteBeginHint()
+        {
+            IsShown = true;
+        }
+
+        public void ExecuteEndHint()
+        {
+            IsShown = false;
+        }
+    }
+}

@@ -1,0 +1,74 @@
+// Stand-in for the game's selector view model: a list of items with one selected, stepped by the screen's arrows.
+using System;
+using TaleWorlds.Library;
+
+namespace TaleWorlds.Core.ViewModelCollection.Selector
+{
+    public class SelectorVM<T> : ViewModel where T : SelectorItemVM
+    {
+        private readonly Action<SelectorVM<T>> _onChange;
+        private bool _hasSingleItem;
+        private MBBindingList<T> _itemList;
+        private int _selectedIndex = -1;
+        private T _selectedItem;
+
+        public SelectorVM(int selectedIndex = -1, Action<SelectorVM<T>> onChange = null)
+        {
+            _itemList = new MBBindingList<T>();
+            _selectedIndex = selectedIndex;
+            _onChange = onChange;
+        }
+
+        public bool HasSingleItem
+        {
+            get => _hasSingleItem;
+            set { if (value != _hasSingleItem) { _hasSingleItem = value; OnPropertyChangedWithValue(value, "HasSingleItem"); } }
+        }
+
+        public MBBindingList<T> ItemList
+        {
+            get => _itemList;
+            set { if (value != _itemList) { _itemList = value; OnPropertyChangedWithValue(value, "ItemList"); } }
+        }
+
+        /// <summary>
+        /// Setting the index selects the item at it (none when out of range) and tells the owner.
+        /// </summary>
+        public int SelectedIndex
+        {
+            get => _selectedIndex;
+            set
+            {
+                if (value != _selectedIndex)
+                {
+                    _selectedIndex = value;
+                    OnPropertyChangedWithValue(value, "SelectedIndex");
+                    SelectedItem = value >= 0 && value < ItemList.Count ? ItemList[value] : null;
+                    _onChange?.Invoke(this);
+                }
+            }
+        }
+
+        public T SelectedItem
+        {
+            get => _selectedItem;
+            set { if (value != _selectedItem) { _selectedItem = value; OnPropertyChangedWithValue(value, "SelectedItem"); } }
+        }
+
+        public void ExecuteSelectNextItem()
+        {
+            if (ItemList.Count > 0)
+            {
+                SelectedIndex = (SelectedIndex + 1) % ItemList.Count;
+            }
+        }
+
+        public void ExecuteSelectPreviousItem()
+        {
+            if (ItemList.Count > 0)
+            {
+                SelectedIndex = (SelectedIndex - 1 + ItemList.Count) % ItemList.Count;
+            }
+        }
+    }
+}

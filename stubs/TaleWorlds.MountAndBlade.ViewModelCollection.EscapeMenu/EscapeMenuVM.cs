@@ -1,0 +1,29 @@
+// Stand-in for the game's EscapeMenuVM, a view model the generated screens bind: plain properties with change notification.
+using TaleWorlds.Library;
+
+namespace TaleWorlds.MountAndBlade.ViewModelCollection.EscapeMenu
+{
+    public class EscapeMenuVM : ViewModel
+    {
+        private MBBindingList<EscapeMenuItemVM> _menuItems;
+        private GameTipsVM _tips;
+
+        public EscapeMenuVM()
+        {
+            _menuItems = new MBBindingList<EscapeMenuItemVM>();
+            _tips = new GameTipsVM();
+        }
+
+        public MBBindingList<EscapeMenuItemVM> MenuItems
+        {
+            get => _menuItems;
+            set { if (value != _menuItems) { _menuItems = value; OnPropertyChangedWithValue(value, "MenuItems"); } }
+        }
+
+        public GameTipsVM Tips
+        {
+            get => _tips;
+            set { if (value != _tips) { _tips = value; OnPropertyChangedWithValue(value, "Tips"); } }
+        }
+    }
+}

@@ -1,0 +1,28 @@
+// Stand-in for the game's MissionAgentDamageFeedItemVM, a view model the generated screens bind: plain properties with change notification and the commands their buttons call.
+using System;
+using TaleWorlds.Library;
+
+namespace TaleWorlds.MountAndBlade.ViewModelCollection.HUD.DamageFeed
+{
+    public class MissionAgentDamageFeedItemVM : ViewModel
+    {
+        private string _feedText;
+        private readonly Action<MissionAgentDamageFeedItemVM> _onRemove;
+
+        public MissionAgentDamageFeedItemVM(Action<MissionAgentDamageFeedItemVM> onRemove = null)
+        {
+            _onRemove = onRemove;
+        }
+
+        public string FeedText
+        {
+            get => _feedText;
+            set { if (value != _feedText) { _feedText = value; OnPropertyChangedWithValue(value, "FeedText"); } }
+        }
+
+        public void ExecuteRemove()
+        {
+            _onRemove?.Invoke(this);
+        }
+    }
+}

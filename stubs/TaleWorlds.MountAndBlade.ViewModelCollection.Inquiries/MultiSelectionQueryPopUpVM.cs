@@ -1,0 +1,30 @@
+// Stand-in for the game's MultiSelectionQueryPopUpVM, a view model the generated screens bind: plain properties with change notification.
+using System;
+using TaleWorlds.Core.ViewModelCollection.Information;
+using TaleWorlds.Library;
+
+namespace TaleWorlds.MountAndBlade.ViewModelCollection.Inquiries
+{
+    public class MultiSelectionQueryPopUpVM : PopUpBaseVM
+    {
+        private MBBindingList<InquiryElementVM> _inquiryElements;
+        private int _maxSelectableOptionCount;
+
+        public MultiSelectionQueryPopUpVM(Action onAffirmativeAction = null, Action onNegativeAction = null) : base(onAffirmativeAction, onNegativeAction)
+        {
+            _inquiryElements = new MBBindingList<InquiryElementVM>();
+        }
+
+        public MBBindingList<InquiryElementVM> InquiryElements
+        {
+            get => _inquiryElements;
+            set { if (value != _inquiryElements) { _inquiryElements = value; OnPropertyChangedWithValue(value, "InquiryElements"); } }
+        }
+
+        public int MaxSelectableOptionCount
+        {
+            get => _maxSelectableOptionCount;
+            set { if (value != _maxSelectableOptionCount) { _maxSelectableOptionCount = value; OnPropertyChangedWithValue(value, "MaxSelectableOptionCount"); } }
+        }
+    }
+}

@@ -1,0 +1,130 @@
+// Stand-in for the game's HeroClassVM, a view model the generated screens bind: plain properties with change notification and the commands their buttons call.
+using System;
+using TaleWorlds.Library;
+
+namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.ClassLoadout
+{
+    public class HeroClassVM : ViewModel
+    {
+        private string _cultureId;
+        private HeroPerkVM _firstPerk;
+        private int _gold;
+        private string _iconType;
+        private bool _isEnabled;
+        private bool _isGoldEnabled;
+        private bool _isNumOfTroopsEnabled;
+        private bool _isSelected;
+        private string _name;
+        private int _numOfTroops;
+        private MBBindingList<HeroPerkVM> _perks;
+        private HeroPerkVM _secondPerk;
+        private HeroPerkVM _thirdPerk;
+        private string _troopTypeId;
+        private bool _useSecondary;
+        private readonly Action<HeroClassVM> _onSelect;
+
+        public HeroClassVM(Action<HeroClassVM> onSelect = null)
+        {
+            _firstPerk = new HeroPerkVM();
+            _perks = new MBBindingList<HeroPerkVM>();
+            _secondPerk = new HeroPerkVM();
+            _thirdPerk = new HeroPerkVM();
+            _onSelect = onSelect;
+        }
+
+        public string CultureId
+        {
+            get => _cultureId;
+            set { if (value != _cultureId) { _cultureId = value; OnPropertyChangedWithValue(value, "CultureId"); } }
+        }
+
+        public HeroPerkVM FirstPerk
+        {
+            get => _firstPerk;
+            set { if (value != _firstPerk) { _firstPerk = value; OnPropertyChangedWithValue(value, "FirstPerk"); } }
+        }
+
+        public int Gold
+        {
+            get => _gold;
+            set { if (value != _gold) { _gold = value; OnPropertyChangedWithValue(value, "Gold"); } }
+        }
+
+        public string IconType
+        {
+            get => _iconType;
+            set { if (value != _iconType) { _iconType = value; OnPropertyChangedWithValue(value, "IconType"); } }
+        }
+
+        public bool IsEnabled
+        {
+            get => _isEnabled;
+            set { if (value != _isEnabled) { _isEnabled = value; OnPropertyChangedWithValue(value, "IsEnabled"); } }
+        }
+
+        public bool IsGoldEnabled
+        {
+            get => _isGoldEnabled;
+            set { if (value != _isGoldEnabled) { _isGoldEnabled = value; OnPropertyChangedWithValue(value, "IsGoldEnabled"); } }
+        }
+
+        public bool IsNumOfTroopsEnabled
+        {
+            get => _isNumOfTroopsEnabled;
+            set { if (value != _isNumOfTroopsEnabled) { _isNumOfTroopsEnabled = value; OnPropertyChangedWithValue(value, "IsNumOfTroopsEnabled"); } }
+        }
+
+        public bool IsSelected
+        {
+            get => _isSelected;
+            set { if (value != _isSelected) { _isSelected = value; OnPropertyChangedWithValue(value, "IsSelected"); } }
+        }
+
+        public string Name
+        {
+            get => _name;
+            set { if (value != _name) { _name = value; OnPropertyChangedWithValue(value, "Name"); } }
+        }
+
+        public int NumOfTroops
+        {
+            get => _numOfTroops;
+            set { if (value != _numOfTroops) { _numOfTroops = value; OnPropertyChangedWithValue(value, "NumOfTroops"); } }
+        }
+
+        public MBBindingList<HeroPerkVM> Perks
+        {
+            get => _perks;
+            set { if (value != _perks) { _perks = value; OnPropertyChangedWithValue(value, "Perks"); } }
+        }
+
+        public HeroPerkVM SecondPerk
+        {
+            get => _secondPerk;
+            set { if (value != _secondPerk) { _secondPerk = value; OnPropertyChangedWithValue(value, "SecondPerk"); } }
+        }
+
+        public HeroPerkVM ThirdPerk
+        {
+            get => _thirdPerk;
+            set { if (value != _thirdPerk) { _thirdPerk = value; OnPropertyChangedWithValue(value, "ThirdPerk"); } }
+        }
+
+        public string TroopTypeId
+        {
+            get => _troopTypeId;
+            set { if (value != _troopTypeId) { _troopTypeId = value; OnPropertyChangedWithValue(value, "TroopTypeId"); } }
+        }
+
+        public bool UseSecondary
+        {
+            get => _useSecondary;
+            set { if (value != _useSecondary) { _useSecondary = value; OnPropertyChangedWithValue(value, "UseSecondary"); } }
+        }
+
+        public void OnSelect()
+        {
+            _onSelect?.Invoke(this);
+        }
+    }
+}

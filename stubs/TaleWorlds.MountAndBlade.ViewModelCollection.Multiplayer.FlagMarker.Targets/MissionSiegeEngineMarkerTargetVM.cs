@@ -1,0 +1,9 @@
+// Stand-in for the game's MissionSiegeEngineMarkerTargetVM, a view model the generated screens bind: plain properties with change notification.
+using TaleWorlds.Library;
+
+namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.FlagMarker.Targets
+{
+    public class MissionSiegeEngineMarkerTargetVM : ViewModel
+    {
+    }
+}

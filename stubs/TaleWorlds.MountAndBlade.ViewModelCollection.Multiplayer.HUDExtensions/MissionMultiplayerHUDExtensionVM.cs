@@ -1,0 +1,176 @@
+// Stand-in for the game's MissionMultiplayerHUDExtensionVM, a view model the generated screens bind: plain properties with change notification.
+using TaleWorlds.Core;
+using TaleWorlds.Library;
+using TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer;
+
+namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.HUDExtensions
+{
+    public class MissionMultiplayerHUDExtensionVM : ViewModel
+    {
+        private MBBindingList<MPVoicePlayerVM> _activeVoicePlayers;
+        private ImageIdentifierVM _allyBanner;
+        private int _allyTeamScore;
+        private CommanderInfoVM _commanderInfo;
+        private MBBindingList<MPPlayerVM> _enemies;
+        private ImageIdentifierVM _enemyBanner;
+        private int _enemyTeamScore;
+        private int _generalWarningCountdown;
+        private bool _isGeneralWarningCountdownActive;
+        private bool _isInWarmup;
+        private bool _isOrderActive;
+        private bool _isRoundCountdownAvailable;
+        private bool _isRoundCountdownSuspended;
+        private string _remainingRoundTime;
+        private bool _showCommanderInfo;
+        private bool _showHud;
+        private bool _showPowerLevels;
+        private bool _showTeamScores;
+        private MissionMultiplayerSpectatorHUDVM _spectatorControls;
+        private MBBindingList<MPPlayerVM> _teammates;
+        private string _warmupInfoText;
+        private bool _warnRemainingTime;
+
+        public MissionMultiplayerHUDExtensionVM()
+        {
+            _activeVoicePlayers = new MBBindingList<MPVoicePlayerVM>();
+            _allyBanner = new ImageIdentifierVM();
+            _commanderInfo = new CommanderInfoVM();
+            _enemies = new MBBindingList<MPPlayerVM>();
+            _enemyBanner = new ImageIdentifierVM();
+            _spectatorControls = new MissionMultiplayerSpectatorHUDVM();
+            _teammates = new MBBindingList<MPPlayerVM>();
+        }
+
+        public MBBindingList<MPVoicePlayerVM> ActiveVoicePlayers
+        {
+            get => _activeVoicePlayers;
+            set { if (value != _activeVoicePlayers) { _activeVoicePlayers = value; OnPropertyChangedWithValue(value, "ActiveVoicePlayers"); } }
+        }
+
+        public ImageIdentifierVM AllyBanner
+        {
+            get => _allyBanner;
+            set { if (value != _allyBanner) { _allyBanner = value; OnPropertyChangedWithValue(value, "AllyBanner"); } }
+        }
+
+        public int AllyTeamScore
+        {
+            get => _allyTeamScore;
+            set { if (value != _allyTeamScore) { _allyTeamScore = value; OnPropertyChangedWithValue(value, "AllyTeamScore"); } }
+        }
+
+        public CommanderInfoVM CommanderInfo
+        {
+            get => _commanderInfo;
+            set { if (value != _commanderInfo) { _commanderInfo = value; OnPropertyChangedWithValue(value, "CommanderInfo"); } }
+        }
+
+        public MBBindingList<MPPlayerVM> Enemies
+        {
+            get => _enemies;
+            set { if (value != _enemies) { _enemies = value; OnPropertyChangedWithValue(value, "Enemies"); } }
+        }
+
+        public ImageIdentifierVM EnemyBanner
+        {
+            get => _enemyBanner;
+            set { if (value != _enemyBanner) { _enemyBanner = value; OnPropertyChangedWithValue(value, "EnemyBanner"); } }
+        }
+
+        public int EnemyTeamScore
+        {
+            get => _enemyTeamScore;
+            set { if (value != _enemyTeamScore) { _enemyTeamScore = value; OnPropertyChangedWithValue(value, "EnemyTeamScore"); } }
+        }
+
+        public int GeneralWarningCountdown
+        {
+            get => _generalWarningCountdown;
+            set { if (value != _generalWarningCountdown) { _generalWarningCountdown = value; OnPropertyChangedWithValue(value, "GeneralWarningCountdown"); } }
+        }
+
+        public bool IsGeneralWarningCountdownActive
+        {
+            get => _isGeneralWarningCountdownActive;
+            set { if (value != _isGeneralWarningCountdownActive) { _isGeneralWarningCountdownActive = value; OnPropertyChangedWithValue(value, "IsGeneralWarningCountdownActive"); } }
+        }
+
+        public bool IsInWarmup
+        {
+            get => _isInWarmup;
+            set { if (value != _isInWarmup) { _isInWarmup = value; OnPropertyChangedWithValue(value, "IsInWarmup"); } }
+        }
+
+        public bool IsOrderActive
+        {
+            get => _isOrderActive;
+            set { if (value != _isOrderActive) { _isOrderActive = value; OnPropertyChangedWithValue(value, "IsOrderActive"); } }
+        }
+
+        public bool IsRoundCountdownAvailable
+        {
+            get => _isRoundCountdownAvailable;
+            set { if (value != _isRoundCountdownAvailable) { _isRoundCountdownAvailable = value; OnPropertyChangedWithValue(value, "IsRoundCountdownAvailable"); } }
+        }
+
+        public bool IsRoundCountdownSuspended
+        {
+            get => _isRoundCountdownSuspended;
+            set { if (value != _isRoundCountdownSuspended) { _isRoundCountdownSuspended = value; OnPropertyChangedWithValue(value, "IsRoundCountdownSuspended"); } }
+        }
+
+        public string RemainingRoundTime
+        {
+            get => _remainingRoundTime;
+            set { if (value != _remainingRoundTime) { _remainingRoundTime = value; OnPropertyChangedWithValue(value, "RemainingRoundTime"); } }
+        }
+
+        public bool ShowCommanderInfo
+        {
+            get => _showCommanderInfo;
+            set { if (value != _showCommanderInfo) { _showCommanderInfo = value; OnPropertyChangedWithValue(value, "ShowCommanderInfo"); } }
+        }
+
+        public bool ShowHud
+        {
+            get => _showHud;
+            set { if (value != _showHud) { _showHud = value; OnPropertyChangedWithValue(value, "ShowHud"); } }
+        }
+
+        public bool ShowPowerLevels
+        {
+            get => _showPowerLevels;
+            set { if (value != _showPowerLevels) { _showPowerLevels = value; OnPropertyChangedWithValue(value, "ShowPowerLevels"); } }
+        }
+
+        public bool ShowTeamScores
+        {
+            get => _showTeamScores;
+            set { if (value != _showTeamScores) { _showTeamScores = value; OnPropertyChangedWithValue(value, "ShowTeamScores"); } }
+        }
+
+        public MissionMultiplayerSpectatorHUDVM SpectatorControls
+        {
+            get => _spectatorControls;
+            set { if (value != _spectatorControls) { _spectatorControls = value; OnPropertyChangedWithValue(value, "SpectatorControls"); } }
+        }
+
+        public MBBindingList<MPPlayerVM> Teammates
+        {
+            get => _teammates;
+            set { if (value != _teammates) { _teammates = value; OnPropertyChangedWithValue(value, "Teammates"); } }
+        }
+
+        public string WarmupInfoText
+        {
+            get => _warmupInfoText;
+            set { if (value != _warmupInfoText) { _warmupInfoText = value; OnPropertyChangedWithValue(value, "WarmupInfoText"); } }
+        }
+
+        public bool WarnRemainingTime
+        {
+            get => _warnRemainingTime;
+            set { if (value != _warnRemainingTime) { _warnRemainingTime = value; OnPropertyChangedWithValue(value, "WarnRemainingTime"); } }
+        }
+    }
+}

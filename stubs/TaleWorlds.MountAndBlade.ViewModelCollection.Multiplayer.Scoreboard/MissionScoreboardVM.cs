@@ -1,0 +1,104 @@
+// Stand-in for the game's MissionScoreboardVM, a view model the generated screens bind: plain properties with change notification and the commands their buttons call.
+using System;
+using TaleWorlds.Core.ViewModelCollection.Generic;
+using TaleWorlds.Library;
+using TaleWorlds.MountAndBlade.ViewModelCollection.Input;
+
+namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.Scoreboard
+{
+    public class MissionScoreboardVM : ViewModel
+    {
+        private MPEndOfBattleVM _endOfBattle;
+        private bool _isActive;
+        private bool _isMouseEnabled;
+        private bool _isPlayerActionsActive;
+        private bool _isSingleSide;
+        private string _mapName;
+        private MBBindingList<StringPairItemWithActionVM> _playerActionList;
+        private string _serverName;
+        private InputKeyItemVM _showMouseKey;
+        private MBBindingList<MissionScoreboardSideVM> _sides;
+        private string _toggleMuteText;
+        private readonly Action _onToggleMute;
+
+        public MissionScoreboardVM(Action onToggleMute = null)
+        {
+            _endOfBattle = new MPEndOfBattleVM();
+            _playerActionList = new MBBindingList<StringPairItemWithActionVM>();
+            _showMouseKey = new InputKeyItemVM();
+            _sides = new MBBindingList<MissionScoreboardSideVM>();
+            _onToggleMute = onToggleMute;
+        }
+
+        public MPEndOfBattleVM EndOfBattle
+        {
+            get => _endOfBattle;
+            set { if (value != _endOfBattle) { _endOfBattle = value; OnPropertyChangedWithValue(value, "EndOfBattle"); } }
+        }
+
+        public bool IsActive
+        {
+            get => _isActive;
+            set { if (value != _isActive) { _isActive = value; OnPropertyChangedWithValue(value, "IsActive"); } }
+        }
+
+        public bool IsMouseEnabled
+        {
+            get => _isMouseEnabled;
+            set { if (value != _isMouseEnabled) { _isMouseEnabled = value; OnPropertyChangedWithValue(value, "IsMouseEnabled"); } }
+        }
+
+        public bool IsPlayerActionsActive
+        {
+            get => _isPlayerActionsActive;
+            set { if (value != _isPlayerActionsActive) { _isPlayerActionsActive = value; OnPropertyChangedWithValue(value, "IsPlayerActionsActive"); } }
+        }
+
+        public bool IsSingleSide
+        {
+            get => _isSingleSide;
+            set { if (value != _isSingleSide) { _isSingleSide = value; OnPropertyChangedWithValue(value, "IsSingleSide"); } }
+        }
+
+        public string MapName
+        {
+            get => _mapName;
+            set { if (value != _mapName) { _mapName = value; OnPropertyChangedWithValue(value, "MapName"); } }
+        }
+
+        public MBBindingList<StringPairItemWithActionVM> PlayerActionList
+        {
+            get => _playerActionList;
+            set { if (value != _playerActionList) { _playerActionList = value; OnPropertyChangedWithValue(value, "PlayerActionList"); } }
+        }
+
+        public string ServerName
+        {
+            get => _serverName;
+            set { if (value != _serverName) { _serverName = value; OnPropertyChangedWithValue(value, "ServerName"); } }
+        }
+
+        public InputKeyItemVM ShowMouseKey
+        {
+            get => _showMouseKey;
+            set { if (value != _showMouseKey) { _showMouseKey = value; OnPropertyChangedWithValue(value, "ShowMouseKey"); } }
+        }
+
+        public MBBindingList<MissionScoreboardSideVM> Sides
+        {
+            get => _sides;
+            set { if (value != _sides) { _sides = value; OnPropertyChangedWithValue(value, "Sides"); } }
+        }
+
+        public string ToggleMuteText
+        {
+            get => _toggleMuteText;
+            set { if (value != _toggleMuteText) { _toggleMuteText = value; OnPropertyChangedWithValue(value, "ToggleMuteText"); } }
+        }
+
+        public void ExecuteToggleMute()
+        {
+            _onToggleMute?.Invoke();
+        }
+    }
+}

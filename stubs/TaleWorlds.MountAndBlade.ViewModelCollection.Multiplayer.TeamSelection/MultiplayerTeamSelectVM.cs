@@ -1,0 +1,94 @@
+// Stand-in for the game's MultiplayerTeamSelectVM, a view model the generated screens bind: plain properties with change notification and the commands their buttons call.
+using System;
+using TaleWorlds.Library;
+
+namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.TeamSelection
+{
+    public class MultiplayerTeamSelectVM : ViewModel
+    {
+        private string _autoassignLbl;
+        private string _gamemodeLbl;
+        private bool _isCancelDisabled;
+        private bool _isRoundCountdownAvailable;
+        private string _remainingRoundTime;
+        private TeamSelectTeamInstanceVM _team1;
+        private TeamSelectTeamInstanceVM _team2;
+        private string _teamSelectTitle;
+        private TeamSelectTeamInstanceVM _teamSpectators;
+        private readonly Action _onAutoAssign;
+        private readonly Action _onCancel;
+
+        public MultiplayerTeamSelectVM(Action onAutoAssign = null, Action onCancel = null)
+        {
+            _team1 = new TeamSelectTeamInstanceVM();
+            _team2 = new TeamSelectTeamInstanceVM();
+            _teamSpectators = new TeamSelectTeamInstanceVM();
+            _onAutoAssign = onAutoAssign;
+            _onCancel = onCancel;
+        }
+
+        public string AutoassignLbl
+        {
+            get => _autoassignLbl;
+            set { if (value != _autoassignLbl) { _autoassignLbl = value; OnPropertyChangedWithValue(value, "AutoassignLbl"); } }
+        }
+
+        public string GamemodeLbl
+        {
+            get => _gamemodeLbl;
+            set { if (value != _gamemodeLbl) { _gamemodeLbl = value; OnPropertyChangedWithValue(value, "GamemodeLbl"); } }
+        }
+
+        public bool IsCancelDisabled
+        {
+            get => _isCancelDisabled;
+            set { if (value != _isCancelDisabled) { _isCancelDisabled = value; OnPropertyChangedWithValue(value, "IsCancelDisabled"); } }
+        }
+
+        public bool IsRoundCountdownAvailable
+        {
+            get => _isRoundCountdownAvailable;
+            set { if (value != _isRoundCountdownAvailable) { _isRoundCountdownAvailable = value; OnPropertyChangedWithValue(value, "IsRoundCountdownAvailable"); } }
+        }
+
+        public string RemainingRoundTime
+        {
+            get => _remainingRoundTime;
+            set { if (value != _remainingRoundTime) { _remainingRoundTime = value; OnPropertyChangedWithValue(value, "RemainingRoundTime"); } }
+        }
+
+        public TeamSelectTeamInstanceVM Team1
+        {
+            get => _team1;
+            set { if (value != _team1) { _team1 = value; OnPropertyChangedWithValue(value, "Team1"); } }
+        }
+
+        public TeamSelectTeamInstanceVM Team2
+        {
+            get => _team2;
+            set { if (value != _team2) { _team2 = value; OnPropertyChangedWithValue(value, "Team2"); } }
+        }
+
+        public string TeamSelectTitle
+        {
+            get => _teamSelectTitle;
+            set { if (value != _teamSelectTitle) { _teamSelectTitle = value; OnPropertyChangedWithValue(value, "TeamSelectTitle"); } }
+        }
+
+        public TeamSelectTeamInstanceVM TeamSpectators
+        {
+            get => _teamSpectators;
+            set { if (value != _teamSpectators) { _teamSpectators = value; OnPropertyChangedWithValue(value, "TeamSpectators"); } }
+        }
+
+        public void ExecuteAutoAssign()
+        {
+            _onAutoAssign?.Invoke();
+        }
+
+        public void ExecuteCancel()
+        {
+            _onCancel?.Invoke();
+        }
+    }
+}

@@ -1,0 +1,88 @@
+// Stand-in for the game's MultiplayerReportPlayerVM, a view model the generated screens bind: plain properties with change notification and the commands their buttons call.
+using System;
+using TaleWorlds.Core.ViewModelCollection.Information;
+using TaleWorlds.Core.ViewModelCollection.Selector;
+using TaleWorlds.Library;
+
+namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer
+{
+    public class MultiplayerReportPlayerVM : ViewModel
+    {
+        private bool _canSendReport;
+        private HintViewModel _disabledReasonHint;
+        private string _doneText;
+        private bool _isRequestedFromMission;
+        private string _muteDescriptionText;
+        private string _reportMessage;
+        private string _reportReasonText;
+        private SelectorVM<SelectorItemVM> _reportReasons;
+        private readonly Action _onCancel;
+        private readonly Action _onDone;
+
+        public MultiplayerReportPlayerVM(Action onCancel = null, Action onDone = null)
+        {
+            _disabledReasonHint = new HintViewModel();
+            _reportReasons = new SelectorVM<SelectorItemVM>();
+            _onCancel = onCancel;
+            _onDone = onDone;
+        }
+
+        public bool CanSendReport
+        {
+            get => _canSendReport;
+            set { if (value != _canSendReport) { _canSendReport = value; OnPropertyChangedWithValue(value, "CanSendReport"); } }
+        }
+
+        public HintViewModel DisabledReasonHint
+        {
+            get => _disabledReasonHint;
+            set { if (value != _disabledReasonHint) { _disabledReasonHint = value; OnPropertyChangedWithValue(value, "DisabledReasonHint"); } }
+        }
+
+        public string DoneText
+        {
+            get => _doneText;
+            set { if (value != _doneText) { _doneText = value; OnPropertyChangedWithValue(value, "DoneText"); } }
+        }
+
+        public bool IsRequestedFromMission
+        {
+            get => _isRequestedFromMission;
+            set { if (value != _isRequestedFromMission) { _isRequestedFromMission = value; OnPropertyChangedWithValue(value, "IsRequestedFromMission"); } }
+        }
+
+        public string MuteDescriptionText
+        {
+            get => _muteDescriptionText;
+            set { if (value != _muteDescriptionText) { _muteDescriptionText = value; OnPropertyChangedWithValue(value, "MuteDescriptionText"); } }
+        }
+
+        public string ReportMessage
+        {
+            get => _reportMessage;
+            set { if (value != _reportMessage) { _reportMessage = value; OnPropertyChangedWithValue(value, "ReportMessage"); } }
+        }
+
+        public string ReportReasonText
+        {
+            get => _reportReasonText;
+            set { if (value != _reportReasonText) { _reportReasonText = value; OnPropertyChangedWithValue(value, "ReportReasonText"); } }
+        }
+
+        public SelectorVM<SelectorItemVM> ReportReasons
+        {
+            get => _reportReasons;
+            set { if (value != _reportReasons) { _reportReasons = value; OnPropertyChangedWithValue(value, "ReportReasons"); } }
+        }
+
+        public void ExecuteCancel()
+        {
+            _onCancel?.Invoke();
+        }
+
+        public void ExecuteDone()
+        {
+            _onDone?.Invoke();
+        }
+    }
+}

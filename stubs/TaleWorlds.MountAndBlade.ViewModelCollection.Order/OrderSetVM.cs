@@ -1,0 +1,9 @@
+// Stand-in for the game's OrderSetVM, a view model the generated screens bind: plain properties with change notification.
+using TaleWorlds.Library;
+
+namespace TaleWorlds.MountAndBlade.ViewModelCollection.Order
+{
+    public class OrderSetVM : ViewModel
+    {
+    }
+}
