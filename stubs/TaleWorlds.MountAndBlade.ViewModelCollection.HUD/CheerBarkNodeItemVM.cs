@@ -1,9 +1,51 @@
 // Stand-in for the game's CheerBarkNodeItemVM, a view model the generated screens bind: plain properties with change notification.
 using TaleWorlds.Library;
+using TaleWorlds.MountAndBlade.ViewModelCollection.Input;
 
 namespace TaleWorlds.MountAndBlade.ViewModelCollection.HUD
 {
     public class CheerBarkNodeItemVM : ViewModel
     {
+        private string _cheerNameText;
+        private bool _hasSubNodes;
+        private bool _isSelected;
+        private InputKeyItemVM _shortcutKey;
+        private MBBindingList<CheerBarkNodeItemVM> _subNodes;
+
+        public CheerBarkNodeItemVM()
+        {
+            _shortcutKey = new InputKeyItemVM();
+            _subNodes = new MBBindingList<CheerBarkNodeItemVM>();
+        }
+
+        public string CheerNameText
+        {
+            get => _cheerNameText;
+            set { if (value != _cheerNameText) { _cheerNameText = value; OnPropertyChangedWithValue(value, "CheerNameText"); } }
+        }
+
+        public bool HasSubNodes
+        {
+            get => _hasSubNodes;
+            set { if (value != _hasSubNodes) { _hasSubNodes = value; OnPropertyChangedWithValue(value, "HasSubNodes"); } }
+        }
+
+        public bool IsSelected
+        {
+            get => _isSelected;
+            set { if (value != _isSelected) { _isSelected = value; OnPropertyChangedWithValue(value, "IsSelected"); } }
+        }
+
+        public InputKeyItemVM ShortcutKey
+        {
+            get => _shortcutKey;
+            set { if (value != _shortcutKey) { _shortcutKey = value; OnPropertyChangedWithValue(value, "ShortcutKey"); } }
+        }
+
+        public MBBindingList<CheerBarkNodeItemVM> SubNodes
+        {
+            get => _subNodes;
+            set { if (value != _subNodes) { _subNodes = value; OnPropertyChangedWithValue(value, "SubNodes"); } }
+        }
     }
 }

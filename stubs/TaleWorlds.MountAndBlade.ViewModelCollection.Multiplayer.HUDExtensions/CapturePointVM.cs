@@ -5,5 +5,26 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.HUDExtensions
 {
     public class CapturePointVM : ViewModel
     {
+        private float _flagProgress;
+        private bool _isKeepFlag;
+        private int _remainingRemovalTime;
+
+        public float FlagProgress
+        {
+            get => _flagProgress;
+            set { if (value != _flagProgress) { _flagProgress = value; OnPropertyChangedWithValue(value, "FlagProgress"); } }
+        }
+
+        public bool IsKeepFlag
+        {
+            get => _isKeepFlag;
+            set { if (value != _isKeepFlag) { _isKeepFlag = value; OnPropertyChangedWithValue(value, "IsKeepFlag"); } }
+        }
+
+        public int RemainingRemovalTime
+        {
+            get => _remainingRemovalTime;
+            set { if (value != _remainingRemovalTime) { _remainingRemovalTime = value; OnPropertyChangedWithValue(value, "RemainingRemovalTime"); } }
+        }
     }
 }
