@@ -10,6 +10,7 @@ using TaleWorlds.GauntletUI.Layout;
 using TaleWorlds.GauntletUI.PrefabSystem;
 using TaleWorlds.GauntletUI.ExtraWidgets;
 using TaleWorlds.MountAndBlade.GauntletUI.Widgets;
+using TaleWorlds.MountAndBlade.GauntletUI.Widgets.Multiplayer.Lobby.Matchmaking;
 using TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.Scoreboard;
 
 

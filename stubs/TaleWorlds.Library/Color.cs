@@ -27,6 +27,31 @@ namespace TaleWorlds.Library
             return new Color(((color >> 16) & 0xFF) / 255f, ((color >> 8) & 0xFF) / 255f, (color & 0xFF) / 255f, ((color >> 24) & 0xFF) / 255f);
         }
 
+        /// <summary>
+        /// Reads "#RRGGBB" or "#RRGGBBAA".
+        /// </summary>
+        public static Color ConvertStringToColor(string color)
+        {
+            string hex = color.TrimStart('#');
+            uint value = System.Convert.ToUInt32(hex, 16);
+            return hex.Length > 6
+                ? new Color(((value >> 24) & 0xFF) / 255f, ((value >> 16) & 0xFF) / 255f, ((value >> 8) & 0xFF) / 255f, (value & 0xFF) / 255f)
+                : new Color(((value >> 16) & 0xFF) / 255f, ((value >> 8) & 0xFF) / 255f, (value & 0xFF) / 255f);
+        }
+
+        /// <summary>
+        /// Writes "#RRGGBBAA", the form ConvertStringToColor reads.
+        /// </summary>
+        public override string ToString()
+        {
+            return "#" + ToByte(Red).ToString("X2") + ToByte(Green).ToString("X2") + ToByte(Blue).ToString("X2") + ToByte(Alpha).ToString("X2");
+        }
+
+        private static byte ToByte(float channel)
+        {
+            return (byte)System.Math.Round(channel * 255f);
+        }
+
         public uint ToUnsignedInteger()
         {
             return ((uint)(Alpha * 255f) << 24) | ((uint)(Red * 255f) << 16) | ((uint)(Green * 255f) << 8) | (uint)(Blue * 255f);

@@ -10,6 +10,7 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.HUD.Compass
         private string _color;
         private string _color2;
         private string _iconSpriteType;
+        private string _letterCode;
 
         public CompassTargetVM()
         {
@@ -32,6 +33,12 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.HUD.Compass
         {
             get => _color2;
             set { if (value != _color2) { _color2 = value; OnPropertyChangedWithValue(value, "Color2"); } }
+        }
+
+        public string LetterCode
+        {
+            get => _letterCode;
+            set { if (value != _letterCode) { _letterCode = value; OnPropertyChangedWithValue(value, "LetterCode"); } }
         }
 
         public string IconSpriteType

@@ -1,9 +1,10 @@
 // Stand-in for the game's CapturePointVM, a view model the generated screens bind: plain properties with change notification.
 using TaleWorlds.Library;
+using TaleWorlds.MountAndBlade.ViewModelCollection.HUD.Compass;
 
 namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.HUDExtensions
 {
-    public class CapturePointVM : ViewModel
+    public class CapturePointVM : CompassTargetVM
     {
         private float _flagProgress;
         private bool _isKeepFlag;

@@ -1,0 +1,14 @@
+// Stand-in for a widget that shows its brush's image.
+using TaleWorlds.GauntletUI;
+
+namespace TaleWorlds.GauntletUI.BaseTypes
+{
+    public class ImageWidget : BrushWidget
+    {
+        public ImageWidget(UIContext context) : base(context)
+        {
+        }
+
+        public string HoveredCursorState { get => GetValue<string>(); set => SetValue(value); }
+    }
+}

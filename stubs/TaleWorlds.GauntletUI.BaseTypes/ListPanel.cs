@@ -1,0 +1,20 @@
+// Stand-in for a panel that stacks its children with a layout method.
+using TaleWorlds.GauntletUI;
+using TaleWorlds.GauntletUI.Layout;
+
+namespace TaleWorlds.GauntletUI.BaseTypes
+{
+    public class ListPanel : Widget
+    {
+        public ListPanel(UIContext context) : base(context)
+        {
+        }
+
+        public StackLayout StackLayout { get; } = new StackLayout();
+
+        /// <summary>
+        /// The index of the selected child of a panel used as a selector.
+        /// </summary>
+        public int IntValue { get => GetValue(-1); set => SetValue(value, -1); }
+    }
+}

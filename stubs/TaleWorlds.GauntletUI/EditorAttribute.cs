@@ -1,0 +1,16 @@
+// Stand-in for the mark that tells the UI editor whether to show a widget property.
+using System;
+
+namespace TaleWorlds.GauntletUI
+{
+    [AttributeUsage(AttributeTargets.Property)]
+    public class EditorAttribute : Attribute
+    {
+        public bool IsRelevant { get; private set; }
+
+        public EditorAttribute(bool isRelevant = true)
+        {
+            IsRelevant = isRelevant;
+        }
+    }
+}

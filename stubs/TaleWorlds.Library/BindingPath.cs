@@ -1,0 +1,17 @@
+// Stand-in for a path from one widget to another: ".." steps to the parent, a name to the child
+// with that id, the parts joined by a backslash.
+namespace TaleWorlds.Library
+{
+    public class BindingPath
+    {
+        public string Path { get; private set; }
+
+        public string[] Nodes { get; private set; }
+
+        public BindingPath(string path)
+        {
+            Path = path;
+            Nodes = path.Split('\\');
+        }
+    }
+}
