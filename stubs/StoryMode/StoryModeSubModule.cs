@@ -1,9 +1,18 @@
 // Stand-in for the SubModule of the game's own StoryMode module.
 using TaleWorlds.MountAndBlade;
+using TaleWorlds.Localization;
 
 namespace StoryMode
 {
     public class StoryModeSubModule : MBSubModuleBase
     {
+        /// <summary>
+        /// Adds the module's option to the initial screen. The stand-in host starts the chosen
+        /// session itself (see the starter), so the option runs no action of its own.
+        /// </summary>
+        protected internal override void OnSubModuleLoad()
+        {
+            Module.CurrentModule.AddInitialStateOption(new InitialStateOption("StoryModeNewGame", new TextObject("Story Mode"), 2, null));
+        }
     }
 }

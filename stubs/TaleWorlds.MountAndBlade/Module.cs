@@ -1,12 +1,16 @@
 // Stand-in for the game's module manager: it creates each listed module's SubModule, the game's
 // own from Game, any other from Modules/<id>/SubModule.xml under the base path, and calls their
-// hooks in the game's order.
+// hooks in the game's order. Between the modules' load and their screen setup it sets up the UI
+// and shows the initial screen with the options the modules added.
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using System.Xml;
+using TaleWorlds.Engine.GauntletUI;
+using TaleWorlds.Engine.Screens;
 using TaleWorlds.Library;
+using TaleWorlds.MountAndBlade.GauntletUI;
 
 namespace TaleWorlds.MountAndBlade
 {
@@ -22,6 +26,8 @@ namespace TaleWorlds.MountAndBlade
         };
 
         private readonly List<MBSubModuleBase> _subModules = new List<MBSubModuleBase>();
+
+        private readonly List<InitialStateOption> _initialStateOptions = new List<InitialStateOption>();
 
         public static Module CurrentModule { get; private set; }
 
@@ -52,10 +58,27 @@ namespace TaleWorlds.MountAndBlade
             {
                 subModule.OnSubModuleLoad();
             }
+            UIResourceManager.Initialize();
+            ScreenManager.PushScreen(new GauntletInitialScreen());
             foreach (MBSubModuleBase subModule in _subModules)
             {
                 subModule.OnBeforeInitialModuleScreenSetAsRoot();
             }
+        }
+
+        public void AddInitialStateOption(InitialStateOption initialStateOption)
+        {
+            _initialStateOptions.Add(initialStateOption);
+        }
+
+        /// <summary>
+        /// The options the modules added, in their order.
+        /// </summary>
+        public IEnumerable<InitialStateOption> GetInitialStateOptions()
+        {
+            List<InitialStateOption> options = new List<InitialStateOption>(_initialStateOptions);
+            options.Sort((x, y) => x.OrderIndex.CompareTo(y.OrderIndex));
+            return options;
         }
 
         private static MBSubModuleBase CreateSubModule(string moduleId)
