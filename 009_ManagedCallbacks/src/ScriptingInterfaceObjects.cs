@@ -20,36 +20,8 @@ namespace ManagedCallbacks
       return new Dictionary<string, object>()
       {
         {
-          "TaleWorlds.MountAndBlade.IMBTestRun",
-          (object) new ScriptingInterfaceOfIMBTestRun()
-        },
-        {
-          "TaleWorlds.MountAndBlade.IMBActionSet",
-          (object) new ScriptingInterfaceOfIMBActionSet()
-        },
-        {
-          "TaleWorlds.MountAndBlade.IMBAgentVisuals",
-          (object) new ScriptingInterfaceOfIMBAgentVisuals()
-        },
-        {
           "TaleWorlds.MountAndBlade.IMBAgent",
           (object) new ScriptingInterfaceOfIMBAgent()
-        },
-        {
-          "TaleWorlds.MountAndBlade.IMBAnimation",
-          (object) new ScriptingInterfaceOfIMBAnimation()
-        },
-        {
-          "TaleWorlds.MountAndBlade.IMBDelegate",
-          (object) new ScriptingInterfaceOfIMBDelegate()
-        },
-        {
-          "TaleWorlds.MountAndBlade.IMBItem",
-          (object) new ScriptingInterfaceOfIMBItem()
-        },
-        {
-          "TaleWorlds.MountAndBlade.IMBEditor",
-          (object) new ScriptingInterfaceOfIMBEditor()
         },
         {
           "TaleWorlds.MountAndBlade.IMBMission",
@@ -60,76 +32,8 @@ namespace ManagedCallbacks
           (object) new ScriptingInterfaceOfIMBMultiplayerData()
         },
         {
-          "TaleWorlds.MountAndBlade.IMBNetwork",
-          (object) new ScriptingInterfaceOfIMBNetwork()
-        },
-        {
-          "TaleWorlds.MountAndBlade.IMBPeer",
-          (object) new ScriptingInterfaceOfIMBPeer()
-        },
-        {
-          "TaleWorlds.MountAndBlade.IMBSkeletonExtensions",
-          (object) new ScriptingInterfaceOfIMBSkeletonExtensions()
-        },
-        {
-          "TaleWorlds.MountAndBlade.IMBGameEntityExtensions",
-          (object) new ScriptingInterfaceOfIMBGameEntityExtensions()
-        },
-        {
-          "TaleWorlds.MountAndBlade.IMBScreen",
-          (object) new ScriptingInterfaceOfIMBScreen()
-        },
-        {
-          "TaleWorlds.MountAndBlade.IMBSoundEvent",
-          (object) new ScriptingInterfaceOfIMBSoundEvent()
-        },
-        {
-          "TaleWorlds.MountAndBlade.IMBVoiceManager",
-          (object) new ScriptingInterfaceOfIMBVoiceManager()
-        },
-        {
-          "TaleWorlds.MountAndBlade.IMBTeam",
-          (object) new ScriptingInterfaceOfIMBTeam()
-        },
-        {
-          "TaleWorlds.MountAndBlade.IMBWorld",
-          (object) new ScriptingInterfaceOfIMBWorld()
-        },
-        {
-          "TaleWorlds.MountAndBlade.IMBMessageManager",
-          (object) new ScriptingInterfaceOfIMBMessageManager()
-        },
-        {
-          "TaleWorlds.MountAndBlade.IMBWindowManager",
-          (object) new ScriptingInterfaceOfIMBWindowManager()
-        },
-        {
-          "TaleWorlds.MountAndBlade.IMBGame",
-          (object) new ScriptingInterfaceOfIMBGame()
-        },
-        {
-          "TaleWorlds.MountAndBlade.IMBFaceGen",
-          (object) new ScriptingInterfaceOfIMBFaceGen()
-        },
-        {
-          "TaleWorlds.MountAndBlade.IMBMapScene",
-          (object) new ScriptingInterfaceOfIMBMapScene()
-        },
-        {
-          "TaleWorlds.MountAndBlade.IMBDebugExtensions",
-          (object) new ScriptingInterfaceOfIMBDebugExtensions()
-        },
-        {
-          "TaleWorlds.MountAndBlade.IMBBannerlordChecker",
-          (object) new ScriptingInterfaceOfIMBBannerlordChecker()
-        },
-        {
-          "TaleWorlds.MountAndBlade.IMBBannerlordTableauManager",
-          (object) new ScriptingInterfaceOfIMBBannerlordTableauManager()
-        },
-        {
-          "TaleWorlds.MountAndBlade.IMBBannerlordConfig",
-          (object) new ScriptingInterfaceOfIMBBannerlordConfig()
+          "TaleWorlds.MountAndBlade.IMBSoundManager",
+          (object) new ScriptingInterfaceOfIMBSoundManager()
         }
       };
     }

@@ -1,7 +1,7 @@
 // Stand-in for a mission (a battle or a scene the player walks in).
 namespace TaleWorlds.MountAndBlade
 {
-    public class Mission
+    public partial class Mission
     {
         public static Mission Current { get; private set; }
     }

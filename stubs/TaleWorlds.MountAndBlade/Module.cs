@@ -43,6 +43,7 @@ namespace TaleWorlds.MountAndBlade
         /// </summary>
         public void Initialize()
         {
+            MBAPI.SetObjects(ManagedCallbacks.ScriptingInterfaceObjects.GetObjects());
             foreach (string moduleId in ModuleIds)
             {
                 _subModules.Add(CreateSubModule(moduleId));

@@ -62,7 +62,7 @@ namespace TaleWorlds.MountAndBlade
             spectatorFrame.rotation.f = Vec3.CrossProduct(spectatorFrame.rotation.u, spectatorFrame.rotation.s);
 
             GameEntity.SetFrame(ref spectatorFrame);
-            base.OnTick(dt);
+            base.OnEditorTick(dt);
         }
     }
 }

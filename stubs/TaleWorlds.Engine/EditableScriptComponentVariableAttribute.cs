@@ -1,0 +1,16 @@
+// Stand-in for the engine's mark on script fields: whether the editor shows the field.
+using System;
+
+namespace TaleWorlds.Engine
+{
+    [AttributeUsage(AttributeTargets.Field)]
+    public sealed class EditableScriptComponentVariableAttribute : Attribute
+    {
+        public bool Visible { get; }
+
+        public EditableScriptComponentVariableAttribute(bool visible)
+        {
+            Visible = visible;
+        }
+    }
+}
