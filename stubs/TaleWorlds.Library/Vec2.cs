@@ -1,4 +1,4 @@
-// Stand-in for the engine library's 2D vector.
+// Stand-in for the engine library's 2D vector (smallest form: the screen positions the view models carry).
 namespace TaleWorlds.Library
 {
     public struct Vec2
@@ -12,5 +12,9 @@ namespace TaleWorlds.Library
             this.x = x;
             this.y = y;
         }
+
+        public float X => x;
+
+        public float Y => y;
     }
 }
