@@ -53,8 +53,16 @@ namespace TaleWorlds.Diamond.ChatSystem
             foreach (var roomToDelete in await SessionManager.GetChatRoomsByState(ChatRoomState.AwaitingDelete))
             {
                 IChatNodeSession chatNodeSession = await SessionManager.GetChatNodeSession(roomToDelete.ChatNodeSessionId);
-                await chatNodeSession.QueueMessage(new DeleteChatRoomMessage(roomToDelete.Id));
-                await SessionManager.SetChatRoomState(roomToDelete.Id, ChatRoomState.RequestedNodeToDelete);
+                // With its node session gone, no node is left to ask: the room is marked deleted.
+                if (chatNodeSession != null)
+                {
+                    await chatNodeSession.QueueMessage(new DeleteChatRoomMessage(roomToDelete.Id));
+                    await SessionManager.SetChatRoomState(roomToDelete.Id, ChatRoomState.RequestedNodeToDelete);
+                }
+                else
+                {
+                    await SessionManager.SetChatRoomState(roomToDelete.Id, ChatRoomState.DeletedOnNode);
+                }
             }
         }
     }

@@ -173,13 +173,16 @@ namespace TaleWorlds.Diamond.ChatSystem.Data.Consistent
     }
 
     /// <summary>
-    /// The result of ReadAsync is ignored. When no room has this id, reading the columns throws
-    /// instead of returning null.
+    /// When no room has this id, the reader is closed and null is returned.
     /// </summary>
     async Task<ChatRoom> IChatSystemSessionManager.GetChatRoom(Guid id)
     {
       DbDataReader selectChatRoomsReader = await this._chatSystemSessionManagerQueries.SelectChatRoom(id).ExecuteReaderAsync();
-      await selectChatRoomsReader.ReadAsync();
+      if (!await selectChatRoomsReader.ReadAsync())
+      {
+        selectChatRoomsReader.Close();
+        return (ChatRoom) null;
+      }
       SessionKey chatNodeSessionId = new SessionKey((byte[]) selectChatRoomsReader["ChatNode_Session_Id"]);
       string name = (string) selectChatRoomsReader["Name"];
       string s = (string) selectChatRoomsReader["State"];

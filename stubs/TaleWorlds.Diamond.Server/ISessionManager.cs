@@ -1,0 +1,20 @@
+// Stand-in for the server framework's session store, and the stores beside it.
+using System.Threading.Tasks;
+
+namespace TaleWorlds.Diamond.Server
+{
+    public interface ISessionManager
+    {
+        Task<ISession> CheckAndGetSession(PeerId peerId, SessionKey sessionKey);
+
+        Task<ISession> GetSession(SessionKey sessionKey);
+    }
+
+    public interface IDatabase
+    {
+    }
+
+    public interface IConfigDatabase
+    {
+    }
+}
