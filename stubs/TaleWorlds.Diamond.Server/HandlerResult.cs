@@ -3,16 +3,9 @@ namespace TaleWorlds.Diamond.Server
 {
     public class HandlerResult
     {
-        public bool IsSuccessful { get; private set; }
-
-        private HandlerResult(bool isSuccessful)
-        {
-            IsSuccessful = isSuccessful;
-        }
-
         public static HandlerResult CreateSuccessful()
         {
-            return new HandlerResult(true);
+            return new HandlerResult();
         }
     }
 }

@@ -38,11 +38,6 @@ namespace TaleWorlds.Diamond
             return Guid.GetHashCode();
         }
 
-        public override string ToString()
-        {
-            return Guid.ToString();
-        }
-
         public static bool operator ==(PeerId a, PeerId b)
         {
             return a.Equals(b);

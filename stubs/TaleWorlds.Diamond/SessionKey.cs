@@ -43,11 +43,6 @@ namespace TaleWorlds.Diamond
             return Guid.GetHashCode();
         }
 
-        public override string ToString()
-        {
-            return Guid.ToString();
-        }
-
         public static bool operator ==(SessionKey a, SessionKey b)
         {
             return a.Equals(b);
