@@ -27,7 +27,12 @@ namespace TaleWorlds.Starter.Library
                 }
             }
             Console.WriteLine((isMultiplayer ? "/multiplayer" : "/singleplayer") + " " + string.Join(", ", moduleIds));
-            new Module(moduleIds).Initialize();
+            Module module = new Module(moduleIds);
+            module.Initialize();
+            if (!isMultiplayer)
+            {
+                module.RunSingleplayerSession();
+            }
             return 0;
         }
     }

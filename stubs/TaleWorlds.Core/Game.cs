@@ -1,4 +1,5 @@
-// Stand-in for the running game: its type (campaign, custom battle, ...), object manager and state.
+// Stand-in for the running game: its type (campaign, custom battle, ...), object manager, text
+// manager and state.
 using TaleWorlds.ObjectSystem;
 
 namespace TaleWorlds.Core
@@ -16,6 +17,8 @@ namespace TaleWorlds.Core
         public GameType GameType { get; private set; }
 
         public MBObjectManager ObjectManager { get; private set; }
+
+        public GameTextManager GameTextManager { get; private set; } = new GameTextManager();
 
         public State CurrentState { get; private set; }
 

@@ -3,5 +3,6 @@ namespace TaleWorlds.Core
 {
     public interface IGameStarter
     {
+        void AddModel(GameModel gameModel);
     }
 }

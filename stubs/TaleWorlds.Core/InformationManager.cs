@@ -1,6 +1,8 @@
 // Stand-in for the game's message service: each message goes to the listeners the screen
-// registers and, as the stand-in renderer, to standard output as a plain line.
+// registers and, as the stand-in renderer, to standard output as a plain line. An inquiry is
+// printed the same way and kept until the player answers it or it is hidden.
 using System;
+using System.Collections.Generic;
 
 namespace TaleWorlds.Core
 {
@@ -12,6 +14,53 @@ namespace TaleWorlds.Core
         {
             Console.WriteLine(message.Information);
             DisplayMessageInternal?.Invoke(message);
+        }
+
+        public static InquiryData ShownInquiry { get; private set; }
+
+        public static MultiSelectionInquiryData ShownMultiSelectionInquiry { get; private set; }
+
+        public static void ShowInquiry(InquiryData data, bool pauseGameActiveState = false)
+        {
+            ShownInquiry = data;
+            Console.WriteLine("Inquiry: " + data.TitleText + " - " + data.Text + " [" + (data.IsAffirmativeOptionShown ? data.AffirmativeText : "") + "/" + (data.IsNegativeOptionShown ? data.NegativeText : "") + "]");
+        }
+
+        public static void ShowMultiSelectionInquiry(MultiSelectionInquiryData data, bool pauseGameActiveState = false)
+        {
+            ShownMultiSelectionInquiry = data;
+            Console.WriteLine("Inquiry: " + data.TitleText + " - " + data.DescriptionText + " (pick up to " + data.MaxSelectableOptionCount + ")");
+            foreach (InquiryElement element in data.InquiryElements)
+            {
+                Console.WriteLine("  " + element.Title);
+            }
+        }
+
+        public static void HideInquiry()
+        {
+            ShownInquiry = null;
+            ShownMultiSelectionInquiry = null;
+        }
+
+        /// <summary>
+        /// The player answers the shown inquiry: it closes and the answer's action runs.
+        /// </summary>
+        public static void AnswerInquiry(bool affirmative)
+        {
+            InquiryData data = ShownInquiry;
+            ShownInquiry = null;
+            (affirmative ? data.AffirmativeAction : data.NegativeAction)?.Invoke();
+        }
+
+        /// <summary>
+        /// The player answers the shown multi-selection inquiry with the elements picked: it closes
+        /// and the answer's action runs with them.
+        /// </summary>
+        public static void AnswerMultiSelectionInquiry(bool affirmative, List<InquiryElement> selectedElements)
+        {
+            MultiSelectionInquiryData data = ShownMultiSelectionInquiry;
+            ShownMultiSelectionInquiry = null;
+            (affirmative ? data.AffirmativeAction : data.NegativeAction)?.Invoke(selectedElements);
         }
     }
 }

@@ -27,6 +27,15 @@ namespace TaleWorlds.Library
             return new Color(((color >> 16) & 0xFF) / 255f, ((color >> 8) & 0xFF) / 255f, (color & 0xFF) / 255f, ((color >> 24) & 0xFF) / 255f);
         }
 
+        /// <summary>
+        /// Reads "#RRGGBBAA".
+        /// </summary>
+        public static Color ConvertStringToColor(string color)
+        {
+            uint rgba = System.Convert.ToUInt32(color.TrimStart('#'), 16);
+            return FromUint((rgba >> 8) | ((rgba & 0xFF) << 24));
+        }
+
         public uint ToUnsignedInteger()
         {
             return ((uint)(Alpha * 255f) << 24) | ((uint)(Red * 255f) << 16) | ((uint)(Green * 255f) << 8) | (uint)(Blue * 255f);

@@ -1,11 +1,14 @@
 // Stand-in for the game's module manager: it creates each listed module's SubModule, the game's
 // own from Game, any other from Modules/<id>/SubModule.xml under the base path, and calls their
-// hooks in the game's order.
+// hooks in the game's order. A singleplayer session goes on as a player choosing the sandbox:
+// a campaign on the stand-in world, ticked for a week, then ended.
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using System.Xml;
+using TaleWorlds.CampaignSystem;
+using TaleWorlds.Core;
 using TaleWorlds.Library;
 
 namespace TaleWorlds.MountAndBlade
@@ -56,6 +59,69 @@ namespace TaleWorlds.MountAndBlade
             {
                 subModule.OnBeforeInitialModuleScreenSetAsRoot();
             }
+        }
+
+        /// <summary>
+        /// Starts a campaign game on the stand-in world and runs the hooks up to the session launch:
+        /// each SubModule's OnGameStart, the behaviours' RegisterEvents, OnCampaignStart (behaviours
+        /// added there register too), OnGameInitializationFinished, the session-launched event.
+        /// </summary>
+        public Campaign StartCampaign()
+        {
+            Campaign campaign = new Campaign(Campaign.GameLoadingType.NewCampaign);
+            Game game = Game.CreateGame(campaign);
+            CampaignGameStarter starter = campaign.Initialize(game);
+            foreach (MBSubModuleBase subModule in _subModules)
+            {
+                subModule.OnGameStart(game, starter);
+            }
+            campaign.InitializeBehaviors(starter);
+            foreach (MBSubModuleBase subModule in _subModules)
+            {
+                subModule.OnCampaignStart(game, starter);
+            }
+            campaign.InitializeBehaviors(starter);
+            foreach (MBSubModuleBase subModule in _subModules)
+            {
+                subModule.OnGameInitializationFinished(game);
+            }
+            campaign.OnSessionLaunched(starter);
+            return campaign;
+        }
+
+        /// <summary>
+        /// One frame of dt seconds: each SubModule's OnApplicationTick, then the campaign's tick.
+        /// </summary>
+        public void Tick(float dt)
+        {
+            foreach (MBSubModuleBase subModule in _subModules)
+            {
+                subModule.OnApplicationTick(dt);
+            }
+            Campaign.Current?.Tick(dt);
+        }
+
+        public void EndGame()
+        {
+            Game game = Game.Current;
+            foreach (MBSubModuleBase subModule in _subModules)
+            {
+                subModule.OnGameEnd(game);
+            }
+            game.Destroy();
+        }
+
+        /// <summary>
+        /// The campaign, seven in-game days of one-hour ticks, the game's end.
+        /// </summary>
+        public void RunSingleplayerSession()
+        {
+            StartCampaign();
+            for (int hour = 0; hour < 7 * CampaignTime.HoursInDay; hour++)
+            {
+                Tick(1f);
+            }
+            EndGame();
         }
 
         private static MBSubModuleBase CreateSubModule(string moduleId)

@@ -23,7 +23,7 @@ public class RecruitFactory: DefaultPrisonerRecruitmentCalculationModel
     /// <summary>
     /// Relative to the game's working directory; the constructor throws if the file is missing.
     /// </summary>
-    private const string ConfigPath = "..\\..\\Modules\\RecruitablePrisonersMods\\bin\\Win64_Shipping_Client\\config.json";
+    private const string ConfigPath = "../../Modules/RecruitablePrisonersMods/bin/Win64_Shipping_Client/config.json";
     
     private IReadOnlyCollection<RecruitmentConfiguration> RecruitmentConfiguration { get; set; }
     

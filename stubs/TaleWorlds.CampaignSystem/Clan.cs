@@ -1,0 +1,60 @@
+// Stand-in for a clan: its leader, heroes, renown and the settlements it owns; its gold is its
+// leader's.
+using System.Collections.Generic;
+using System.Linq;
+using TaleWorlds.Localization;
+using TaleWorlds.ObjectSystem;
+
+namespace TaleWorlds.CampaignSystem
+{
+    public class Clan : MBObjectBase
+    {
+        private readonly List<Hero> _heroes = new List<Hero>();
+
+        public static IReadOnlyList<Clan> All
+        {
+            get { return MBObjectManager.Instance.GetObjectTypeList<Clan>(); }
+        }
+
+        public TextObject Name { get; private set; }
+
+        public Hero Leader { get; internal set; }
+
+        public float Renown { get; set; }
+
+        public int Gold
+        {
+            get { return Leader?.Gold ?? 0; }
+        }
+
+        public IReadOnlyList<Hero> Heroes
+        {
+            get { return _heroes; }
+        }
+
+        public IReadOnlyList<Settlement> Settlements
+        {
+            get { return Settlement.All.Where(settlement => settlement.OwnerClan == this).ToList(); }
+        }
+
+        public Clan(string stringId, TextObject name) : base(stringId)
+        {
+            Name = name;
+        }
+
+        public override TextObject GetName()
+        {
+            return Name;
+        }
+
+        internal void AddHero(Hero hero)
+        {
+            _heroes.Add(hero);
+        }
+
+        internal void RemoveHero(Hero hero)
+        {
+            _heroes.Remove(hero);
+        }
+    }
+}
