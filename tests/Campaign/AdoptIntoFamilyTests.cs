@@ -19,8 +19,8 @@ namespace Tests.CampaignSystem
         public void OptionIsDisabledWithATooltipWithoutAWandererInTheParty()
         {
             using CampaignSession session = new CampaignSession("AdoptIntoFamily");
-            RemoveCompanionAction.ApplyByFire(Clan.All[0], CampaignSession.Get<Hero>("wanderer_borin"));
-            RemoveCompanionAction.ApplyByFire(Clan.All[0], CampaignSession.Get<Hero>("wanderer_cara"));
+            RemoveCompanionAction.ApplyByFire(Hero.MainHero.Clan, CampaignSession.Get<Hero>("wanderer_borin"));
+            RemoveCompanionAction.ApplyByFire(Hero.MainHero.Clan, CampaignSession.Get<Hero>("wanderer_cara"));
             EnterBackStreets();
 
             MenuCallbackArgs args = Campaign.Current.GameMenuManager.ShowOption("adapt_into_family");
