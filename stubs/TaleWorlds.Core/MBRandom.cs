@@ -8,11 +8,19 @@ namespace TaleWorlds.Core
         private static readonly Random Random = new Random();
 
         /// <summary>
-        /// From 0 up to, not including, 1.
+        /// In [0, 1).
         /// </summary>
         public static float RandomFloat
         {
             get { return (float)Random.NextDouble(); }
+        }
+
+        /// <summary>
+        /// In [0, maxValue); 0 when maxValue is 0.
+        /// </summary>
+        public static int RandomInt(int maxValue)
+        {
+            return Random.Next(maxValue);
         }
     }
 }
