@@ -11,7 +11,7 @@ public class OldFileDriver : ISaveDriver
 	{
 		get
 		{
-			string text = "Game Saves\\";
+			string text = "Game Saves/";
 			return new PlatformDirectoryPath(PlatformFileType.User, text);
 		}
 	}

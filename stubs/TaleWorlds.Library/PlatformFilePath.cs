@@ -1,5 +1,7 @@
 // Stand-in for the engine's platform file paths: a folder of a given kind (user data, ...) and a
 // file in it.
+using System;
+
 namespace TaleWorlds.Library
 {
     public enum PlatformFileType
@@ -19,6 +21,29 @@ namespace TaleWorlds.Library
         {
             Type = type;
             Path = path;
+        }
+
+        /// <summary>
+        /// The folder on disk: a User path lies under Documents/Game/ in the user's home folder
+        /// ($HOME), an Application path under the game folder, a Temporary one under the system's
+        /// temporary folder.
+        /// </summary>
+        public string GetFullPath()
+        {
+            string root;
+            if (Type == PlatformFileType.User)
+            {
+                root = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "Documents", "Game");
+            }
+            else if (Type == PlatformFileType.Application)
+            {
+                root = BasePath.Name;
+            }
+            else
+            {
+                root = System.IO.Path.GetTempPath();
+            }
+            return System.IO.Path.Combine(root, Path);
         }
     }
 

@@ -1,0 +1,33 @@
+using System;
+
+namespace TaleWorlds.SaveSystem.Definition
+{
+	/// <summary>
+	/// A list, dictionary, array or queue of saved types.
+	/// </summary>
+	public class ContainerDefinition : TypeDefinitionBase
+	{
+		public CollectObjectsDelegate CollectObjectsMethod { get; private set; }
+
+		/// <summary>
+		/// True when the container holds only values (numbers, text, enums), so collecting finds
+		/// nothing in it.
+		/// </summary>
+		public bool HasNoChildObject { get; private set; }
+
+		public ContainerType ContainerType
+		{
+			get { return ((ContainerSaveId)SaveId).ContainerType; }
+		}
+
+		public ContainerDefinition(Type type, ContainerSaveId saveId) : base(type, saveId)
+		{
+		}
+
+		public void InitializeForAutoGeneration(CollectObjectsDelegate collectObjectsDelegate, bool hasNoChildObject)
+		{
+			CollectObjectsMethod = collectObjectsDelegate;
+			HasNoChildObject = hasNoChildObject;
+		}
+	}
+}

@@ -1,0 +1,20 @@
+// Stand-in for the save system's driver interface: where and how saves are stored.
+namespace TaleWorlds.SaveSystem
+{
+    public interface ISaveDriver
+    {
+        SaveResult Save(string saveName, int version, MetaData metaData, GameData gameData);
+
+        MetaData LoadMetaData(string saveName);
+
+        LoadData Load(string saveName);
+
+        SaveGameFileInfo[] GetSaveGameFileInfos();
+
+        string[] GetSaveGameFileNames();
+
+        bool Delete(string saveName);
+
+        bool IsSaveGameFileExists(string saveName);
+    }
+}

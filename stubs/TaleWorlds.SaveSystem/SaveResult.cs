@@ -1,0 +1,8 @@
+// Stand-in for the outcome of a save.
+namespace TaleWorlds.SaveSystem
+{
+    public enum SaveResult
+    {
+        Success
+    }
+}
