@@ -8,3 +8,4 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.FaceGenerator.CharacterCr
 namespace TaleWorlds.MountAndBlade.ViewModelCollection.KillNotificationItem { }
 namespace TaleWorlds.MountAndBlade.ViewModelCollection.Options { }
 namespace TaleWorlds.MountAndBlade.ViewModelCollection.Tutorial { }
+namespace TaleWorlds.SaveSystem.TypeResolvers { }
