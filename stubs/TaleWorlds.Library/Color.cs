@@ -28,15 +28,12 @@ namespace TaleWorlds.Library
         }
 
         /// <summary>
-        /// Reads "#RRGGBB" or "#RRGGBBAA".
+        /// Reads "#RRGGBBAA".
         /// </summary>
         public static Color ConvertStringToColor(string color)
         {
-            string hex = color.TrimStart('#');
-            uint value = System.Convert.ToUInt32(hex, 16);
-            return hex.Length > 6
-                ? new Color(((value >> 24) & 0xFF) / 255f, ((value >> 16) & 0xFF) / 255f, ((value >> 8) & 0xFF) / 255f, (value & 0xFF) / 255f)
-                : new Color(((value >> 16) & 0xFF) / 255f, ((value >> 8) & 0xFF) / 255f, (value & 0xFF) / 255f);
+            uint rgba = System.Convert.ToUInt32(color.TrimStart('#'), 16);
+            return FromUint((rgba >> 8) | ((rgba & 0xFF) << 24));
         }
 
         /// <summary>
