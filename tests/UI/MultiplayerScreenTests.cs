@@ -37,6 +37,14 @@ namespace Tests.UI
             Movies.Check(movieName, vm, vm, "ToggleCombatLogText", vm.MessageHistory, () => new MPChatLineVM { ChatLine = "Again" });
         }
 
+        [Fact]
+        public void SingleplayerChatLogTogglesTheCombatLogOnClick()
+        {
+            MPChatVM vm = new MPChatVM { HideShowText = "Hide" };
+
+            Movies.Check("SPChatLog", vm, vm, "HideShowText", commandRan: () => vm.IncludeCombatLog);
+        }
+
         [Theory]
         [InlineData("GameNotificationUI")]
         [InlineData("MultiplayerGameNotificationUI")]
@@ -49,13 +57,15 @@ namespace Tests.UI
         }
 
         [Fact]
-        public void ClassLoadoutShowsTheClassesAndTheHero()
+        public void ClassLoadoutShowsTheClassesAndSelectsTheClickedOne()
         {
+            HeroClassVM selected = null;
             MultiplayerClassLoadoutVM vm = new MultiplayerClassLoadoutVM { WarmupInfoText = "Warmup" };
             vm.Classes.Add(new HeroClassGroupVM());
             vm.Classes.Add(new HeroClassGroupVM());
+            vm.Classes[1].SubClasses.Add(new HeroClassVM(c => selected = c));
 
-            Movies.Check("MultiplayerClassLoadout", vm, vm, "WarmupInfoText", vm.Classes, () => new HeroClassGroupVM());
+            Movies.Check("MultiplayerClassLoadout", vm, vm, "WarmupInfoText", vm.Classes, () => new HeroClassGroupVM(), () => selected != null);
         }
 
         [Fact]
