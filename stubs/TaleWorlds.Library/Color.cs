@@ -36,6 +36,19 @@ namespace TaleWorlds.Library
             return FromUint((rgba >> 8) | ((rgba & 0xFF) << 24));
         }
 
+        /// <summary>
+        /// Writes "#RRGGBBAA", the form ConvertStringToColor reads.
+        /// </summary>
+        public override string ToString()
+        {
+            return "#" + ToByte(Red).ToString("X2") + ToByte(Green).ToString("X2") + ToByte(Blue).ToString("X2") + ToByte(Alpha).ToString("X2");
+        }
+
+        private static byte ToByte(float channel)
+        {
+            return (byte)System.Math.Round(channel * 255f);
+        }
+
         public uint ToUnsignedInteger()
         {
             return ((uint)(Alpha * 255f) << 24) | ((uint)(Red * 255f) << 16) | ((uint)(Green * 255f) << 8) | (uint)(Blue * 255f);

@@ -1,7 +1,8 @@
 // Stand-in for the game's module manager: it creates each listed module's SubModule, the game's
 // own from Game, any other from Modules/<id>/SubModule.xml under the base path, and calls their
-// hooks in the game's order. A singleplayer session goes on as a player choosing the sandbox:
-// a campaign on the stand-in world, ticked for a week, then ended.
+// hooks in the game's order. Between the modules' load and their screen setup it sets up the UI
+// and shows the initial screen with the options the modules added. A singleplayer session goes on
+// as a player choosing the sandbox: a campaign on the stand-in world, ticked for a week, then ended.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -9,7 +10,10 @@ using System.Reflection;
 using System.Xml;
 using TaleWorlds.CampaignSystem;
 using TaleWorlds.Core;
+using TaleWorlds.Engine.GauntletUI;
+using TaleWorlds.Engine.Screens;
 using TaleWorlds.Library;
+using TaleWorlds.MountAndBlade.GauntletUI;
 
 namespace TaleWorlds.MountAndBlade
 {
@@ -25,6 +29,8 @@ namespace TaleWorlds.MountAndBlade
         };
 
         private readonly List<MBSubModuleBase> _subModules = new List<MBSubModuleBase>();
+
+        private readonly List<InitialStateOption> _initialStateOptions = new List<InitialStateOption>();
 
         public static Module CurrentModule { get; private set; }
 
@@ -56,10 +62,27 @@ namespace TaleWorlds.MountAndBlade
             {
                 subModule.OnSubModuleLoad();
             }
+            UIResourceManager.Initialize();
+            ScreenManager.PushScreen(new GauntletInitialScreen());
             foreach (MBSubModuleBase subModule in _subModules)
             {
                 subModule.OnBeforeInitialModuleScreenSetAsRoot();
             }
+        }
+
+        public void AddInitialStateOption(InitialStateOption initialStateOption)
+        {
+            _initialStateOptions.Add(initialStateOption);
+        }
+
+        /// <summary>
+        /// The options the modules added, in their order.
+        /// </summary>
+        public IEnumerable<InitialStateOption> GetInitialStateOptions()
+        {
+            List<InitialStateOption> options = new List<InitialStateOption>(_initialStateOptions);
+            options.Sort((x, y) => x.OrderIndex.CompareTo(y.OrderIndex));
+            return options;
         }
 
         /// <summary>
