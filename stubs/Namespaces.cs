@@ -1,4 +1,5 @@
 // Stand-in for namespaces that the parts import and that hold nothing they use.
+namespace Helpers { }
 namespace NetworkMessages.FromServer { }
 namespace TaleWorlds.CampaignSystem.Settlements { }
 namespace TaleWorlds.Core.ViewModelCollection.Input { }

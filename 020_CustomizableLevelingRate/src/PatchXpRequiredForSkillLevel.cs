@@ -2,7 +2,6 @@ using TaleWorlds.Core;
 using TaleWorlds.CampaignSystem.SandBox.GameComponents;
 using HarmonyLib;
 using static System.Net.Mime.MediaTypeNames;
-using static TaleWorlds.MountAndBlade.Diamond.TournamentTeamCostData;
 using TaleWorlds.Library;
 using TaleWorlds.MountAndBlade;
 using TaleWorlds.CampaignSystem;

@@ -1,7 +1,11 @@
-// Stand-in for the sandbox's character development model: the XP of skill levels from a table of
-// the total XP each level needs (a plain 60 more per level).
+// Stand-in for the sandbox's character development model, with plain figures: a learning limit of
+// 10 per attribute point and 30 per focus point; a learning rate of 1 raised by 0.4 per attribute
+// point and by 1 per focus point; 1000 skill points for each character level above the first; the
+// XP of skill levels from a table of the total XP each level needs (a plain 60 more per level).
+using System.Runtime.CompilerServices;
 using TaleWorlds.CampaignSystem.ComponentInterfaces;
 using TaleWorlds.Core;
+using TaleWorlds.Localization;
 
 namespace TaleWorlds.CampaignSystem.SandBox.GameComponents
 {
@@ -16,6 +20,7 @@ namespace TaleWorlds.CampaignSystem.SandBox.GameComponents
             InitializeXpRequiredForSkillLevel();
         }
 
+        [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitializeXpRequiredForSkillLevel()
         {
             _xpRequiredForSkillLevel = new int[MaxSkillLevel];
@@ -23,6 +28,30 @@ namespace TaleWorlds.CampaignSystem.SandBox.GameComponents
             {
                 _xpRequiredForSkillLevel[i] = 60 * (i + 1);
             }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override int CalculateLearningLimit(int attributeValue, int focusValue, TextObject attributeName, StatExplainer explainer = null)
+        {
+            ExplainedNumber limit = new ExplainedNumber(0f, explainer);
+            limit.Add(attributeValue * 10, attributeName);
+            limit.Add(focusValue * 30, new TextObject("Skill Focus"));
+            return (int)limit.ResultNumber;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override float CalculateLearningRate(int attributeValue, int focusValue, int skillValue, int characterLevel, TextObject attributeName, StatExplainer explainer = null)
+        {
+            ExplainedNumber rate = new ExplainedNumber(1f, explainer);
+            rate.AddFactor(0.4f * attributeValue, attributeName);
+            rate.AddFactor(focusValue, new TextObject("Skill Focus"));
+            return rate.ResultNumber;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override int SkillsRequiredForLevel(int level)
+        {
+            return level <= 1 ? 0 : 1000 * (level - 1);
         }
 
         /// <summary>

@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using TaleWorlds.CampaignSystem.Conversation;
 using TaleWorlds.CampaignSystem.GameMenus;
 using TaleWorlds.CampaignSystem.SandBox.GameComponents;
+using TaleWorlds.CampaignSystem.SandBox.GameComponents.Party;
 using TaleWorlds.Core;
 
 namespace TaleWorlds.CampaignSystem
@@ -43,6 +44,16 @@ namespace TaleWorlds.CampaignSystem
 
         internal CampaignTime CurrentTime { get; private set; }
 
+        public IReadOnlyList<CharacterObject> Characters
+        {
+            get { return CurrentGame.ObjectManager.GetObjectTypeList<CharacterObject>(); }
+        }
+
+        public IReadOnlyList<ItemObject> Items
+        {
+            get { return CurrentGame.ObjectManager.GetObjectTypeList<ItemObject>(); }
+        }
+
         public Campaign(GameLoadingType gameLoadingType)
         {
             CampaignGameLoadingType = gameLoadingType;
@@ -61,10 +72,13 @@ namespace TaleWorlds.CampaignSystem
         public CampaignGameStarter Initialize(Game game)
         {
             CurrentGame = game;
+            game.ObjectManager.RegisterType<CharacterObject>("NPCCharacter", "NPCCharacters");
             CampaignWorld.Create(this, game.ObjectManager);
             CampaignGameStarter starter = new CampaignGameStarter(GameMenuManager, ConversationManager, game.GameTextManager, CampaignGameLoadingType == GameLoadingType.Tutorial);
             starter.AddModel(new DefaultCharacterDevelopmentModel());
             starter.AddModel(new DefaultPrisonerRecruitmentCalculationModel());
+            starter.AddModel(new DefaultPartySizeLimitModel());
+            starter.AddModel(new DefaultPartyTroopUpgradeModel());
             return starter;
         }
 

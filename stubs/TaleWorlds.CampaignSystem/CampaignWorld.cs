@@ -1,6 +1,6 @@
 // Stand-in for the sandbox's world data: a small world for a new campaign. The player's clan
 // (main hero, spouse, two wanderer companions) owns a town and a castle; another clan owns a town;
-// the main party has troops and prisoners.
+// the main party has troops of the culture's troop trees and prisoners; a few items.
 using TaleWorlds.Core;
 using TaleWorlds.Localization;
 using TaleWorlds.ObjectSystem;
@@ -12,15 +12,31 @@ namespace TaleWorlds.CampaignSystem
         public static void Create(Campaign campaign, MBObjectManager objectManager)
         {
             DefaultSkills.Register(objectManager);
-            CultureObject culture = objectManager.RegisterObject(new CultureObject("culture_of_the_realm"));
+            DefaultPerks.Register(objectManager);
+            CultureObject culture = objectManager.RegisterObject(new CultureObject("vlandia"));
+            ItemObject sword = CreateItem(objectManager, "vlandia_sword_1_t2", "Arming Sword", ItemObject.ItemTypeEnum.OneHandedWeapon);
+            CreateItem(objectManager, "aserai_2haxe_2_t4", "Broad Axe", ItemObject.ItemTypeEnum.TwoHandedWeapon);
+            ItemObject lance = CreateItem(objectManager, "vlandia_lance_1_t3", "Lance", ItemObject.ItemTypeEnum.Polearm);
+            ItemObject boots = CreateItem(objectManager, "battania_leather_boots", "Leather Boots", ItemObject.ItemTypeEnum.LegArmor);
+            ItemObject horse = CreateItem(objectManager, "aserai_horse_tournament", "Tournament Horse", ItemObject.ItemTypeEnum.Horse);
+            ItemObject bow = CreateItem(objectManager, "hunting_bow", "Hunting Bow", ItemObject.ItemTypeEnum.Bow);
+            CreateItem(objectManager, "crossbow_a", "Crossbow", ItemObject.ItemTypeEnum.Crossbow);
+            ItemObject javelins = CreateItem(objectManager, "western_javelin_1_t2", "Javelins", ItemObject.ItemTypeEnum.Thrown);
+            CharacterObject knight = CreateCultureTroop(objectManager, "knight", "Knight", 6, culture, new CharacterObject[0], lance, horse, boots);
+            CharacterObject manAtArms = CreateCultureTroop(objectManager, "man_at_arms", "Man-at-Arms", 5, culture, new CharacterObject[0], sword, boots);
+            CharacterObject archer = CreateCultureTroop(objectManager, "archer", "Archer", 3, culture, new CharacterObject[0], bow);
+            CharacterObject footman = CreateCultureTroop(objectManager, "footman", "Footman", 2, culture, new[] { archer, manAtArms }, sword);
+            culture.BasicTroop = CreateCultureTroop(objectManager, "recruit", "Recruit", 1, culture, new[] { footman }, javelins);
+            culture.EliteBasicTroop = CreateCultureTroop(objectManager, "squire", "Squire", 3, culture, new[] { knight }, sword, horse);
 
-            Clan playerClan = objectManager.RegisterObject(new Clan("player_clan", new TextObject("Clan Arin")) { Renown = 150f });
-            Clan otherClan = objectManager.RegisterObject(new Clan("other_clan", new TextObject("Clan Veren")) { Renown = 300f });
+            Clan playerClan = objectManager.RegisterObject(new Clan("player_clan", new TextObject("Clan Arin")) { Renown = 150f, Tier = 2 });
+            Clan otherClan = objectManager.RegisterObject(new Clan("other_clan", new TextObject("Clan Veren")) { Renown = 300f, Tier = 3 });
             Settlement town = CreateSettlement(objectManager, "town_easthaven", "Easthaven", false, 2, playerClan, culture);
             CreateSettlement(objectManager, "castle_greyhold", "Greyhold", true, 1, playerClan, culture);
             Settlement otherTown = CreateSettlement(objectManager, "town_westmarch", "Westmarch", false, 3, otherClan, culture);
 
             Hero mainHero = CreateHero(objectManager, "main_hero", "Arin", false, 32f, Occupation.Lord, playerClan, 30000);
+            mainHero.Culture = culture;
             Hero spouse = CreateHero(objectManager, "spouse", "Lysa", true, 29f, Occupation.Lord, playerClan, 0);
             mainHero.Spouse = spouse;
             spouse.Spouse = mainHero;
@@ -42,14 +58,14 @@ namespace TaleWorlds.CampaignSystem
             mainParty.MemberRoster.AddToCounts(mainHero.CharacterObject, 1);
             foreach (string[] wanderer in new[] { new[] { "wanderer_borin", "Borin", "m" }, new[] { "wanderer_cara", "Cara", "f" } })
             {
-                Hero companion = CreateHero(objectManager, wanderer[0], wanderer[1], wanderer[2] == "f", 30f, Occupation.Wanderer, null, 0);
+                Hero companion = CreateHero(objectManager, wanderer[0], wanderer[1], wanderer[2] == "f", 30f, Occupation.Wanderer, playerClan, 0);
                 companion.CompanionOf = playerClan;
                 companion.HomeSettlement = town;
                 mainParty.MemberRoster.AddToCounts(companion.CharacterObject, 1);
             }
-            mainParty.MemberRoster.AddToCounts(CreateTroop(objectManager, "recruit", 1), 20);
-            mainParty.MemberRoster.AddToCounts(CreateTroop(objectManager, "footman", 2), 10);
-            mainParty.MemberRoster.AddToCounts(CreateTroop(objectManager, "archer", 3), 6);
+            mainParty.MemberRoster.AddToCounts(culture.BasicTroop, 20);
+            mainParty.MemberRoster.AddToCounts(footman, 10);
+            mainParty.MemberRoster.AddToCounts(archer, 6);
             mainParty.PrisonRoster.AddToCounts(CreateTroop(objectManager, "looter", 0), 6);
             mainParty.PrisonRoster.AddToCounts(CreateTroop(objectManager, "bandit_chief", 1), 1);
             mainParty.PrisonRoster.AddToCounts(CreateTroop(objectManager, "raider", 2), 3);
@@ -69,6 +85,36 @@ namespace TaleWorlds.CampaignSystem
             hero.Clan = clan;
             hero.ChangeHeroGold(gold);
             return hero;
+        }
+
+        private static ItemObject CreateItem(MBObjectManager objectManager, string stringId, string name, ItemObject.ItemTypeEnum type)
+        {
+            return objectManager.RegisterObject(new ItemObject { StringId = stringId, Name = new TextObject(name), Type = type });
+        }
+
+        /// <summary>
+        /// A soldier of the culture at level 5 × tier + 1, with 20 × tier in each combat skill and
+        /// one battle equipment set of the items.
+        /// </summary>
+        private static CharacterObject CreateCultureTroop(MBObjectManager objectManager, string stringId, string name, int tier, CultureObject culture, CharacterObject[] upgradeTargets, params ItemObject[] items)
+        {
+            CharacterObject troop = CreateTroop(objectManager, stringId, tier);
+            troop.Name = new TextObject(name);
+            troop.Level = 5 * tier + 1;
+            troop.Culture = culture;
+            troop.UpgradeTargets = upgradeTargets;
+            troop.CharacterSkills = new MBCharacterSkills();
+            foreach (SkillObject skill in new[] { DefaultSkills.OneHanded, DefaultSkills.TwoHanded, DefaultSkills.Polearm, DefaultSkills.Bow, DefaultSkills.Crossbow, DefaultSkills.Throwing, DefaultSkills.Riding, DefaultSkills.Athletics })
+            {
+                troop.CharacterSkills.Skills.SetPropertyValue(skill, 20 * tier);
+            }
+            Equipment equipment = new Equipment();
+            foreach (ItemObject item in items)
+            {
+                equipment[item.Type == ItemObject.ItemTypeEnum.Horse ? EquipmentIndex.Horse : item.Type == ItemObject.ItemTypeEnum.LegArmor ? EquipmentIndex.Leg : EquipmentIndex.Weapon0] = new EquipmentElement(item);
+            }
+            troop.AddEquipment(equipment);
+            return troop;
         }
 
         private static CharacterObject CreateTroop(MBObjectManager objectManager, string stringId, int tier)

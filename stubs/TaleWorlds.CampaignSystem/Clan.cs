@@ -1,4 +1,4 @@
-// Stand-in for a clan: its leader, heroes, renown and the settlements it owns; its gold is its
+// Stand-in for a clan: its leader, heroes, renown, tier and the settlements it owns; its gold is its
 // leader's.
 using System.Collections.Generic;
 using System.Linq;
@@ -21,6 +21,8 @@ namespace TaleWorlds.CampaignSystem
         public Hero Leader { get; internal set; }
 
         public float Renown { get; set; }
+
+        public int Tier { get; internal set; }
 
         public int Gold
         {

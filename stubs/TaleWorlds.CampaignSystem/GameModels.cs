@@ -20,6 +20,16 @@ namespace TaleWorlds.CampaignSystem
             get { return GetModel<PrisonerRecruitmentCalculationModel>(); }
         }
 
+        public PartySizeLimitModel PartySizeLimitModel
+        {
+            get { return GetModel<PartySizeLimitModel>(); }
+        }
+
+        public PartyTroopUpgradeModel PartyTroopUpgradeModel
+        {
+            get { return GetModel<PartyTroopUpgradeModel>(); }
+        }
+
         public GameModels(IEnumerable<GameModel> models)
         {
             _models = models.ToList();

@@ -1,5 +1,5 @@
-// Stand-in for a campaign hero: clan and companionship, party and whereabouts, gold, skills and
-// relations, life state.
+// Stand-in for a campaign hero: clan and companionship, culture, party and whereabouts, gold, skills,
+// perks and relations, life state.
 using System.Collections.Generic;
 using TaleWorlds.Core;
 using TaleWorlds.Localization;
@@ -25,6 +25,8 @@ namespace TaleWorlds.CampaignSystem
         private readonly CharacterSkills _skills = new CharacterSkills();
 
         private readonly Dictionary<Hero, int> _relations = new Dictionary<Hero, int>();
+
+        private readonly HashSet<PerkObject> _perks = new HashSet<PerkObject>();
 
         private Clan _clan;
 
@@ -82,6 +84,8 @@ namespace TaleWorlds.CampaignSystem
 
         public Clan CompanionOf { get; set; }
 
+        public CultureObject Culture { get; set; }
+
         public Hero Spouse { get; internal set; }
 
         public int Gold { get; private set; }
@@ -131,6 +135,26 @@ namespace TaleWorlds.CampaignSystem
         public void AddSkillXp(SkillObject skill, float xpAmount)
         {
             HeroDeveloper.AddSkillXp(skill, xpAmount);
+        }
+
+        public bool GetPerkValue(PerkObject perk)
+        {
+            return _perks.Contains(perk);
+        }
+
+        /// <summary>
+        /// The hero takes the perk (true) or loses it (false).
+        /// </summary>
+        public void SetPerkValue(PerkObject perk, bool value)
+        {
+            if (value)
+            {
+                _perks.Add(perk);
+            }
+            else
+            {
+                _perks.Remove(perk);
+            }
         }
 
         public int GetRelation(Hero otherHero)

@@ -42,6 +42,11 @@ namespace TaleWorlds.CampaignSystem
             }
         }
 
+        public CharacterObject Leader
+        {
+            get { return LeaderHero?.CharacterObject; }
+        }
+
         /// <summary>
         /// The settlement the party has entered, or null on the map.
         /// </summary>

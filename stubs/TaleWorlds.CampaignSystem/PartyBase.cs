@@ -15,6 +15,11 @@ namespace TaleWorlds.CampaignSystem
 
         public TroopRoster MemberRoster { get; private set; }
 
+        public Hero LeaderHero
+        {
+            get { return MobileParty?.LeaderHero; }
+        }
+
         public TroopRoster PrisonRoster { get; private set; }
 
         public PartyBase(MobileParty mobileParty) : this()

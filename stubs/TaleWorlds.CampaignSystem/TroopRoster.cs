@@ -1,10 +1,11 @@
-// Stand-in for a party's roster: kinds of character with their counts. A hero put in a member
-// roster belongs to that roster's party.
+// Stand-in for a party's roster: kinds of character with their counts, enumerated as elements. A
+// hero put in a member roster belongs to that roster's party.
+using System.Collections;
 using System.Collections.Generic;
 
 namespace TaleWorlds.CampaignSystem
 {
-    public class TroopRoster
+    public class TroopRoster : IEnumerable<TroopRosterElement>
     {
         private readonly List<KeyValuePair<CharacterObject, int>> _elements = new List<KeyValuePair<CharacterObject, int>>();
 
@@ -63,6 +64,19 @@ namespace TaleWorlds.CampaignSystem
             {
                 character.HeroObject.PartyBelongedTo = number > 0 ? _ownerParty.MobileParty : null;
             }
+        }
+
+        public IEnumerator<TroopRosterElement> GetEnumerator()
+        {
+            foreach (KeyValuePair<CharacterObject, int> element in _elements)
+            {
+                yield return new TroopRosterElement(element.Key, element.Value);
+            }
+        }
+
+        IEnumerator IEnumerable.GetEnumerator()
+        {
+            return GetEnumerator();
         }
     }
 }

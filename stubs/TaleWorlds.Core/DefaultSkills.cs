@@ -42,6 +42,41 @@ namespace TaleWorlds.Core
             get { return MBObjectManager.Instance.GetObject<SkillObject>("Trade"); }
         }
 
+        public static SkillObject TwoHanded
+        {
+            get { return MBObjectManager.Instance.GetObject<SkillObject>("TwoHanded"); }
+        }
+
+        public static SkillObject Polearm
+        {
+            get { return MBObjectManager.Instance.GetObject<SkillObject>("Polearm"); }
+        }
+
+        public static SkillObject Bow
+        {
+            get { return MBObjectManager.Instance.GetObject<SkillObject>("Bow"); }
+        }
+
+        public static SkillObject Crossbow
+        {
+            get { return MBObjectManager.Instance.GetObject<SkillObject>("Crossbow"); }
+        }
+
+        public static SkillObject Throwing
+        {
+            get { return MBObjectManager.Instance.GetObject<SkillObject>("Throwing"); }
+        }
+
+        public static SkillObject Athletics
+        {
+            get { return MBObjectManager.Instance.GetObject<SkillObject>("Athletics"); }
+        }
+
+        public static SkillObject Steward
+        {
+            get { return MBObjectManager.Instance.GetObject<SkillObject>("Steward"); }
+        }
+
         internal static void Register(MBObjectManager objectManager)
         {
             foreach (string skillId in SkillIds)

@@ -7,10 +7,22 @@ namespace TaleWorlds.Core
 
         public string Id { get; private set; }
 
+        public ImageIdentifier(ImageIdentifierType imageType = ImageIdentifierType.Null)
+        {
+            ImageTypeCode = imageType;
+            Id = "";
+        }
+
         public ImageIdentifier(CharacterCode characterCode)
         {
             ImageTypeCode = ImageIdentifierType.Character;
             Id = characterCode.Code;
+        }
+
+        public ImageIdentifier(ItemObject itemObject)
+        {
+            ImageTypeCode = ImageIdentifierType.Item;
+            Id = itemObject.StringId;
         }
     }
 }

@@ -20,6 +20,8 @@ namespace TaleWorlds.Core
 
         public static MultiSelectionInquiryData ShownMultiSelectionInquiry { get; private set; }
 
+        public static TextInquiryData ShownTextInquiry { get; private set; }
+
         public static void ShowInquiry(InquiryData data, bool pauseGameActiveState = false)
         {
             ShownInquiry = data;
@@ -36,10 +38,17 @@ namespace TaleWorlds.Core
             }
         }
 
+        public static void ShowTextInquiry(TextInquiryData textData, bool pauseGameActiveState = false)
+        {
+            ShownTextInquiry = textData;
+            Console.WriteLine("Inquiry: " + textData.TitleText + " - " + textData.Text + " [" + (textData.IsAffirmativeOptionShown ? textData.AffirmativeText : "") + "/" + (textData.IsNegativeOptionShown ? textData.NegativeText : "") + "]");
+        }
+
         public static void HideInquiry()
         {
             ShownInquiry = null;
             ShownMultiSelectionInquiry = null;
+            ShownTextInquiry = null;
         }
 
         /// <summary>
@@ -61,6 +70,24 @@ namespace TaleWorlds.Core
             MultiSelectionInquiryData data = ShownMultiSelectionInquiry;
             ShownMultiSelectionInquiry = null;
             (affirmative ? data.AffirmativeAction : data.NegativeAction)?.Invoke(selectedElements);
+        }
+
+        /// <summary>
+        /// The player answers the shown text inquiry: it closes and the answer's action runs, the
+        /// affirmative one with the text entered.
+        /// </summary>
+        public static void AnswerTextInquiry(bool affirmative, string text)
+        {
+            TextInquiryData data = ShownTextInquiry;
+            ShownTextInquiry = null;
+            if (affirmative)
+            {
+                data.AffirmativeAction?.Invoke(text);
+            }
+            else
+            {
+                data.NegativeAction?.Invoke();
+            }
         }
     }
 }

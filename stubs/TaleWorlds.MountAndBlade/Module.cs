@@ -1,15 +1,21 @@
 // Stand-in for the game's module manager: it creates each listed module's SubModule, the game's
 // own from Game, any other from Modules/<id>/SubModule.xml under the base path, and calls their
-// hooks in the game's order. A singleplayer session goes on as a player choosing the sandbox:
-// a campaign on the stand-in world, ticked for a week, then ended.
+// hooks in the game's order; a module's data files (the Xmls its SubModule.xml names) load into
+// each game's object manager. Each start begins from the game's own code, as a new process does:
+// the patches an earlier start in this process applied are taken off. A singleplayer session goes
+// on as a player choosing the sandbox: a campaign on the stand-in world, ticked for a week, then
+// ended.
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Xml;
+using HarmonyLib;
 using TaleWorlds.CampaignSystem;
 using TaleWorlds.Core;
 using TaleWorlds.Library;
+using TaleWorlds.SaveSystem;
 
 namespace TaleWorlds.MountAndBlade
 {
@@ -25,6 +31,8 @@ namespace TaleWorlds.MountAndBlade
         };
 
         private readonly List<MBSubModuleBase> _subModules = new List<MBSubModuleBase>();
+
+        private readonly List<string> _xmlPaths = new List<string>();
 
         public static Module CurrentModule { get; private set; }
 
@@ -46,12 +54,14 @@ namespace TaleWorlds.MountAndBlade
         /// </summary>
         public void Initialize()
         {
+            new Harmony("TaleWorlds.MountAndBlade.Module").UnpatchAll();
             MBAPI.SetObjects(ManagedCallbacks.ScriptingInterfaceObjects.GetObjects());
             foreach (string moduleId in ModuleIds)
             {
                 _subModules.Add(CreateSubModule(moduleId));
                 Console.WriteLine("Loaded module: " + moduleId);
             }
+            SaveManager.InitializeGlobalDefinitionContext(_subModules.Select(subModule => subModule.GetType().Assembly).Prepend(typeof(Module).Assembly).Distinct().ToList());
             foreach (MBSubModuleBase subModule in _subModules)
             {
                 subModule.OnSubModuleLoad();
@@ -72,6 +82,10 @@ namespace TaleWorlds.MountAndBlade
             Campaign campaign = new Campaign(Campaign.GameLoadingType.NewCampaign);
             Game game = Game.CreateGame(campaign);
             CampaignGameStarter starter = campaign.Initialize(game);
+            foreach (string xmlPath in _xmlPaths)
+            {
+                game.ObjectManager.LoadXml(xmlPath);
+            }
             foreach (MBSubModuleBase subModule in _subModules)
             {
                 subModule.OnGameStart(game, starter);
@@ -125,7 +139,7 @@ namespace TaleWorlds.MountAndBlade
             EndGame();
         }
 
-        private static MBSubModuleBase CreateSubModule(string moduleId)
+        private MBSubModuleBase CreateSubModule(string moduleId)
         {
             if (OfficialSubModules.TryGetValue(moduleId, out Type official))
             {
@@ -137,6 +151,10 @@ namespace TaleWorlds.MountAndBlade
             XmlNode subModuleNode = document.SelectSingleNode("Module/SubModules/SubModule");
             string dllName = subModuleNode.SelectSingleNode("DLLName").Attributes["value"].Value;
             string className = subModuleNode.SelectSingleNode("SubModuleClassType").Attributes["value"].Value;
+            foreach (XmlNode xmlName in document.SelectNodes("Module/Xmls/XmlNode/XmlName"))
+            {
+                _xmlPaths.Add(moduleFolder + "ModuleData/" + xmlName.Attributes["path"].Value + ".xml");
+            }
             Assembly assembly = Assembly.LoadFrom(Path.GetFullPath(moduleFolder + "bin/Win64_Shipping_Client/" + dllName));
             return (MBSubModuleBase)Activator.CreateInstance(assembly.GetType(className, true));
         }

@@ -1,12 +1,16 @@
-// Stand-in for the object manager: game objects registered by type and string id.
+// Stand-in for the object manager: game objects registered by type and string id, created by the
+// game or loaded from the elements of an XML data file (an element's name gives its registered type).
 using System;
 using System.Collections.Generic;
+using System.Xml;
 
 namespace TaleWorlds.ObjectSystem
 {
     public class MBObjectManager
     {
         private readonly Dictionary<Type, Dictionary<string, MBObjectBase>> _objects = new Dictionary<Type, Dictionary<string, MBObjectBase>>();
+
+        private readonly Dictionary<string, Type> _typesByElementName = new Dictionary<string, Type>();
 
         private uint _lastId;
 
@@ -73,6 +77,58 @@ namespace TaleWorlds.ObjectSystem
                 }
             }
             return list;
+        }
+
+        /// <summary>
+        /// A new object of the type under the id; it takes the place of one registered under it.
+        /// </summary>
+        public T CreateObject<T>(string objectName) where T : MBObjectBase, new()
+        {
+            T obj = new T { StringId = objectName, Id = new MBGUID(++_lastId), IsRegistered = true };
+            RecordsOf(typeof(T))[objectName] = obj;
+            obj.AfterRegister();
+            return obj;
+        }
+
+        public void RegisterType<T>(string classPrefix, string classListPrefix) where T : MBObjectBase
+        {
+            _typesByElementName[classPrefix] = typeof(T);
+        }
+
+        /// <summary>
+        /// Each element of the file's root whose name is a registered type's gives the object of
+        /// that type under its id (registered when new), which reads the element.
+        /// </summary>
+        public void LoadXml(string path)
+        {
+            XmlDocument document = new XmlDocument();
+            document.Load(path);
+            foreach (XmlNode node in document.DocumentElement.ChildNodes)
+            {
+                if (node.NodeType != XmlNodeType.Element || !_typesByElementName.TryGetValue(node.Name, out Type type))
+                {
+                    continue;
+                }
+                string id = node.Attributes["id"].Value;
+                Dictionary<string, MBObjectBase> records = RecordsOf(type);
+                if (!records.TryGetValue(id, out MBObjectBase obj))
+                {
+                    obj = (MBObjectBase)Activator.CreateInstance(type, id);
+                    obj.Id = new MBGUID(++_lastId);
+                    obj.IsRegistered = true;
+                    records[id] = obj;
+                }
+                obj.Deserialize(this, node);
+            }
+        }
+
+        /// <summary>
+        /// The object an attribute names as "Type.id", or null when the attribute is missing.
+        /// </summary>
+        public T ReadObjectReferenceFromXml<T>(string attributeName, XmlNode node) where T : MBObjectBase
+        {
+            string reference = node.Attributes[attributeName]?.Value;
+            return reference == null ? null : GetObject<T>(reference.Substring(reference.IndexOf('.') + 1));
         }
     }
 }

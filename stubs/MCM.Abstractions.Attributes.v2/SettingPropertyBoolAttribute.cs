@@ -1,0 +1,12 @@
+// Stand-in for the mod settings library's on/off setting.
+using MCM.Abstractions.Attributes;
+
+namespace MCM.Abstractions.Attributes.v2
+{
+    public sealed class SettingPropertyBoolAttribute : BaseSettingPropertyAttribute
+    {
+        public SettingPropertyBoolAttribute(string displayName) : base(displayName)
+        {
+        }
+    }
+}
