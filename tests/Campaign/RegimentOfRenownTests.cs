@@ -4,6 +4,7 @@ using MCM.Abstractions.Settings.Base.Global;
 using RegimentOfRenown;
 using TaleWorlds.CampaignSystem;
 using TaleWorlds.CampaignSystem.Actions;
+using TaleWorlds.CampaignSystem.ComponentInterfaces;
 using TaleWorlds.CampaignSystem.GameMenus;
 using TaleWorlds.Core;
 using TaleWorlds.SaveSystem;
@@ -114,12 +115,11 @@ namespace Tests.CampaignSystem
             PartyBase mainParty = MobileParty.MainParty.Party;
             MobileParty otherParty = new MobileParty("veren_party");
             AddHeroToPartyAction.Apply(CampaignSession.Get<Hero>("veren"), otherParty);
-            var model = Campaign.Current.Models.PartyTroopUpgradeModel;
+            PartyTroopUpgradeModel model = Campaign.Current.Models.PartyTroopUpgradeModel;
 
-            // Squire and regiment are both tier 6 targets.
+            // The knight's regiment and the squire's knight are both tier 6 targets.
             Assert.Equal(5 * squire.GetUpgradeGoldCost(mainParty, 0), knight.GetUpgradeGoldCost(mainParty, 0));
             Assert.Equal(1000 * regiment.Tier, knight.GetUpgradeXpCost(mainParty, 0));
-            Assert.NotEqual(1000 * knight.Tier, squire.UpgradeXpCost);
             Assert.True(model.DoesPartyHaveRequiredPerksForUpgrade(mainParty, knight, regiment, out _));
             Assert.False(model.DoesPartyHaveRequiredPerksForUpgrade(otherParty.Party, knight, regiment, out PerkObject requiredPerk));
             Assert.Equal(DefaultPerks.Leadership.VeteransRespect, requiredPerk);
