@@ -10,7 +10,9 @@ namespace TaleWorlds.CampaignSystem.GameMenus
         {
             Default,
             Continue,
-            Recruit
+            Recruit,
+            Surrender,
+            Mission
         }
 
         public delegate bool OnConditionDelegate(MenuCallbackArgs args);

@@ -1,6 +1,7 @@
 // Stand-in for the sandbox's mission openers. The engine has no scenes here: opening a tournament
-// mission tells the campaign (before-mission-opened event) and prints the scene it would load.
+// or duel mission tells the campaign (before-mission-opened event) and prints the scene it would load.
 using System;
+using System.Collections.Generic;
 
 namespace TaleWorlds.CampaignSystem.SandBox
 {
@@ -22,6 +23,11 @@ namespace TaleWorlds.CampaignSystem.SandBox
         }
 
         public static void OpenTournamentJoustingMission(string scene, TournamentGame tournamentGame, Settlement settlement, CultureObject culture, bool isPlayerParticipating)
+        {
+            OpenMission(scene);
+        }
+
+        public static void OpenBattleChallengeMission(string scene, IList<Hero> heroesOnPlayerSideByPriority, IList<Hero> heroesOnEnemySideByPriority)
         {
             OpenMission(scene);
         }

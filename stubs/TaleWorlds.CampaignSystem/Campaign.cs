@@ -1,12 +1,14 @@
 // Stand-in for the campaign, the sandbox's game type: its world, managers, models, behaviours and
-// clock. The host starts it (Initialize, then the game starter's models and behaviours, then the
-// session launch) and ticks it.
+// clock. The host starts it (Initialize, then the game starter's models and behaviours, the new
+// game's notables, then the session launch) and ticks it.
 using System.Collections.Generic;
+using System.Linq;
 using TaleWorlds.CampaignSystem.Conversation;
 using TaleWorlds.CampaignSystem.GameMenus;
 using TaleWorlds.CampaignSystem.SandBox.GameComponents;
 using TaleWorlds.CampaignSystem.SandBox.GameComponents.Party;
 using TaleWorlds.Core;
+using TaleWorlds.Library;
 
 namespace TaleWorlds.CampaignSystem
 {
@@ -42,7 +44,28 @@ namespace TaleWorlds.CampaignSystem
 
         internal Hero MainHero { get; set; }
 
-        internal CampaignTime CurrentTime { get; private set; }
+        internal CampaignTime TimeNow { get; private set; }
+
+        /// <summary>
+        /// The campaign's clock in hours.
+        /// </summary>
+        public static float CurrentTime
+        {
+            get { return (float)Current.TimeNow.ToHours; }
+        }
+
+        public IReadOnlyList<Settlement> Settlements
+        {
+            get { return Settlement.All; }
+        }
+
+        public ConversationContext CurrentConversationContext { get; set; }
+
+        public CampaignMissionManager CampaignMissionManager { get; } = new CampaignMissionManager();
+
+        public KingdomManager KingdomManager { get; } = new KingdomManager();
+
+        public FactionManager FactionManager { get; } = new FactionManager();
 
         public IReadOnlyList<CharacterObject> Characters
         {
@@ -66,7 +89,8 @@ namespace TaleWorlds.CampaignSystem
         }
 
         /// <summary>
-        /// Creates the world in the game's object manager and returns the game starter, holding the
+        /// Creates the world in the game's object manager, opens the map, reads the game menus and
+        /// conversations of the Sandbox module's data and returns the game starter, holding the
         /// campaign's default models, that the SubModules' OnGameStart receive.
         /// </summary>
         public CampaignGameStarter Initialize(Game game)
@@ -74,12 +98,26 @@ namespace TaleWorlds.CampaignSystem
             CurrentGame = game;
             game.ObjectManager.RegisterType<CharacterObject>("NPCCharacter", "NPCCharacters");
             CampaignWorld.Create(this, game.ObjectManager);
+            game.GameStateManager.CleanAndPushState(new MapState());
+            GameMenuManager.LoadGameMenus(typeof(GameMenusCallbacks), BasePath.Name + "Modules/Sandbox/ModuleData/game_menus.xml");
+            ConversationManager.LoadConversations(typeof(ConversationsCallbacks), BasePath.Name + "Modules/Sandbox/ModuleData/conversations.xml");
             CampaignGameStarter starter = new CampaignGameStarter(GameMenuManager, ConversationManager, game.GameTextManager, CampaignGameLoadingType == GameLoadingType.Tutorial);
             starter.AddModel(new DefaultCharacterDevelopmentModel());
             starter.AddModel(new DefaultPrisonerRecruitmentCalculationModel());
             starter.AddModel(new DefaultPartySizeLimitModel());
             starter.AddModel(new DefaultPartyTroopUpgradeModel());
+            starter.AddModel(new DefaultAgeModel());
+            starter.AddModel(new DefaultCrimeModel());
+            starter.AddModel(new DefaultPartyWageModel());
             return starter;
+        }
+
+        /// <summary>
+        /// A new game's behaviours are in place: the world's notables are born.
+        /// </summary>
+        public void OnNewGameCreated()
+        {
+            CampaignWorld.CreateNotables();
         }
 
         /// <summary>
@@ -109,19 +147,24 @@ namespace TaleWorlds.CampaignSystem
 
         /// <summary>
         /// One map tick: the tick event, then the clock moves on by dt hours (the stand-in map runs
-        /// one in-game hour per second) with the hourly, daily and weekly events of each hour passed.
+        /// one in-game hour per second) with the hourly, daily (and each active party's daily) and
+        /// weekly events of each hour passed.
         /// </summary>
         public void Tick(float dt)
         {
             CampaignEvents.TickEvent.Invoke(dt);
-            long hoursBefore = (long)CurrentTime.ToHours;
-            CurrentTime = CampaignTime.Hours(CurrentTime.ToHours + dt);
-            for (long hour = hoursBefore + 1; hour <= (long)CurrentTime.ToHours; hour++)
+            long hoursBefore = (long)TimeNow.ToHours;
+            TimeNow = CampaignTime.Hours(TimeNow.ToHours + dt);
+            for (long hour = hoursBefore + 1; hour <= (long)TimeNow.ToHours; hour++)
             {
                 CampaignEvents.HourlyTickEvent.Invoke();
                 if (hour % CampaignTime.HoursInDay == 0)
                 {
                     CampaignEvents.DailyTickEvent.Invoke();
+                    foreach (MobileParty party in CurrentGame.ObjectManager.GetObjectTypeList<MobileParty>().Where(party => party.IsActive))
+                    {
+                        CampaignEvents.DailyTickPartyEvent.Invoke(party);
+                    }
                 }
                 if (hour % (CampaignTime.HoursInDay * CampaignTime.DaysInWeek) == 0)
                 {

@@ -16,6 +16,8 @@ namespace TaleWorlds.CampaignSystem
 
         private readonly MbEvent _weeklyTickEvent = new MbEvent();
 
+        private readonly MbEvent<MobileParty> _dailyTickPartyEvent = new MbEvent<MobileParty>();
+
         private readonly MbEvent<CampaignGameStarter> _onSessionLaunchedEvent = new MbEvent<CampaignGameStarter>();
 
         private readonly MbEvent<Town, Hero, Hero> _onGovernorChangedEvent = new MbEvent<Town, Hero, Hero>();
@@ -46,6 +48,11 @@ namespace TaleWorlds.CampaignSystem
         public static MbEvent WeeklyTickEvent
         {
             get { return Instance._weeklyTickEvent; }
+        }
+
+        public static MbEvent<MobileParty> DailyTickPartyEvent
+        {
+            get { return Instance._dailyTickPartyEvent; }
         }
 
         public static MbEvent<CampaignGameStarter> OnSessionLaunchedEvent

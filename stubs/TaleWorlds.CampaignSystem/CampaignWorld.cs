@@ -1,7 +1,11 @@
 // Stand-in for the sandbox's world data: a small world for a new campaign. The player's clan
-// (main hero, spouse, two wanderer companions) owns a town and a castle; another clan owns a town;
-// the main party has troops of the culture's troop trees and prisoners; a few items.
+// (main hero, spouse, their young daughter, two wanderer companions) owns a town and a castle, each
+// with a village; another clan, ruling a kingdom, owns a town and its leader leads a party; looters
+// hold a hideout. The main party has troops of the culture's troop trees, prisoners and horses (that
+// knights need to upgrade); a few items. A new game's notables are born in the towns and villages.
+using System.Linq;
 using TaleWorlds.Core;
+using TaleWorlds.Library;
 using TaleWorlds.Localization;
 using TaleWorlds.ObjectSystem;
 
@@ -13,6 +17,9 @@ namespace TaleWorlds.CampaignSystem
         {
             DefaultSkills.Register(objectManager);
             DefaultPerks.Register(objectManager);
+            DefaultTraits.Register(objectManager);
+            DefaultFeats.Register(objectManager);
+            DefaultPolicies.Register(objectManager);
             CultureObject culture = objectManager.RegisterObject(new CultureObject("vlandia"));
             ItemObject sword = CreateItem(objectManager, "vlandia_sword_1_t2", "Arming Sword", ItemObject.ItemTypeEnum.OneHandedWeapon);
             CreateItem(objectManager, "aserai_2haxe_2_t4", "Broad Axe", ItemObject.ItemTypeEnum.TwoHandedWeapon);
@@ -69,6 +76,84 @@ namespace TaleWorlds.CampaignSystem
             mainParty.PrisonRoster.AddToCounts(CreateTroop(objectManager, "looter", 0), 6);
             mainParty.PrisonRoster.AddToCounts(CreateTroop(objectManager, "bandit_chief", 1), 1);
             mainParty.PrisonRoster.AddToCounts(CreateTroop(objectManager, "raider", 2), 3);
+
+            foreach (Hero hero in objectManager.GetObjectTypeList<Hero>())
+            {
+                hero.Culture = culture;
+            }
+            Kingdom kingdom = objectManager.RegisterObject(new Kingdom("kingdom_westmarch", new TextObject("Kingdom of Westmarch")) { RulingClan = otherClan });
+            otherClan.Kingdom = kingdom;
+            Settlement castle = objectManager.GetObject<Settlement>("castle_greyhold");
+            town.Prosperity = 4000f;
+            castle.Prosperity = 1500f;
+            otherTown.Prosperity = 7000f;
+            castle.Position2D = new Vec2(20f, 0f);
+            otherTown.Position2D = new Vec2(60f, 0f);
+            CreateVillage(objectManager, "village_brook", "Brook", town, new Vec2(5f, 5f));
+            CreateVillage(objectManager, "village_millford", "Millford", castle, new Vec2(25f, 5f));
+            CreateVillage(objectManager, "village_westfield", "Westfield", otherTown, new Vec2(65f, 5f));
+
+            Hero child = CreateHero(objectManager, "child", "Ela", true, 9f, Occupation.Lord, playerClan, 0);
+            child.Father = mainHero;
+            child.Mother = spouse;
+            child.CurrentSettlement = town;
+            child.Culture = culture;
+
+            CultureObject banditCulture = objectManager.RegisterObject(new CultureObject("looters") { IsBandit = true });
+            Clan bandits = objectManager.RegisterObject(new Clan("looters", new TextObject("Looters")) { IsBanditFaction = true, Culture = banditCulture });
+            Settlement hideout = objectManager.RegisterObject(new Settlement("hideout_forest", new TextObject("Forest Hideout")) { OwnerClan = bandits, Culture = banditCulture, Position2D = new Vec2(30f, 30f) });
+            new Hideout(hideout);
+            MobileParty looters = objectManager.RegisterObject(new MobileParty("looter_party") { Name = new TextObject("Looters"), ActualClan = bandits, Position2D = hideout.Position2D, CurrentSettlement = hideout });
+            looters.MemberRoster.AddToCounts(objectManager.GetObject<CharacterObject>("looter"), 8);
+            mainParty.Name = new TextObject("Arin's Party");
+            MobileParty lordParty = objectManager.RegisterObject(new MobileParty("veren_party") { Name = new TextObject("Veren's Party"), Position2D = otherTown.Position2D });
+            lordParty.MemberRoster.AddToCounts(otherLeader.CharacterObject, 1);
+            lordParty.MemberRoster.AddToCounts(footman, 30);
+
+            ItemCategory horses = objectManager.RegisterObject(new ItemCategory { StringId = "horse" });
+            horse.ItemCategory = horses;
+            knight.UpgradeRequiresItemFromCategory = horses;
+            mainParty.ItemRoster.AddToCounts(horse, 4);
+
+            foreach (Occupation occupation in new[] { Occupation.Merchant, Occupation.GangLeader, Occupation.Headman, Occupation.RuralNotable })
+            {
+                objectManager.RegisterObject(new CharacterObject("notable_" + occupation.ToString().ToLowerInvariant()) { Occupation = occupation, Culture = culture });
+            }
+        }
+
+        /// <summary>
+        /// A merchant and a gang leader in each town, a headman in each village, a rural notable in
+        /// each village of a castle.
+        /// </summary>
+        public static void CreateNotables()
+        {
+            foreach (Settlement settlement in Settlement.All.ToList())
+            {
+                if (settlement.IsTown)
+                {
+                    HeroCreator.CreateSpecialHero(Template(Occupation.Merchant), settlement);
+                    HeroCreator.CreateSpecialHero(Template(Occupation.GangLeader), settlement);
+                }
+                else if (settlement.IsVillage)
+                {
+                    HeroCreator.CreateSpecialHero(Template(Occupation.Headman), settlement);
+                    if (settlement.Village.Bound.IsCastle)
+                    {
+                        HeroCreator.CreateSpecialHero(Template(Occupation.RuralNotable), settlement);
+                    }
+                }
+            }
+        }
+
+        private static CharacterObject Template(Occupation occupation)
+        {
+            return MBObjectManager.Instance.GetObject<CharacterObject>("notable_" + occupation.ToString().ToLowerInvariant());
+        }
+
+        private static void CreateVillage(MBObjectManager objectManager, string stringId, string name, Settlement bound, Vec2 position)
+        {
+            Settlement settlement = objectManager.RegisterObject(new Settlement(stringId, new TextObject(name)) { OwnerClan = bound.OwnerClan, Culture = bound.Culture, Position2D = position, Prosperity = 300f });
+            new Village(settlement, bound);
         }
 
         private static Settlement CreateSettlement(MBObjectManager objectManager, string stringId, string name, bool isCastle, int wallLevel, Clan owner, CultureObject culture)

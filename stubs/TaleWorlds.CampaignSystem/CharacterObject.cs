@@ -1,7 +1,9 @@
-// Stand-in for a campaign character: a troop kind with its culture, tier, occupation, skills and
-// upgrade targets (and what an upgrade costs), or the character of a hero. A troop loads from an
+// Stand-in for a campaign character: a troop kind with its culture, tier, occupation, skills, traits
+// and upgrade targets (and what an upgrade costs), or the character of a hero. A troop loads from an
 // NPCCharacter element of a module's data.
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Xml;
 using TaleWorlds.Core;
@@ -13,6 +15,8 @@ namespace TaleWorlds.CampaignSystem
     public class CharacterObject : BasicCharacterObject
     {
         internal MBCharacterSkills CharacterSkills;
+
+        private readonly Dictionary<TraitObject, int> _traits = new Dictionary<TraitObject, int>();
 
         public static CharacterObject PlayerCharacter
         {
@@ -48,6 +52,44 @@ namespace TaleWorlds.CampaignSystem
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get { return 100 * (Tier + 1); }
+        }
+
+        public static CharacterObject OneToOneConversationCharacter
+        {
+            get { return Campaign.Current.ConversationManager.OneToOneConversationCharacter; }
+        }
+
+        /// <summary>
+        /// A hero's character has the hero's name.
+        /// </summary>
+        public override TextObject Name
+        {
+            get { return HeroObject != null ? HeroObject.Name : base.Name; }
+            set { base.Name = value; }
+        }
+
+        public static IEnumerable<CharacterObject> FindAll(Func<CharacterObject, bool> predicate)
+        {
+            return MBObjectManager.Instance.GetObjectTypeList<CharacterObject>().Where(predicate);
+        }
+
+        public int GetTraitLevel(TraitObject trait)
+        {
+            _traits.TryGetValue(trait, out int level);
+            return level;
+        }
+
+        internal void SetTraitLevel(TraitObject trait, int value)
+        {
+            _traits[trait] = value;
+        }
+
+        /// <summary>
+        /// The persona trait the character holds, or null.
+        /// </summary>
+        public TraitObject GetPersona()
+        {
+            return DefaultTraits.Personas.FirstOrDefault(persona => GetTraitLevel(persona) > 0);
         }
 
         public CharacterObject(string stringId) : base(stringId)

@@ -1,5 +1,5 @@
 // Stand-in for a culture of the campaign world, with the basic and elite troops its troop trees grow
-// from.
+// from (and its notables offer); whether it is a bandit culture.
 using TaleWorlds.ObjectSystem;
 
 namespace TaleWorlds.CampaignSystem
@@ -9,6 +9,8 @@ namespace TaleWorlds.CampaignSystem
         public CharacterObject BasicTroop { get; internal set; }
 
         public CharacterObject EliteBasicTroop { get; internal set; }
+
+        public bool IsBandit { get; internal set; }
 
         public CultureObject(string stringId) : base(stringId)
         {

@@ -9,7 +9,8 @@ namespace TaleWorlds.CampaignSystem
         private static readonly string[] PerkIds =
         {
             "OneHandedPrestige", "TwoHandedHope", "AthleticsHavingGoing", "BowMerryMen", "TacticsHordeLeader", "ScoutingMountedScouts",
-            "LeadershipUpliftingSpirit", "LeadershipLeaderOfMasses", "LeadershipUltimateLeader", "LeadershipVeteransRespect"
+            "LeadershipUpliftingSpirit", "LeadershipLeaderOfMasses", "LeadershipUltimateLeader", "LeadershipVeteransRespect",
+            "RidingCavalryTactics"
         };
 
         private static PerkObject Get(string perkId)
@@ -56,6 +57,11 @@ namespace TaleWorlds.CampaignSystem
             public static PerkObject UltimateLeader => Get("LeadershipUltimateLeader");
 
             public static PerkObject VeteransRespect => Get("LeadershipVeteransRespect");
+        }
+
+        public static class Riding
+        {
+            public static PerkObject CavalryTactics => Get("RidingCavalryTactics");
         }
 
         internal static void Register(MBObjectManager objectManager)

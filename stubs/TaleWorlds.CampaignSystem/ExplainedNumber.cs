@@ -35,6 +35,14 @@ namespace TaleWorlds.CampaignSystem
             _explainer?.AddLine((baseText ?? new TextObject("Base")).ToString(), baseNumber, StatExplainer.OperationType.Base);
         }
 
+        /// <summary>
+        /// With includeDescriptions, the parts are written to an explainer of the number's own.
+        /// </summary>
+        public ExplainedNumber(float baseNumber, bool includeDescriptions, TextObject baseText)
+            : this(baseNumber, includeDescriptions ? new StatExplainer() : null, baseText)
+        {
+        }
+
         public void Add(float value, TextObject description = null, TextObject variable = null)
         {
             _sumOfValues += value;

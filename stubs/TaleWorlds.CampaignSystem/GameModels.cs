@@ -30,6 +30,31 @@ namespace TaleWorlds.CampaignSystem
             get { return GetModel<PartyTroopUpgradeModel>(); }
         }
 
+        public AgeModel AgeModel
+        {
+            get { return GetModel<AgeModel>(); }
+        }
+
+        public CrimeModel CrimeModel
+        {
+            get { return GetModel<CrimeModel>(); }
+        }
+
+        public PartyWageModel PartyWageModel
+        {
+            get { return GetModel<PartyWageModel>(); }
+        }
+
+        public VolunteerProductionModel VolunteerProductionModel
+        {
+            get { return GetModel<VolunteerProductionModel>(); }
+        }
+
+        public CharacterFeatsModel CharacterFeatsModel
+        {
+            get { return GetModel<CharacterFeatsModel>(); }
+        }
+
         public GameModels(IEnumerable<GameModel> models)
         {
             _models = models.ToList();

@@ -1,6 +1,7 @@
 // Stand-in for a campaign hero: clan and companionship, culture, party and whereabouts, gold, skills,
-// perks and relations, life state.
+// perks, traits and relations, family, life state, the recruits a notable offers.
 using System.Collections.Generic;
+using System.Linq;
 using TaleWorlds.Core;
 using TaleWorlds.Localization;
 using TaleWorlds.ObjectSystem;
@@ -31,6 +32,12 @@ namespace TaleWorlds.CampaignSystem
         private Clan _clan;
 
         private Settlement _cachedLastSeenPlace;
+
+        private readonly List<Hero> _children = new List<Hero>();
+
+        private Hero _mother;
+
+        private Hero _father;
 
         public static Hero MainHero
         {
@@ -97,6 +104,131 @@ namespace TaleWorlds.CampaignSystem
         public Settlement HomeSettlement { get; internal set; }
 
         public Settlement LastSeenPlace { get; private set; }
+
+        public static Hero OneToOneConversationHero
+        {
+            get { return Campaign.Current.ConversationManager.OneToOneConversationHero; }
+        }
+
+        public static IEnumerable<Hero> AllAliveHeroes
+        {
+            get { return MBObjectManager.Instance.GetObjectTypeList<Hero>().Where(hero => hero.IsAlive); }
+        }
+
+        public Occupation Occupation
+        {
+            get { return CharacterObject.Occupation; }
+        }
+
+        public bool IsMerchant => Occupation == Occupation.Merchant;
+
+        public bool IsGangLeader => Occupation == Occupation.GangLeader;
+
+        public bool IsArtisan => Occupation == Occupation.Artisan;
+
+        public bool IsPreacher => Occupation == Occupation.Preacher;
+
+        public bool IsHeadman => Occupation == Occupation.Headman;
+
+        public bool IsRuralNotable => Occupation == Occupation.RuralNotable;
+
+        public bool IsMinorFactionHero
+        {
+            get { return Clan != null && Clan.IsMinorFaction; }
+        }
+
+        /// <summary>
+        /// The clan's (or, for a companion, the employing clan's) map faction; else the home
+        /// settlement's.
+        /// </summary>
+        public IFaction MapFaction
+        {
+            get { return Clan?.MapFaction ?? CompanionOf?.MapFaction ?? HomeSettlement?.MapFaction; }
+        }
+
+        public Hero Mother
+        {
+            get { return _mother; }
+            internal set { _mother?._children.Remove(this); _mother = value; value?._children.Add(this); }
+        }
+
+        public Hero Father
+        {
+            get { return _father; }
+            internal set { _father?._children.Remove(this); _father = value; value?._children.Add(this); }
+        }
+
+        public IReadOnlyList<Hero> Children
+        {
+            get { return _children; }
+        }
+
+        /// <summary>
+        /// The party holding the hero prisoner, or null.
+        /// </summary>
+        public PartyBase PartyBelongedToAsPrisoner { get; internal set; }
+
+        public bool IsPrisoner
+        {
+            get { return PartyBelongedToAsPrisoner != null; }
+        }
+
+        public bool IsWounded { get; internal set; }
+
+        public bool Noncombatant { get; internal set; }
+
+        /// <summary>
+        /// The kinds of recruit a notable offers, one per slot (null when the slot is empty).
+        /// </summary>
+        public CharacterObject[] VolunteerTypes { get; } = new CharacterObject[6];
+
+        /// <summary>
+        /// The companions of the hero's clan in the hero's party.
+        /// </summary>
+        public IEnumerable<Hero> CompanionsInParty
+        {
+            get
+            {
+                List<Hero> companions = new List<Hero>();
+                for (int i = 0; PartyBelongedTo != null && i < PartyBelongedTo.MemberRoster.Count; i++)
+                {
+                    Hero hero = PartyBelongedTo.MemberRoster.GetCharacterAtIndex(i).HeroObject;
+                    if (hero != null && hero.CompanionOf != null && hero.CompanionOf == Clan)
+                    {
+                        companions.Add(hero);
+                    }
+                }
+                return companions;
+            }
+        }
+
+        public static IEnumerable<Hero> FindAll(System.Func<Hero, bool> predicate)
+        {
+            return MBObjectManager.Instance.GetObjectTypeList<Hero>().Where(predicate);
+        }
+
+        public int GetTraitLevel(TraitObject trait)
+        {
+            return CharacterObject.GetTraitLevel(trait);
+        }
+
+        public void SetTraitLevel(TraitObject trait, int value)
+        {
+            CharacterObject.SetTraitLevel(trait, value);
+        }
+
+        public float GetRelationWithPlayer()
+        {
+            return GetRelation(MainHero);
+        }
+
+        /// <summary>
+        /// The relation of the hero's clan leader (the hero when clanless) with the main hero.
+        /// </summary>
+        public int GetUnmodifiedClanLeaderRelationshipWithPlayer()
+        {
+            return (Clan?.Leader ?? this).GetRelation(MainHero);
+        }
 
         public Hero(string stringId, TextObject name, CharacterObject characterObject) : base(stringId)
         {

@@ -1,5 +1,8 @@
-// Stand-in for a hero's development: focus points per skill and the XP that raises skill levels.
+// Stand-in for a hero's development: focus points per skill, the XP that raises skill levels, the
+// starting skills and the level they make.
 using System.Collections.Generic;
+using System.Linq;
+using TaleWorlds.CampaignSystem.ComponentInterfaces;
 using TaleWorlds.Core;
 
 namespace TaleWorlds.CampaignSystem
@@ -48,6 +51,28 @@ namespace TaleWorlds.CampaignSystem
                 xpForNextLevel = Campaign.Current.Models.CharacterDevelopmentModel.GetXpAmountForSkillLevelChange(Hero, skill, 1);
             }
             _skillXpProgress[skill] = progress;
+        }
+
+        public void SetInitialSkillLevel(SkillObject skill, int newSkillValue)
+        {
+            Hero.SetSkillValue(skill, newSkillValue);
+        }
+
+        /// <summary>
+        /// The hero's level becomes the highest whose required skill points (the character
+        /// development model's) the XP of the hero's skill levels reaches.
+        /// </summary>
+        public void CheckInitialLevel()
+        {
+            CharacterDevelopmentModel model = Campaign.Current.Models.CharacterDevelopmentModel;
+            // A skill level's XP is what the model takes away when the skill drops to zero.
+            int totalXp = SkillObject.All.Sum(skill => -model.GetXpAmountForSkillLevelChange(Hero, skill, -Hero.GetSkillValue(skill)));
+            int level = 1;
+            while (model.SkillsRequiredForLevel(level + 1) <= totalXp)
+            {
+                level++;
+            }
+            Hero.CharacterObject.Level = level;
         }
     }
 }

@@ -16,6 +16,11 @@ namespace TaleWorlds.CampaignSystem
             _settlement = settlement;
         }
 
+        public Location GetLocationWithId(string id)
+        {
+            return new Location(_settlement, id);
+        }
+
         /// <summary>
         /// The scene of a location at an upgrade level, named after the settlement.
         /// </summary>

@@ -1,5 +1,8 @@
 // Stand-in for a party as the campaign counts it, on the map (a mobile party) or in a settlement:
-// its members and its prisoners.
+// its name, members and prisoners, its goods, the battle it is in and on which side.
+using TaleWorlds.Core;
+using TaleWorlds.Localization;
+
 namespace TaleWorlds.CampaignSystem
 {
     public class PartyBase
@@ -13,6 +16,11 @@ namespace TaleWorlds.CampaignSystem
 
         public Settlement Settlement { get; private set; }
 
+        public TextObject Name
+        {
+            get { return MobileParty != null ? MobileParty.Name : Settlement.Name; }
+        }
+
         public TroopRoster MemberRoster { get; private set; }
 
         public Hero LeaderHero
@@ -21,6 +29,94 @@ namespace TaleWorlds.CampaignSystem
         }
 
         public TroopRoster PrisonRoster { get; private set; }
+
+        public ItemRoster ItemRoster { get; } = new ItemRoster();
+
+        public PartyVisual Visuals { get; } = new PartyVisual();
+
+        public MapEvent MapEvent
+        {
+            get { return MapEventSide?.MapEvent; }
+        }
+
+        public MapEventSide MapEventSide { get; internal set; }
+
+        public BattleSideEnum Side
+        {
+            get { return MapEventSide?.MissionSide ?? BattleSideEnum.None; }
+        }
+
+        public BattleSideEnum OpponentSide
+        {
+            get { return Side == BattleSideEnum.Attacker ? BattleSideEnum.Defender : BattleSideEnum.Attacker; }
+        }
+
+        public bool IsMobile
+        {
+            get { return MobileParty != null; }
+        }
+
+        public bool IsSettlement
+        {
+            get { return Settlement != null; }
+        }
+
+        /// <summary>
+        /// The first character of the members.
+        /// </summary>
+        public CharacterObject Leader
+        {
+            get { return MemberRoster.Count > 0 ? MemberRoster.GetCharacterAtIndex(0) : null; }
+        }
+
+        /// <summary>
+        /// Who pays for the party: its leader, or the clan leader of the settlement.
+        /// </summary>
+        public Hero Owner
+        {
+            get { return IsMobile ? LeaderHero : Settlement.OwnerClan?.Leader; }
+        }
+
+        public IFaction MapFaction
+        {
+            get { return IsMobile ? MobileParty.MapFaction : Settlement.MapFaction; }
+        }
+
+        public CultureObject Culture
+        {
+            get { return LeaderHero?.Culture ?? MobileParty?.ActualClan?.Culture ?? Settlement?.Culture; }
+        }
+
+        public int NumberOfAllMembers
+        {
+            get { return MemberRoster.TotalManCount; }
+        }
+
+        public int NumberOfMenWithHorse
+        {
+            get
+            {
+                int count = 0;
+                for (int i = 0; i < MemberRoster.Count; i++)
+                {
+                    count += MemberRoster.GetCharacterAtIndex(i).IsMounted ? MemberRoster.GetElementNumber(i) : 0;
+                }
+                return count;
+            }
+        }
+
+        /// <summary>
+        /// What the party weighs in a fight: its men who are not wounded.
+        /// </summary>
+        public float TotalStrength
+        {
+            get { return MemberRoster.TotalManCount - MemberRoster.TotalWounded; }
+        }
+
+        public void AddElementToMemberRoster(CharacterObject element, int numberToAdd, bool insertAtFront = false)
+        {
+            MemberRoster.AddToCounts(element, numberToAdd, insertAtFront);
+        }
 
         public PartyBase(MobileParty mobileParty) : this()
         {

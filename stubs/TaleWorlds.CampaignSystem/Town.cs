@@ -1,15 +1,14 @@
 // Stand-in for the fief part of a town or castle: its governor, the gold boosting its building
-// work, its walls.
+// work, its walls, its villages.
+using System.Collections.Generic;
+using System.Linq;
 using TaleWorlds.Localization;
-using TaleWorlds.ObjectSystem;
 
 namespace TaleWorlds.CampaignSystem
 {
-    public class Town : MBObjectBase
+    public class Town : SettlementComponent
     {
         private readonly int _wallLevel;
-
-        public Settlement Settlement { get; private set; }
 
         public bool IsCastle { get; private set; }
 
@@ -30,11 +29,17 @@ namespace TaleWorlds.CampaignSystem
 
         public Hero Governor { get; internal set; }
 
+        public bool IsTaken { get; internal set; }
+
+        public IEnumerable<Village> Villages
+        {
+            get { return Settlement.All.Where(settlement => settlement.Village != null && settlement.Village.Bound == Settlement).Select(settlement => settlement.Village); }
+        }
+
         public int BoostBuildingProcess { get; set; }
 
-        public Town(Settlement settlement, bool isCastle, int wallLevel) : base(settlement.StringId)
+        public Town(Settlement settlement, bool isCastle, int wallLevel) : base(settlement)
         {
-            Settlement = settlement;
             IsCastle = isCastle;
             _wallLevel = wallLevel;
             settlement.Town = this;

@@ -1,4 +1,5 @@
-// Stand-in for one element of a troop roster: a kind of character and how many of it.
+// Stand-in for one element of a troop roster: a kind of character, how many of it, how many wounded,
+// their experience.
 namespace TaleWorlds.CampaignSystem
 {
     public struct TroopRosterElement
@@ -7,10 +8,24 @@ namespace TaleWorlds.CampaignSystem
 
         public int Number { get; private set; }
 
+        public int WoundedNumber { get; private set; }
+
+        public int Xp { get; private set; }
+
         public TroopRosterElement(CharacterObject character, int number)
         {
             Character = character;
             Number = number;
+            WoundedNumber = 0;
+            Xp = 0;
+        }
+
+        public TroopRosterElement(CharacterObject character, int number, int woundedNumber, int xp)
+        {
+            Character = character;
+            Number = number;
+            WoundedNumber = woundedNumber;
+            Xp = xp;
         }
     }
 }

@@ -77,6 +77,31 @@ namespace TaleWorlds.Core
             get { return MBObjectManager.Instance.GetObject<SkillObject>("Steward"); }
         }
 
+        public static SkillObject Crafting
+        {
+            get { return MBObjectManager.Instance.GetObject<SkillObject>("Crafting"); }
+        }
+
+        public static SkillObject Scouting
+        {
+            get { return MBObjectManager.Instance.GetObject<SkillObject>("Scouting"); }
+        }
+
+        public static SkillObject Roguery
+        {
+            get { return MBObjectManager.Instance.GetObject<SkillObject>("Roguery"); }
+        }
+
+        public static SkillObject Medicine
+        {
+            get { return MBObjectManager.Instance.GetObject<SkillObject>("Medicine"); }
+        }
+
+        public static SkillObject Engineering
+        {
+            get { return MBObjectManager.Instance.GetObject<SkillObject>("Engineering"); }
+        }
+
         internal static void Register(MBObjectManager objectManager)
         {
             foreach (string skillId in SkillIds)

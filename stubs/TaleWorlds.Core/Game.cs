@@ -1,5 +1,5 @@
 // Stand-in for the running game: its type (campaign, custom battle, ...), object manager, text
-// manager and state.
+// manager, states and state; the stand-in engine runs with no cheats and not in development mode.
 using TaleWorlds.ObjectSystem;
 
 namespace TaleWorlds.Core
@@ -21,6 +21,12 @@ namespace TaleWorlds.Core
         public GameTextManager GameTextManager { get; private set; } = new GameTextManager();
 
         public State CurrentState { get; private set; }
+
+        public GameStateManager GameStateManager { get; } = new GameStateManager();
+
+        public bool CheatMode { get; private set; }
+
+        public bool IsDevelopmentMode { get; private set; }
 
         private Game(GameType gameType, MBObjectManager objectManager)
         {

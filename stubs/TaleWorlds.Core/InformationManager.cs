@@ -16,6 +16,14 @@ namespace TaleWorlds.Core
             DisplayMessageInternal?.Invoke(message);
         }
 
+        /// <summary>
+        /// A message announced by a character at the top of the screen.
+        /// </summary>
+        public static void AddQuickInformation(TaleWorlds.Localization.TextObject message, int priority = 0, BasicCharacterObject announcerCharacter = null, string soundEventPath = "")
+        {
+            Console.WriteLine(TaleWorlds.Localization.MBTextManager.GetText(message));
+        }
+
         public static InquiryData ShownInquiry { get; private set; }
 
         public static MultiSelectionInquiryData ShownMultiSelectionInquiry { get; private set; }

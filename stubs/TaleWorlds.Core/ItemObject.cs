@@ -1,4 +1,5 @@
-// Stand-in for an item of the game (weapon, armour, horse, goods): its name and type.
+// Stand-in for an item of the game (weapon, armour, horse, goods): its name, type, category and
+// value.
 using TaleWorlds.Localization;
 using TaleWorlds.ObjectSystem;
 
@@ -33,5 +34,9 @@ namespace TaleWorlds.Core
         public TextObject Name { get; internal set; }
 
         public ItemTypeEnum Type { get; internal set; }
+
+        public ItemCategory ItemCategory { get; internal set; }
+
+        public int Value { get; internal set; }
     }
 }

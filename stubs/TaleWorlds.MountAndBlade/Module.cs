@@ -98,7 +98,8 @@ namespace TaleWorlds.MountAndBlade
         /// <summary>
         /// Starts a campaign game on the stand-in world and runs the hooks up to the session launch:
         /// each SubModule's OnGameStart, the behaviours' RegisterEvents, OnCampaignStart (behaviours
-        /// added there register too), OnGameInitializationFinished, the session-launched event.
+        /// added there register too), the new game's notables, OnGameInitializationFinished, the
+        /// session-launched event.
         /// </summary>
         public Campaign StartCampaign()
         {
@@ -119,6 +120,7 @@ namespace TaleWorlds.MountAndBlade
                 subModule.OnCampaignStart(game, starter);
             }
             campaign.InitializeBehaviors(starter);
+            campaign.OnNewGameCreated();
             foreach (MBSubModuleBase subModule in _subModules)
             {
                 subModule.OnGameInitializationFinished(game);

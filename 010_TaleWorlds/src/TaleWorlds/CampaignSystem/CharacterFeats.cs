@@ -22,11 +22,12 @@ namespace TaleWorlds.CampaignSystem
 			Initialize();
 			foreach (XmlNode xmlNode in node.ChildNodes)
 			{
-				if (xmlNode.NodeType != XmlNodeType.Comment)
+				// Children named by their own tag carry no "id"; the second pass reads them.
+				if (xmlNode.NodeType != XmlNodeType.Comment && xmlNode.Attributes["id"] != null)
 				{
 					XmlAttributeCollection attributes = xmlNode.Attributes;
 					string value = attributes["id"].Value;
-					string value2 = attributes["value"].Value;
+					string value2 = attributes["value"]?.Value;
 					// Feat ids the object manager does not know are skipped without error.
 					FeatObject @object = Game.Current.ObjectManager.GetObject<FeatObject>(value);
 					if (@object != null)

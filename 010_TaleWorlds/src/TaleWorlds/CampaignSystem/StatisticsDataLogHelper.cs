@@ -551,7 +551,7 @@ namespace TaleWorlds.CampaignSystem
 			string filePath;
 			do
 			{
-				filePath = directory + string.Format("\\{0}BarterDump_({1}-{2})_" + index.ToString() + ".csv", new object[]
+				filePath = directory + string.Format("/{0}BarterDump_({1}-{2})_" + index.ToString() + ".csv", new object[]
 				{
 					isAIBarter ? "AI_" : "",
 					offererHero.Name,

@@ -9,6 +9,7 @@ using TaleWorlds.CampaignSystem.Roster;
 using TaleWorlds.CampaignSystem.Settlements;
 using TaleWorlds.Core;
 using TaleWorlds.Library;
+using MathF = TaleWorlds.Library.MathF;
 using TaleWorlds.Localization;
 
 namespace TaleWorlds.CampaignSystem.GameComponents
@@ -23,9 +24,8 @@ namespace TaleWorlds.CampaignSystem.GameComponents
         {
             float num = 0.7f;
             int num2 = 0;
-            // This reads hero.CurrentSettlement before the null check on the line after the loop,
-            // so it requires the hero to be in a settlement.
-            foreach (Town town in hero.CurrentSettlement.MapFaction.Fiefs)
+            // A hero in no settlement has no fiefs to score.
+            foreach (Town town in hero.CurrentSettlement?.MapFaction.Fiefs ?? new Town[0])
             {
                 // A town scores 1, 2 or 3 for prosperity (below 3000, below 6000, otherwise) plus
                 // its village count. Any other fief scores only its village count.
