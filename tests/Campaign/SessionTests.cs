@@ -13,6 +13,7 @@ namespace Tests.CampaignSystem
             Assert.Equal(0, exitCode);
             Assert.Contains("Loaded ContextualTournaments", output);
             Assert.Contains("RecruitablePrisoners by Kestrel loaded!!!", output);
+            Assert.Contains("Menu option duel_end_menu/mno_duel_end_continue: Continue...", output);
             Assert.Contains("Menu option town_backstreet/adapt_into_family: Adapot a companion member into your family", output);
             Assert.Contains("Menu option town_arena/host_tournament: Host a tournament in your honor (2000{GOLD_ICON})", output);
             Assert.Equal(7 * 24, output.Split('\n').Count(line => line.Trim() == "HourlyTick Method"));

@@ -198,9 +198,9 @@ namespace TaleWorlds.CampaignSystem.SandBox.CampaignBehaviors
                 }
                 _opponentChar = hostileChampions[MBRandom.RandomInt(hostileChampions.Count)];
                 MBTextManager.SetTextVariable("HOSTILE_CHAMPION_NAME", _opponentChar.Name);
-                // The player's companions become the repeatable choices for "{CHAMPION.NAME} shall
-                // meet your champion."
-                ConversationSentence.ObjectsToRepeatOver = Hero.MainHero.CompanionsInParty.ToList();
+                // The player's companions' characters become the repeatable choices for
+                // "{CHAMPION.NAME} shall meet your champion."
+                ConversationSentence.ObjectsToRepeatOver = Hero.MainHero.CompanionsInParty.Select(companion => companion.CharacterObject).ToList();
                 // Clearing the result makes the starter menu launch a new mission instead of
                 // showing an old outcome.
                 ChallengeMissionResult = ChallengeMissionResultEnum.None;
