@@ -7,8 +7,7 @@ namespace TaleWorlds.CampaignSystem.ComponentInterfaces
     {
         public enum CrimeType
         {
-            Smuggling,
-            Assault
+            Smuggling
         }
 
         public abstract float GetCrimeRatingOf(CrimeType crime, params object[] args);

@@ -1,4 +1,4 @@
-// Stand-in for the sandbox's crime model, with plain figures: smuggling earns 10, assault 30.
+// Stand-in for the sandbox's crime model, with a plain figure: smuggling earns 10.
 using TaleWorlds.CampaignSystem.ComponentInterfaces;
 
 namespace TaleWorlds.CampaignSystem.SandBox.GameComponents
@@ -7,7 +7,7 @@ namespace TaleWorlds.CampaignSystem.SandBox.GameComponents
     {
         public override float GetCrimeRatingOf(CrimeType crime, params object[] args)
         {
-            return crime == CrimeType.Smuggling ? 10f : 30f;
+            return 10f;
         }
     }
 }

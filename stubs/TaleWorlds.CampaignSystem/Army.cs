@@ -8,8 +8,6 @@ namespace TaleWorlds.CampaignSystem
         public enum ArmyTypes
         {
             Besieger,
-            Raider,
-            Defender,
             Patrolling
         }
 
@@ -17,12 +15,7 @@ namespace TaleWorlds.CampaignSystem
         {
             Unassigned,
             PreGathering,
-            Gathering,
-            WaitingForArmyMembers,
-            TravellingToAssignment,
-            Besieging,
-            Raiding,
-            Defending
+            Besieging
         }
 
         private Kingdom _kingdom;

@@ -15,25 +15,10 @@ namespace TaleWorlds.CampaignSystem
 
         public PartyBase Party;
 
-        public bool NoHorse;
-
-        public bool NoWeapon;
-
-        public bool NoBodyguards;
-
-        public bool SpawnAfterFight;
-
-        public bool IsCivilianEquipmentRequiredForLeader;
-
         public ConversationCharacterData(CharacterObject character, PartyBase party = null, bool noHorse = false, bool noWeapon = false, bool spawnAfterFight = false, bool isCivilianEquipmentRequiredForLeader = false, bool noBodyguards = false)
         {
             Character = character;
             Party = party;
-            NoHorse = noHorse;
-            NoWeapon = noWeapon;
-            NoBodyguards = noBodyguards;
-            SpawnAfterFight = spawnAfterFight;
-            IsCivilianEquipmentRequiredForLeader = isCivilianEquipmentRequiredForLeader;
         }
     }
 }

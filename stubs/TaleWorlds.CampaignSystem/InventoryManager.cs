@@ -7,13 +7,7 @@ namespace TaleWorlds.CampaignSystem
     {
         public enum InventoryCategoryType
         {
-            None = -1,
-            All,
-            Armors,
-            Weapon,
-            Shield,
-            HorseCategory,
-            Goods
+            None = -1
         }
 
         public static void OpenScreenAsInventoryOf(MobileParty party, CharacterObject character)

@@ -6,7 +6,6 @@ namespace TaleWorlds.CampaignSystem
         public enum VillageStates
         {
             Normal,
-            BeingRaided,
             Looted
         }
 
