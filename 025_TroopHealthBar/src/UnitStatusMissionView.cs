@@ -125,7 +125,7 @@ namespace TroopHealthBar
         {
             base.OnAgentHit(affectedAgent, affectorAgent, damage, weaponKind, currentWeaponUsageIndex);
             // Mounts are never passed on when hit.
-            if (!affectedAgent.IsMount)
+            if (_initialized && !affectedAgent.IsMount)
             {
                 var isMainAgent = affectorAgent is not null && affectorAgent.IsMainAgent;
                 _dataSource.OnAgentHit(affectedAgent, isMainAgent);

@@ -62,6 +62,7 @@ namespace TaleWorlds.CampaignSystem
         {
             CurrentGame = game;
             CampaignWorld.Create(this, game.ObjectManager);
+            game.PlayerTroop = MainHero.CharacterObject;
             CampaignGameStarter starter = new CampaignGameStarter(GameMenuManager, ConversationManager, game.GameTextManager, CampaignGameLoadingType == GameLoadingType.Tutorial);
             starter.AddModel(new DefaultCharacterDevelopmentModel());
             starter.AddModel(new DefaultPrisonerRecruitmentCalculationModel());

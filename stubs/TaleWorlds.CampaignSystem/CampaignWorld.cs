@@ -1,6 +1,6 @@
 // Stand-in for the sandbox's world data: a small world for a new campaign. The player's clan
 // (main hero, spouse, two wanderer companions) owns a town and a castle; another clan owns a town;
-// the main party has troops and prisoners.
+// the main party has troops and prisoners; the main hero wears a helmet.
 using TaleWorlds.Core;
 using TaleWorlds.Localization;
 using TaleWorlds.ObjectSystem;
@@ -26,6 +26,8 @@ namespace TaleWorlds.CampaignSystem
             spouse.Spouse = mainHero;
             spouse.CurrentSettlement = town;
             playerClan.Leader = mainHero;
+            ItemObject helmet = objectManager.RegisterObject(new ItemObject("nasal_helmet") { Name = new TextObject("Nasal Helmet"), Type = ItemObject.ItemTypeEnum.HeadArmor, MultiMeshName = "nasal_helmet", ArmorComponent = new ArmorComponent(ArmorComponent.HairCoverTypes.All, ArmorComponent.BeardCoverTypes.Type1) });
+            mainHero.CharacterObject.Equipment[EquipmentIndex.Head] = new EquipmentElement(helmet);
             SkillObject[] focusedSkills = { DefaultSkills.Leadership, DefaultSkills.OneHanded, DefaultSkills.Riding, DefaultSkills.Tactics, DefaultSkills.Charm, DefaultSkills.Trade };
             for (int i = 0; i < focusedSkills.Length; i++)
             {
@@ -36,7 +38,7 @@ namespace TaleWorlds.CampaignSystem
             otherLeader.CurrentSettlement = otherTown;
             otherClan.Leader = otherLeader;
 
-            MobileParty mainParty = objectManager.RegisterObject(new MobileParty("main_party"));
+            MobileParty mainParty = objectManager.RegisterObject(new MobileParty("main_party") { Name = new TextObject("Arin's Party") });
             campaign.MainParty = mainParty;
             campaign.MainHero = mainHero;
             mainParty.MemberRoster.AddToCounts(mainHero.CharacterObject, 1);
@@ -73,7 +75,7 @@ namespace TaleWorlds.CampaignSystem
 
         private static CharacterObject CreateTroop(MBObjectManager objectManager, string stringId, int tier)
         {
-            return objectManager.RegisterObject(new CharacterObject(stringId) { Tier = tier, Occupation = Occupation.Soldier });
+            return objectManager.RegisterObject(new CharacterObject(stringId) { Tier = tier, Occupation = Occupation.Soldier, Name = new TextObject(char.ToUpper(stringId[0]) + stringId.Substring(1).Replace('_', ' ')) });
         }
     }
 }

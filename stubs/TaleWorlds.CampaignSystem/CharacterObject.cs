@@ -1,6 +1,7 @@
 // Stand-in for a campaign character: a troop kind with its tier and occupation, or the character
 // of a hero.
 using TaleWorlds.Core;
+using TaleWorlds.Localization;
 
 namespace TaleWorlds.CampaignSystem
 {
@@ -12,6 +13,14 @@ namespace TaleWorlds.CampaignSystem
         }
 
         public Hero HeroObject { get; internal set; }
+
+        /// <summary>
+        /// A hero's character bears the hero's name.
+        /// </summary>
+        public override TextObject Name
+        {
+            get { return HeroObject != null ? HeroObject.Name : base.Name; }
+        }
 
         public override bool IsHero
         {

@@ -1,4 +1,6 @@
-// Stand-in for a party moving on the campaign map: its rosters, leader and the settlement it is in.
+// Stand-in for a party moving on the campaign map: its name, rosters, leader and the settlement it is
+// in.
+using TaleWorlds.Localization;
 using TaleWorlds.ObjectSystem;
 
 namespace TaleWorlds.CampaignSystem
@@ -11,6 +13,8 @@ namespace TaleWorlds.CampaignSystem
         }
 
         public PartyBase Party { get; private set; }
+
+        public TextObject Name { get; set; }
 
         public TroopRoster MemberRoster
         {

@@ -1,5 +1,7 @@
 // Stand-in for a party as the campaign counts it, on the map (a mobile party) or in a settlement:
-// its members and its prisoners.
+// its name, members and prisoners.
+using TaleWorlds.Localization;
+
 namespace TaleWorlds.CampaignSystem
 {
     public class PartyBase
@@ -12,6 +14,11 @@ namespace TaleWorlds.CampaignSystem
         public MobileParty MobileParty { get; private set; }
 
         public Settlement Settlement { get; private set; }
+
+        public TextObject Name
+        {
+            get { return MobileParty != null ? MobileParty.Name : Settlement.Name; }
+        }
 
         public TroopRoster MemberRoster { get; private set; }
 

@@ -1,4 +1,5 @@
-// Stand-in for an armour item's part: the material types of armour.
+// Stand-in for an armour item's part: the material types of armour and how much hair and beard
+// the piece covers.
 namespace TaleWorlds.Core
 {
     public class ArmorComponent
@@ -6,5 +7,35 @@ namespace TaleWorlds.Core
         public enum ArmorMaterialTypes : sbyte
         {
         }
+
+        public enum HairCoverTypes
+        {
+            None,
+            Type1,
+            Type2,
+            Type3,
+            Type4,
+            All
+        }
+
+        public enum BeardCoverTypes
+        {
+            None,
+            Type1,
+            Type2,
+            Type3,
+            Type4,
+            All
+        }
+
+        public ArmorComponent(HairCoverTypes hairCoverType, BeardCoverTypes beardCoverType)
+        {
+            HairCoverType = hairCoverType;
+            BeardCoverType = beardCoverType;
+        }
+
+        public HairCoverTypes HairCoverType { get; private set; }
+
+        public BeardCoverTypes BeardCoverType { get; private set; }
     }
 }

@@ -1,5 +1,5 @@
 // Stand-in for the running game: its type (campaign, custom battle, ...), object manager, text
-// manager and state.
+// manager, state and the player's character.
 using TaleWorlds.ObjectSystem;
 
 namespace TaleWorlds.Core
@@ -21,6 +21,8 @@ namespace TaleWorlds.Core
         public GameTextManager GameTextManager { get; private set; } = new GameTextManager();
 
         public State CurrentState { get; private set; }
+
+        public BasicCharacterObject PlayerTroop { get; set; }
 
         private Game(GameType gameType, MBObjectManager objectManager)
         {

@@ -1,6 +1,7 @@
 // Stand-in for the engine's screens: a screen holds layers, the screen manager keeps the stack of
 // screens with the top one shown.
 using System.Collections.Generic;
+using TaleWorlds.InputSystem;
 
 namespace TaleWorlds.Engine.Screens
 {
@@ -9,6 +10,8 @@ namespace TaleWorlds.Engine.Screens
         public int LocalOrder { get; private set; }
 
         public string CategoryId { get; private set; }
+
+        public InputContext Input { get; } = new InputContext();
 
         public ScreenLayer(int localOrder, string categoryId)
         {
@@ -40,6 +43,10 @@ namespace TaleWorlds.Engine.Screens
         {
         }
 
+        protected internal virtual void OnFrameTick(float dt)
+        {
+        }
+
         protected internal virtual void OnFinalize()
         {
         }
@@ -48,6 +55,32 @@ namespace TaleWorlds.Engine.Screens
     public static class ScreenManager
     {
         private static readonly List<ScreenBase> Screens = new List<ScreenBase>();
+
+        /// <summary>
+        /// The layer that takes the input.
+        /// </summary>
+        public static ScreenLayer FocusedLayer { get; private set; }
+
+        public static void TrySetFocus(ScreenLayer layer)
+        {
+            FocusedLayer = layer;
+        }
+
+        public static void TryLoseFocus(ScreenLayer layer)
+        {
+            if (FocusedLayer == layer)
+            {
+                FocusedLayer = null;
+            }
+        }
+
+        /// <summary>
+        /// One frame of the top screen.
+        /// </summary>
+        internal static void Tick(float dt)
+        {
+            TopScreen?.OnFrameTick(dt);
+        }
 
         public static ScreenBase TopScreen
         {

@@ -1,10 +1,14 @@
-// Stand-in for a mission agent: for now only its managed id and the nested types the engine's agent
-// functions take.
+// Stand-in for a mission agent (a soldier, a hero, a mount): its character, origin, team and
+// formation, health, controller and place, with the nested types the engine's agent functions take.
+// Giving the player's controller to an agent makes it the mission's main agent.
+using System;
+using TaleWorlds.Core;
 using TaleWorlds.DotNet;
+using TaleWorlds.Library;
 
 namespace TaleWorlds.MountAndBlade
 {
-    public partial class Agent : DotNetObject
+    public partial class Agent : DotNetObject, IFocusable
     {
         public enum UsageDirection
         {
@@ -24,10 +28,102 @@ namespace TaleWorlds.MountAndBlade
 
         public enum ControllerType
         {
+            None,
+            AI,
+            Player
         }
 
         public enum EventControlFlag : uint
         {
+        }
+
+        private ControllerType _controller;
+
+        private float _maximumSpeedLimit = -1f;
+
+        /// <summary>
+        /// Called when the main agent wields another item.
+        /// </summary>
+        public Action OnMainAgentWieldedItemChange;
+
+        public Agent()
+        {
+        }
+
+        /// <summary>
+        /// An agent of that character (none for a mount) in that team, at full health.
+        /// </summary>
+        public Agent(BasicCharacterObject character, Team team, IAgentOriginBase origin = null, ControllerType controller = ControllerType.AI)
+        {
+            Character = character;
+            Team = team;
+            Origin = origin;
+            _controller = controller;
+            HealthLimit = 100f;
+            Health = HealthLimit;
+            State = AgentState.Active;
+        }
+
+        /// <summary>
+        /// The main agent of the current mission.
+        /// </summary>
+        public static Agent Main
+        {
+            get { return Mission.Current?.MainAgent; }
+        }
+
+        public Mission Mission { get; internal set; }
+
+        public BasicCharacterObject Character { get; private set; }
+
+        public IAgentOriginBase Origin { get; private set; }
+
+        public string Name
+        {
+            get { return Character?.Name?.ToString(); }
+        }
+
+        public Team Team { get; private set; }
+
+        public Formation Formation { get; set; }
+
+        public float Health { get; set; }
+
+        public float HealthLimit { get; set; }
+
+        public AgentState State { get; internal set; }
+
+        public Vec3 Position { get; set; }
+
+        public bool IsMount
+        {
+            get { return Character == null; }
+        }
+
+        public bool IsMainAgent
+        {
+            get { return Mission != null && Mission.MainAgent == this; }
+        }
+
+        public ControllerType Controller
+        {
+            get { return _controller; }
+            set
+            {
+                _controller = value;
+                if (value == ControllerType.Player && Mission != null)
+                {
+                    Mission.MainAgent = this;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Caps the agent's speed; -1 takes the cap off.
+        /// </summary>
+        public void SetMaximumSpeedLimit(float maximumSpeedLimit, bool isMultiplier)
+        {
+            _maximumSpeedLimit = maximumSpeedLimit;
         }
     }
 }

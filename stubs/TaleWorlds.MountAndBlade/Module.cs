@@ -9,6 +9,8 @@ using System.Reflection;
 using System.Xml;
 using TaleWorlds.CampaignSystem;
 using TaleWorlds.Core;
+using TaleWorlds.Engine.Screens;
+using TaleWorlds.InputSystem;
 using TaleWorlds.Library;
 
 namespace TaleWorlds.MountAndBlade
@@ -91,7 +93,9 @@ namespace TaleWorlds.MountAndBlade
         }
 
         /// <summary>
-        /// One frame of dt seconds: each SubModule's OnApplicationTick, then the campaign's tick.
+        /// One frame of dt seconds: each SubModule's OnApplicationTick, then the open mission's tick
+        /// and its screen's (the campaign map waits meanwhile) or else the campaign's tick. The keys
+        /// released in the frame are then let go.
         /// </summary>
         public void Tick(float dt)
         {
@@ -99,11 +103,24 @@ namespace TaleWorlds.MountAndBlade
             {
                 subModule.OnApplicationTick(dt);
             }
-            Campaign.Current?.Tick(dt);
+            if (Mission.Current != null)
+            {
+                Mission.Current.Tick(dt);
+                ScreenManager.Tick(dt);
+            }
+            else
+            {
+                Campaign.Current?.Tick(dt);
+            }
+            Input.OnFrameEnd();
         }
 
+        /// <summary>
+        /// Closes the open mission, then ends the game.
+        /// </summary>
         public void EndGame()
         {
+            Mission.Current?.EndMission();
             Game game = Game.Current;
             foreach (MBSubModuleBase subModule in _subModules)
             {

@@ -44,6 +44,19 @@ namespace TaleWorlds.MountAndBlade
 
     public enum AgentState
     {
+        None,
+        Active,
+        Routed,
+        Unconscious,
+        Killed,
+        Deleted
+    }
+
+    /// <summary>
+    /// The blow that took an agent out.
+    /// </summary>
+    public struct KillingBlow
+    {
     }
 
     public static class AgentProximityMap

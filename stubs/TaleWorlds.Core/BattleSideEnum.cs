@@ -1,0 +1,9 @@
+// Stand-in for the sides of a battle.
+namespace TaleWorlds.Core
+{
+    public enum BattleSideEnum
+    {
+        Defender,
+        Attacker
+    }
+}

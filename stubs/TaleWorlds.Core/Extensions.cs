@@ -1,0 +1,14 @@
+// Stand-in for the game's collection helpers.
+namespace TaleWorlds.Core
+{
+    public static class Extensions
+    {
+        /// <summary>
+        /// An element at a random index.
+        /// </summary>
+        public static T GetRandomElement<T>(this T[] e)
+        {
+            return e[MBRandom.RandomInt(e.Length)];
+        }
+    }
+}
