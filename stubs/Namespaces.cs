@@ -1,4 +1,5 @@
 // Stand-in for namespaces that the parts import and that hold nothing they use.
+namespace Helpers { }
 namespace NetworkMessages.FromServer { }
 namespace TaleWorlds.CampaignSystem.Settlements { }
 namespace TaleWorlds.Core.ViewModelCollection.Input { }
@@ -7,7 +8,6 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.FaceGenerator.CharacterCr
 namespace TaleWorlds.MountAndBlade.ViewModelCollection.KillNotificationItem { }
 namespace TaleWorlds.MountAndBlade.ViewModelCollection.Options { }
 namespace TaleWorlds.MountAndBlade.ViewModelCollection.Tutorial { }
-namespace TaleWorlds.SaveSystem.TypeResolvers { }
 namespace TaleWorlds.GauntletUI.Basic { }
 namespace TaleWorlds.GauntletUI.Widgets { }
 namespace TaleWorlds.GauntletUI.Widgets.Standalone { }
@@ -28,3 +28,4 @@ namespace TaleWorlds.MountAndBlade.View.Widgets { }
 namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.Pages { }
 namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.PostMatchScoreboard { }
 namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.VoiceMessage { }
+namespace TaleWorlds.SaveSystem.TypeResolvers { }

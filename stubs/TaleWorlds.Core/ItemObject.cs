@@ -38,13 +38,5 @@ namespace TaleWorlds.Core
         public string MultiMeshName { get; internal set; }
 
         public ArmorComponent ArmorComponent { get; internal set; }
-
-        public ItemObject()
-        {
-        }
-
-        public ItemObject(string stringId) : base(stringId)
-        {
-        }
     }
 }

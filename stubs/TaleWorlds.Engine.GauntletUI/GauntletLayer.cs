@@ -36,7 +36,7 @@ namespace TaleWorlds.Engine.GauntletUI
         public IGauntletMovie LoadMovie(string movieName, ViewModel dataSource)
         {
             Dictionary<string, object> data = new Dictionary<string, object> { { "DataSource", dataSource } };
-            GeneratedPrefabInstantiationResult result = UIResourceManager.GeneratedPrefabContext?.InstantiatePrefab(UIContext, movieName, dataSource.GetType().FullName, data);
+            GeneratedPrefabInstantiationResult result = UIResourceManager.GeneratedPrefabContext.InstantiatePrefab(UIContext, movieName, dataSource.GetType().FullName, data);
             IGauntletMovie movie = (IGauntletMovie)result?.GetExtensionData("Movie");
             string prefabPath = Module.CurrentModule?.ModuleIds.Select(id => BasePath.Name + "Modules/" + id + "/GUI/Prefabs/" + movieName + ".xml").FirstOrDefault(File.Exists);
             if (movie == null && prefabPath != null)

@@ -1,17 +1,26 @@
 // Stand-in for the game's module manager: it creates each listed module's SubModule, the game's
 // own from Game, any other from Modules/<id>/SubModule.xml under the base path, and calls their
-// hooks in the game's order. A singleplayer session goes on as a player choosing the sandbox:
-// a campaign on the stand-in world, ticked for a week, then ended.
+// hooks in the game's order; a module's data files (the Xmls its SubModule.xml names) load into
+// each game's object manager. Each start begins from the game's own code, as a new process does:
+// the patches an earlier start in this process applied are taken off. Between the modules' load and
+// their screen setup it sets up the UI and shows the initial screen with the options the modules
+// added. A singleplayer session goes on as a player choosing the sandbox: a campaign on the
+// stand-in world, ticked for a week, then ended.
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Xml;
+using HarmonyLib;
 using TaleWorlds.CampaignSystem;
 using TaleWorlds.Core;
+using TaleWorlds.Engine.GauntletUI;
 using TaleWorlds.Engine.Screens;
 using TaleWorlds.InputSystem;
 using TaleWorlds.Library;
+using TaleWorlds.MountAndBlade.GauntletUI;
+using TaleWorlds.SaveSystem;
 
 namespace TaleWorlds.MountAndBlade
 {
@@ -27,6 +36,10 @@ namespace TaleWorlds.MountAndBlade
         };
 
         private readonly List<MBSubModuleBase> _subModules = new List<MBSubModuleBase>();
+
+        private readonly List<InitialStateOption> _initialStateOptions = new List<InitialStateOption>();
+
+        private readonly List<string> _xmlPaths = new List<string>();
 
         public static Module CurrentModule { get; private set; }
 
@@ -48,20 +61,39 @@ namespace TaleWorlds.MountAndBlade
         /// </summary>
         public void Initialize()
         {
+            new Harmony("TaleWorlds.MountAndBlade.Module").UnpatchAll();
             MBAPI.SetObjects(ManagedCallbacks.ScriptingInterfaceObjects.GetObjects());
             foreach (string moduleId in ModuleIds)
             {
                 _subModules.Add(CreateSubModule(moduleId));
                 Console.WriteLine("Loaded module: " + moduleId);
             }
+            SaveManager.InitializeGlobalDefinitionContext(_subModules.Select(subModule => subModule.GetType().Assembly).Prepend(typeof(Module).Assembly).Distinct().ToList());
             foreach (MBSubModuleBase subModule in _subModules)
             {
                 subModule.OnSubModuleLoad();
             }
+            UIResourceManager.Initialize();
+            ScreenManager.PushScreen(new GauntletInitialScreen());
             foreach (MBSubModuleBase subModule in _subModules)
             {
                 subModule.OnBeforeInitialModuleScreenSetAsRoot();
             }
+        }
+
+        public void AddInitialStateOption(InitialStateOption initialStateOption)
+        {
+            _initialStateOptions.Add(initialStateOption);
+        }
+
+        /// <summary>
+        /// The options the modules added, in their order.
+        /// </summary>
+        public IEnumerable<InitialStateOption> GetInitialStateOptions()
+        {
+            List<InitialStateOption> options = new List<InitialStateOption>(_initialStateOptions);
+            options.Sort((x, y) => x.OrderIndex.CompareTo(y.OrderIndex));
+            return options;
         }
 
         /// <summary>
@@ -74,6 +106,10 @@ namespace TaleWorlds.MountAndBlade
             Campaign campaign = new Campaign(Campaign.GameLoadingType.NewCampaign);
             Game game = Game.CreateGame(campaign);
             CampaignGameStarter starter = campaign.Initialize(game);
+            foreach (string xmlPath in _xmlPaths)
+            {
+                game.ObjectManager.LoadXml(xmlPath);
+            }
             foreach (MBSubModuleBase subModule in _subModules)
             {
                 subModule.OnGameStart(game, starter);
@@ -142,7 +178,7 @@ namespace TaleWorlds.MountAndBlade
             EndGame();
         }
 
-        private static MBSubModuleBase CreateSubModule(string moduleId)
+        private MBSubModuleBase CreateSubModule(string moduleId)
         {
             if (OfficialSubModules.TryGetValue(moduleId, out Type official))
             {
@@ -154,6 +190,10 @@ namespace TaleWorlds.MountAndBlade
             XmlNode subModuleNode = document.SelectSingleNode("Module/SubModules/SubModule");
             string dllName = subModuleNode.SelectSingleNode("DLLName").Attributes["value"].Value;
             string className = subModuleNode.SelectSingleNode("SubModuleClassType").Attributes["value"].Value;
+            foreach (XmlNode xmlName in document.SelectNodes("Module/Xmls/XmlNode/XmlName"))
+            {
+                _xmlPaths.Add(moduleFolder + "ModuleData/" + xmlName.Attributes["path"].Value + ".xml");
+            }
             Assembly assembly = Assembly.LoadFrom(Path.GetFullPath(moduleFolder + "bin/Win64_Shipping_Client/" + dllName));
             return (MBSubModuleBase)Activator.CreateInstance(assembly.GetType(className, true));
         }

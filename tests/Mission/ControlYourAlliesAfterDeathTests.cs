@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using HarmonyLib;
 using TaleWorlds.MountAndBlade;
 using Tests.CampaignSystem;
 using Xunit;
@@ -57,14 +56,9 @@ namespace Tests.Missions
             Assert.All(battle.PlayerTeam.FormationsIncludingEmpty, formation => Assert.Equal(!recruitControlled, formation.IsAIControlled));
         }
 
-        /// <summary>
-        /// Each session loads the mod anew; its patches go with the session, as with the game's
-        /// process.
-        /// </summary>
         public void Dispose()
         {
             File.Delete(ConfigPath);
-            new Harmony("modauthor.controlalliesafterdeath").UnpatchAll("modauthor.controlalliesafterdeath");
         }
     }
 }
