@@ -74,6 +74,7 @@ namespace TaleWorlds.CampaignSystem
             CurrentGame = game;
             game.ObjectManager.RegisterType<CharacterObject>("NPCCharacter", "NPCCharacters");
             CampaignWorld.Create(this, game.ObjectManager);
+            game.PlayerTroop = MainHero.CharacterObject;
             CampaignGameStarter starter = new CampaignGameStarter(GameMenuManager, ConversationManager, game.GameTextManager, CampaignGameLoadingType == GameLoadingType.Tutorial);
             starter.AddModel(new DefaultCharacterDevelopmentModel());
             starter.AddModel(new DefaultPrisonerRecruitmentCalculationModel());

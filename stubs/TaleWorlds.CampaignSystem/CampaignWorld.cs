@@ -1,6 +1,7 @@
 // Stand-in for the sandbox's world data: a small world for a new campaign. The player's clan
 // (main hero, spouse, two wanderer companions) owns a town and a castle; another clan owns a town;
-// the main party has troops of the culture's troop trees and prisoners; a few items.
+// the main party has troops of the culture's troop trees and prisoners; a few items; the main hero
+// wears a helmet.
 using TaleWorlds.Core;
 using TaleWorlds.Localization;
 using TaleWorlds.ObjectSystem;
@@ -42,6 +43,12 @@ namespace TaleWorlds.CampaignSystem
             spouse.Spouse = mainHero;
             spouse.CurrentSettlement = town;
             playerClan.Leader = mainHero;
+            ItemObject helmet = CreateItem(objectManager, "nasal_helmet", "Nasal Helmet", ItemObject.ItemTypeEnum.HeadArmor);
+            helmet.MultiMeshName = "nasal_helmet";
+            helmet.ArmorComponent = new ArmorComponent(ArmorComponent.HairCoverTypes.All, ArmorComponent.BeardCoverTypes.Type1);
+            Equipment heroEquipment = new Equipment();
+            heroEquipment[EquipmentIndex.Head] = new EquipmentElement(helmet);
+            mainHero.CharacterObject.AddEquipment(heroEquipment);
             SkillObject[] focusedSkills = { DefaultSkills.Leadership, DefaultSkills.OneHanded, DefaultSkills.Riding, DefaultSkills.Tactics, DefaultSkills.Charm, DefaultSkills.Trade };
             for (int i = 0; i < focusedSkills.Length; i++)
             {
@@ -52,7 +59,7 @@ namespace TaleWorlds.CampaignSystem
             otherLeader.CurrentSettlement = otherTown;
             otherClan.Leader = otherLeader;
 
-            MobileParty mainParty = objectManager.RegisterObject(new MobileParty("main_party"));
+            MobileParty mainParty = objectManager.RegisterObject(new MobileParty("main_party") { Name = new TextObject("Arin's Party") });
             campaign.MainParty = mainParty;
             campaign.MainHero = mainHero;
             mainParty.MemberRoster.AddToCounts(mainHero.CharacterObject, 1);

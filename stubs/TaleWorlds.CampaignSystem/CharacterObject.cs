@@ -21,6 +21,14 @@ namespace TaleWorlds.CampaignSystem
 
         public Hero HeroObject { get; internal set; }
 
+        /// <summary>
+        /// A hero's character bears the hero's name.
+        /// </summary>
+        public override TextObject Name
+        {
+            get { return HeroObject != null ? HeroObject.Name : base.Name; }
+        }
+
         public override bool IsHero
         {
             get { return HeroObject != null; }

@@ -7,6 +7,11 @@ namespace TaleWorlds.Core
 
         public ItemModifier ItemModifier { get; private set; }
 
+        public bool IsEmpty
+        {
+            get { return Item == null; }
+        }
+
         public EquipmentElement(ItemObject item, ItemModifier itemModifier = null)
         {
             Item = item;

@@ -1,4 +1,5 @@
-// Stand-in for an item of the game (weapon, armour, horse, goods): its name and type.
+// Stand-in for an item of the game (weapon, armour, horse, goods): its name and type, the multi-mesh
+// the engine draws for it and its armour part.
 using TaleWorlds.Localization;
 using TaleWorlds.ObjectSystem;
 
@@ -33,5 +34,9 @@ namespace TaleWorlds.Core
         public TextObject Name { get; internal set; }
 
         public ItemTypeEnum Type { get; internal set; }
+
+        public string MultiMeshName { get; internal set; }
+
+        public ArmorComponent ArmorComponent { get; internal set; }
     }
 }
