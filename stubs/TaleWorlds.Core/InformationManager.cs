@@ -1,6 +1,6 @@
 // Stand-in for the game's message service: each message goes to the listeners the screen
 // registers and, as the stand-in renderer, to standard output as a plain line. An inquiry is
-// printed the same way and kept until the player answers it or it is hidden.
+// printed the same way and kept until the player answers it or it is hidden; a tooltip likewise.
 using System;
 using System.Collections.Generic;
 
@@ -34,6 +34,22 @@ namespace TaleWorlds.Core
             {
                 Console.WriteLine("  " + element.Title);
             }
+        }
+
+        /// <summary>
+        /// What the tooltip shown describes, until it is hidden.
+        /// </summary>
+        public static object[] ShownTooltip { get; private set; }
+
+        public static void AddTooltipInformation(Type type, params object[] args)
+        {
+            ShownTooltip = args;
+            Console.WriteLine("Tooltip: " + type.Name + " " + string.Join(", ", args));
+        }
+
+        public static void HideInformations()
+        {
+            ShownTooltip = null;
         }
 
         public static void HideInquiry()

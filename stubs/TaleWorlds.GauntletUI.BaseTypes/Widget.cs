@@ -45,19 +45,92 @@ namespace TaleWorlds.GauntletUI.BaseTypes
             AddChildAtIndex(child, _children.Count);
         }
 
+        /// <summary>
+        /// A child joining a tree under the context's root is connected to it; the panel then
+        /// fires "ItemAdd".
+        /// </summary>
         public void AddChildAtIndex(Widget child, int index)
         {
             child.ParentWidget?._children.Remove(child);
             _children.Insert(index, child);
             child.ParentWidget = this;
+            if (child.IsConnectedToRoot != IsConnectedToRoot)
+            {
+                if (IsConnectedToRoot)
+                {
+                    child.ConnectedToRoot();
+                }
+                else
+                {
+                    child.DisconnectedFromRoot();
+                }
+            }
+            EventFired("ItemAdd", child);
         }
 
+        /// <summary>
+        /// The child leaves the tree (and the root); the panel then fires "ItemRemove".
+        /// </summary>
         public void RemoveChild(Widget child)
         {
             if (_children.Remove(child))
             {
                 child.ParentWidget = null;
+                if (child.IsConnectedToRoot)
+                {
+                    child.DisconnectedFromRoot();
+                }
+                EventFired("ItemRemove", child);
             }
+        }
+
+        /// <summary>
+        /// Whether the widget is in the tree under its context's root, which the host updates.
+        /// </summary>
+        public bool IsConnectedToRoot { get; private set; }
+
+        internal void ConnectedToRoot()
+        {
+            IsConnectedToRoot = true;
+            OnConnectedToRoot();
+            for (int i = 0; i < _children.Count; i++)
+            {
+                _children[i].ConnectedToRoot();
+            }
+        }
+
+        internal void DisconnectedFromRoot()
+        {
+            IsConnectedToRoot = false;
+            OnDisconnectedFromRoot();
+            for (int i = 0; i < _children.Count; i++)
+            {
+                _children[i].DisconnectedFromRoot();
+            }
+        }
+
+        protected virtual void OnConnectedToRoot()
+        {
+        }
+
+        protected virtual void OnDisconnectedFromRoot()
+        {
+        }
+
+        /// <summary>
+        /// One frame of the host's update: the widget refreshes its state, then its children do.
+        /// </summary>
+        internal void Update(float dt)
+        {
+            RefreshState();
+            for (int i = 0; i < _children.Count; i++)
+            {
+                _children[i].Update(dt);
+            }
+        }
+
+        protected virtual void RefreshState()
+        {
         }
 
         /// <summary>
