@@ -1,4 +1,5 @@
-// Stand-in for a button: a brush widget that can be selected and fires "Click" when clicked.
+// Stand-in for a button: a brush widget that can be selected; a click runs its click handlers and
+// selects or flips it.
 using System;
 using System.Collections.Generic;
 using TaleWorlds.GauntletUI;
