@@ -1,4 +1,5 @@
 using TaleWorlds.GauntletUI;
+using TaleWorlds.GauntletUI.BaseTypes;
 using TaleWorlds.GauntletUI.ExtraWidgets;
 using TaleWorlds.GauntletUI.PrefabSystem;
 using TaleWorlds.Library;
