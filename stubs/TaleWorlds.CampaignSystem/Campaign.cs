@@ -7,6 +7,7 @@ using TaleWorlds.CampaignSystem.GameMenus;
 using TaleWorlds.CampaignSystem.SandBox.GameComponents;
 using TaleWorlds.CampaignSystem.SandBox.GameComponents.Party;
 using TaleWorlds.Core;
+using TaleWorlds.SaveSystem;
 
 namespace TaleWorlds.CampaignSystem
 {
@@ -100,6 +101,24 @@ namespace TaleWorlds.CampaignSystem
         public T GetCampaignBehavior<T>()
         {
             return CampaignBehaviorManager.GetBehavior<T>();
+        }
+
+        /// <summary>
+        /// Saves what each behaviour syncs, through the save system, under the name.
+        /// </summary>
+        public SaveResult SaveGame(string saveName)
+        {
+            CampaignBehaviorDataStore dataStore = new CampaignBehaviorDataStore();
+            dataStore.SyncData(CampaignBehaviorManager.Behaviors);
+            return SaveManager.Save(saveName, new MetaData(), GameData.CreateFrom(dataStore.GetData()));
+        }
+
+        /// <summary>
+        /// Hands each behaviour what a save kept of it.
+        /// </summary>
+        internal void LoadBehaviorData(GameData gameData)
+        {
+            new CampaignBehaviorDataStore(gameData.GetData()).SyncData(CampaignBehaviorManager.Behaviors);
         }
 
         public void OnSessionLaunched(CampaignGameStarter starter)

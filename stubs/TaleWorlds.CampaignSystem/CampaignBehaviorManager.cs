@@ -32,6 +32,11 @@ namespace TaleWorlds.CampaignSystem
             }
         }
 
+        internal IEnumerable<CampaignBehaviorBase> Behaviors
+        {
+            get { return _behaviors; }
+        }
+
         public T GetBehavior<T>()
         {
             return _behaviors.OfType<T>().FirstOrDefault();

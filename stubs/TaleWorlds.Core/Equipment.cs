@@ -1,10 +1,15 @@
 // Stand-in for one set of a character's equipment, battle or civilian: an element in each slot.
+using TaleWorlds.SaveSystem;
+
 namespace TaleWorlds.Core
 {
+    [SaveableClass(10001)]
     public class Equipment
     {
+        [SaveableField(1)]
         private readonly EquipmentElement[] _itemSlots = new EquipmentElement[(int)EquipmentIndex.NumEquipmentSetSlots];
 
+        [SaveableProperty(2)]
         public bool IsCivilian { get; private set; }
 
         public Equipment(bool isCivilian = false)

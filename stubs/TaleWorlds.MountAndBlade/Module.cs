@@ -5,7 +5,8 @@
 // the patches an earlier start in this process applied are taken off. Between the modules' load and
 // their screen setup it sets up the UI and shows the initial screen with the options the modules
 // added. A singleplayer session goes on as a player choosing the sandbox: a campaign on the
-// stand-in world, ticked for a week, then ended.
+// stand-in world, ticked for a week, then ended. A saved campaign loads as a new one on the stand-in
+// world whose behaviours then get their saved data.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -98,11 +99,12 @@ namespace TaleWorlds.MountAndBlade
         /// <summary>
         /// Starts a campaign game on the stand-in world and runs the hooks up to the session launch:
         /// each SubModule's OnGameStart, the behaviours' RegisterEvents, OnCampaignStart (behaviours
-        /// added there register too), OnGameInitializationFinished, the session-launched event.
+        /// added there register too), the behaviours' saved data when it loads a save,
+        /// OnGameInitializationFinished, the session-launched event.
         /// </summary>
-        public Campaign StartCampaign()
+        public Campaign StartCampaign(LoadData loadData = null)
         {
-            Campaign campaign = new Campaign(Campaign.GameLoadingType.NewCampaign);
+            Campaign campaign = new Campaign(loadData == null ? Campaign.GameLoadingType.NewCampaign : Campaign.GameLoadingType.SavedCampaign);
             Game game = Game.CreateGame(campaign);
             CampaignGameStarter starter = campaign.Initialize(game);
             foreach (string xmlPath in _xmlPaths)
@@ -119,12 +121,26 @@ namespace TaleWorlds.MountAndBlade
                 subModule.OnCampaignStart(game, starter);
             }
             campaign.InitializeBehaviors(starter);
+            if (loadData != null)
+            {
+                campaign.LoadBehaviorData(loadData.GameData);
+            }
             foreach (MBSubModuleBase subModule in _subModules)
             {
                 subModule.OnGameInitializationFinished(game);
             }
             campaign.OnSessionLaunched(starter);
             return campaign;
+        }
+
+        /// <summary>
+        /// A campaign started from the save, as a new game on the stand-in world whose behaviours
+        /// get their saved data; null when there is no save of that name.
+        /// </summary>
+        public Campaign LoadCampaign(string saveName)
+        {
+            LoadData loadData = SaveManager.Load(saveName);
+            return loadData == null ? null : StartCampaign(loadData);
         }
 
         /// <summary>

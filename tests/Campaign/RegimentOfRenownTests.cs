@@ -41,7 +41,7 @@ namespace Tests.CampaignSystem
         /// The keep's create option, the base troop picked, the confirmation (on the next tick), the
         /// bonus skill picked.
         /// </summary>
-        private static void CreateRegiment(CampaignSession session, string baseTroop, string bonusSkill)
+        internal static void CreateRegiment(CampaignSession session, string baseTroop, string bonusSkill)
         {
             Assert.True(Campaign.Current.GameMenuManager.SelectOption("town_create_regiment_of_renown"));
             Pick(baseTroop);
