@@ -26,6 +26,8 @@ namespace Tests.CampaignSystem
             Settings.RegimentOfRenownUpgradeCost = upgradeCost;
             Settings.RegimentOfRenownGoldMultiplierCost = 5f;
             Settings.RegimentOfRenownUpgradeXPCostPerTier = 1000;
+            // The regiments list is static: a new process starts with it empty.
+            RegimentOfRenownBehavior.alreadyCreated.Clear();
             CampaignSession session = new CampaignSession("RegimentOfRenown");
             MobileParty.MainParty.CurrentSettlement = CampaignSession.Settlement("town_easthaven");
             GameMenu.ActivateGameMenu("town_keep");
@@ -41,7 +43,7 @@ namespace Tests.CampaignSystem
         /// The keep's create option, the base troop picked, the confirmation (on the next tick), the
         /// bonus skill picked.
         /// </summary>
-        private static void CreateRegiment(CampaignSession session, string baseTroop, string bonusSkill)
+        internal static void CreateRegiment(CampaignSession session, string baseTroop, string bonusSkill)
         {
             Assert.True(Campaign.Current.GameMenuManager.SelectOption("town_create_regiment_of_renown"));
             Pick(baseTroop);
