@@ -6,4 +6,12 @@ namespace TaleWorlds.Core
         Defender,
         Attacker
     }
+
+    public static class BattleSideEnumExtensions
+    {
+        public static BattleSideEnum GetOppositeSide(this BattleSideEnum side)
+        {
+            return side == BattleSideEnum.Attacker ? BattleSideEnum.Defender : BattleSideEnum.Attacker;
+        }
+    }
 }

@@ -79,6 +79,11 @@ namespace TaleWorlds.Engine
             return script;
         }
 
+        public bool HasScriptComponent(string scName)
+        {
+            return _scripts.Any(script => script.GetType().Name == scName);
+        }
+
         public T GetFirstScriptOfType<T>() where T : ScriptComponentBehaviour
         {
             return _scripts.OfType<T>().FirstOrDefault();
@@ -109,6 +114,30 @@ namespace TaleWorlds.Engine
         public void SetGlobalFrame(MatrixFrame frame)
         {
             _frame = Parent == null ? frame : Parent.GetGlobalFrame().TransformToLocal(frame);
+        }
+
+        /// <summary>
+        /// The stand-in gives an entity the extent of a unit box around its origin ([-0.5, 0.5] on
+        /// each local axis), placed, turned and scaled by its global frame.
+        /// </summary>
+        public Vec3 GetBoundingBoxMin()
+        {
+            return BoundingBoxCorner(-1f);
+        }
+
+        public Vec3 GetBoundingBoxMax()
+        {
+            return BoundingBoxCorner(1f);
+        }
+
+        private Vec3 BoundingBoxCorner(float sign)
+        {
+            MatrixFrame frame = GetGlobalFrame();
+            Vec3 halfExtent = new Vec3(
+                (Math.Abs(frame.rotation.s.x) + Math.Abs(frame.rotation.f.x) + Math.Abs(frame.rotation.u.x)) * 0.5f,
+                (Math.Abs(frame.rotation.s.y) + Math.Abs(frame.rotation.f.y) + Math.Abs(frame.rotation.u.y)) * 0.5f,
+                (Math.Abs(frame.rotation.s.z) + Math.Abs(frame.rotation.f.z) + Math.Abs(frame.rotation.u.z)) * 0.5f);
+            return frame.origin + halfExtent * sign;
         }
 
         public void SetLocalPosition(Vec3 position)

@@ -13,7 +13,8 @@ namespace TaleWorlds.Engine
 
         public enum MBTextureType
         {
-            DiffuseMap
+            DiffuseMap,
+            DiffuseMap2
         }
 
         private readonly Dictionary<MBTextureType, Texture> _textures = new Dictionary<MBTextureType, Texture>();

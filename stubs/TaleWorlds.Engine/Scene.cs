@@ -39,6 +39,11 @@ namespace TaleWorlds.Engine
             _entities.Add(entity);
         }
 
+        public void GetEntities(ref List<GameEntity> entities)
+        {
+            entities.AddRange(_entities);
+        }
+
         public IEnumerable<GameEntity> FindEntitiesWithTag(string tag)
         {
             return _entities.Where(entity => entity.HasTag(tag)).ToList();

@@ -3,7 +3,7 @@ namespace TaleWorlds.Engine
 {
     public sealed class Texture
     {
-        private Texture(string name)
+        internal Texture(string name)
         {
             Name = name;
         }

@@ -5,6 +5,8 @@ namespace TaleWorlds.Localization
 {
     public class TextObject
     {
+        public static readonly TextObject Empty = new TextObject();
+
         private readonly string _value;
 
         public Dictionary<string, object> Attributes { get; private set; }

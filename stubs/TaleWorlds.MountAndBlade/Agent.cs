@@ -119,6 +119,15 @@ namespace TaleWorlds.MountAndBlade
         }
 
         /// <summary>
+        /// The agent fades out of the mission: the stand-in draws no fade, so it leaves at once (the
+        /// stand-in seats no rider, so there is no mount to hide).
+        /// </summary>
+        public void FadeOut(bool hideInstantly, bool hideMount)
+        {
+            Mission.OnAgentRemoved(this, null, AgentState.Deleted, new KillingBlow());
+        }
+
+        /// <summary>
         /// Caps the agent's speed; -1 takes the cap off.
         /// </summary>
         public void SetMaximumSpeedLimit(float maximumSpeedLimit, bool isMultiplier)

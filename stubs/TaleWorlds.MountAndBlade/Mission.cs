@@ -50,6 +50,16 @@ namespace TaleWorlds.MountAndBlade
 
         public Team PlayerTeam { get; private set; }
 
+        public Team AttackerTeam
+        {
+            get { return _teams.FirstOrDefault(team => team.Side == Core.BattleSideEnum.Attacker); }
+        }
+
+        public Team DefenderTeam
+        {
+            get { return _teams.FirstOrDefault(team => team.Side == Core.BattleSideEnum.Defender); }
+        }
+
         /// <summary>
         /// Another team on the player team's side.
         /// </summary>
@@ -66,9 +76,17 @@ namespace TaleWorlds.MountAndBlade
         /// </summary>
         public static Mission OpenNew(IEnumerable<Team> teams, IEnumerable<Agent> agents, params MissionBehaviour[] behaviours)
         {
+            return OpenNew(Scene.CreateNewScene(), teams, agents, behaviours);
+        }
+
+        /// <summary>
+        /// The same on the scene given, with the entities and scripts the loaded scene holds.
+        /// </summary>
+        public static Mission OpenNew(Scene scene, IEnumerable<Team> teams, IEnumerable<Agent> agents, params MissionBehaviour[] behaviours)
+        {
             Mission mission = new Mission();
             Current = mission;
-            mission.Scene = Scene.CreateNewScene();
+            mission.Scene = scene;
             mission._teams.AddRange(teams);
             foreach (MissionBehaviour behaviour in behaviours)
             {
@@ -133,6 +151,15 @@ namespace TaleWorlds.MountAndBlade
         }
 
         /// <summary>
+        /// The number of agents of that team's enemies within the distance of the position.
+        /// </summary>
+        public int GetNearbyEnemyAgentCount(Team team, Vec2 position, float distance)
+        {
+            return _agents.Count(agent => agent.Team != null && agent.Team.IsEnemyOf(team)
+                && (agent.Position.x - position.x) * (agent.Position.x - position.x) + (agent.Position.y - position.y) * (agent.Position.y - position.y) <= distance * distance);
+        }
+
+        /// <summary>
         /// A blow of the affector lands on the affected agent: its health drops by the damage, the
         /// behaviours hear of the hit, and an agent left without health is removed as killed.
         /// </summary>
@@ -181,11 +208,13 @@ namespace TaleWorlds.MountAndBlade
         }
 
         /// <summary>
-        /// One frame: the clock moves on and each behaviour ticks.
+        /// One frame: the clock moves on, the scene's scripts (the mission objects) and each behaviour
+        /// tick.
         /// </summary>
         internal void Tick(float dt)
         {
             Time += dt;
+            Scene.Tick(dt);
             foreach (MissionBehaviour behaviour in _missionBehaviours.ToList())
             {
                 behaviour.OnMissionTick(dt);

@@ -129,12 +129,13 @@ namespace TaleWorlds.MountAndBlade
         }
 
         /// <summary>
-        /// One frame of dt seconds: each SubModule's OnApplicationTick, then the open mission's tick
-        /// and its screen's (the campaign map waits meanwhile) or else the campaign's tick. The keys
-        /// released in the frame are then let go.
+        /// One frame of dt seconds: the gamepad's state is checked, each SubModule's
+        /// OnApplicationTick, then the open mission's tick and its screen's (the campaign map waits
+        /// meanwhile) or else the campaign's tick. The keys released in the frame are then let go.
         /// </summary>
         public void Tick(float dt)
         {
+            View.InputGamepadEvent.Tick();
             foreach (MBSubModuleBase subModule in _subModules)
             {
                 subModule.OnApplicationTick(dt);

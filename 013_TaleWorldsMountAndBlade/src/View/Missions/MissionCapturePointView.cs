@@ -14,7 +14,7 @@ namespace TaleWorlds.MountAndBlade.View.Missions
 		public override void OnMissionScreenInitialize()
 		{
 			base.OnMissionScreenInitialize();
-			this._views = new Dictionary<CapturePoint, CapturePointView>();
+			this._views = new Dictionary<CapturePoint, CapturePointView>(ReferenceEqualityComparer.Instance);
 			List<GameEntity> list = new List<GameEntity>();
 			base.Mission.Scene.GetEntities(ref list);
 			foreach (GameEntity gameEntity in list)

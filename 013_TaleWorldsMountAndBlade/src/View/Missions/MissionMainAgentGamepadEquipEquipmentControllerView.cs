@@ -1,4 +1,4 @@
-using TaleWorlds.MountAndBlade.View.MissionViews;
+using TaleWorlds.MountAndBlade.View.Missions;
 
 namespace TaleWorlds.MountAndBlade.View.Missions
 {

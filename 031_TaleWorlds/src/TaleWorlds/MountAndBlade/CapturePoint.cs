@@ -74,7 +74,7 @@ namespace TaleWorlds.MountAndBlade
                 OnCaptured();
             }
             // Crossing 0.5 in either direction swaps which banner is shown.
-            if (oldProgress < 0.5f && Progress >= 0.5f)
+            if (oldProgress <= 0.5f && Progress > 0.5f)
             {
                 RefreshCapturePoint();
             }

@@ -1,0 +1,53 @@
+// Stand-in for the game's state manager: the stack of game states. A state pushed gets the screen
+// whose [GameStateScreen] names its type, created with the state and shown; popping the state
+// closes that screen.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using TaleWorlds.Engine.Screens;
+using TaleWorlds.MountAndBlade.View.Screen;
+
+namespace TaleWorlds.Core
+{
+    public abstract class GameState
+    {
+    }
+
+    public sealed class GameStateManager
+    {
+        private readonly List<GameState> _states = new List<GameState>();
+
+        private readonly Dictionary<GameState, ScreenBase> _screens = new Dictionary<GameState, ScreenBase>();
+
+        public static GameStateManager Current { get; } = new GameStateManager();
+
+        public GameState ActiveState
+        {
+            get { return _states.LastOrDefault(); }
+        }
+
+        public void PushState(GameState gameState, int level = 0)
+        {
+            _states.Add(gameState);
+            Type screenType = AppDomain.CurrentDomain.GetAssemblies().SelectMany(assembly => assembly.GetTypes())
+                .FirstOrDefault(type => type.GetCustomAttributes<GameStateScreenAttribute>().Any(attribute => attribute.GameStateType == gameState.GetType()));
+            if (screenType != null)
+            {
+                ScreenBase screen = (ScreenBase)Activator.CreateInstance(screenType, gameState);
+                _screens.Add(gameState, screen);
+                ScreenManager.PushScreen(screen);
+            }
+        }
+
+        public void PopState(int level = 0)
+        {
+            GameState gameState = ActiveState;
+            _states.Remove(gameState);
+            if (_screens.Remove(gameState, out ScreenBase screen) && ScreenManager.TopScreen == screen)
+            {
+                ScreenManager.PopScreen();
+            }
+        }
+    }
+}
