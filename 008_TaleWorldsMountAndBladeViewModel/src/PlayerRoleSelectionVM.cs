@@ -69,19 +69,18 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.PlayerRoleSelection
 
             _allFormations = new List<Formation>(this._mission.PlayerTeam.Formations);
 
-            // The loop index i is both the formation's position in PlayerTeam.Formations and the
-            // key used in both dictionaries, so the team's formation order must match the caller's
-            // indices.
+            // Both dictionaries are keyed by the formation's Index, which is not its position in
+            // PlayerTeam.Formations when an empty formation is left out before it.
             for (int i = 0; i < _allFormations.Count; i++)
             {
                 PlayerRoleSelectionFormationItemVM formationItem = new PlayerRoleSelectionFormationItemVM(_allFormations[i], OnFormationSelection);
-                if (lockedFormationIndicesAndSergeants.ContainsKey(i))
+                if (lockedFormationIndicesAndSergeants.ContainsKey(_allFormations[i].Index))
                 {
-                    formationItem.SetNewLeaderProperties(lockedFormationIndicesAndSergeants[i]);
+                    formationItem.SetNewLeaderProperties(lockedFormationIndicesAndSergeants[_allFormations[i].Index]);
                 }
                 // When the player is general every formation row is disabled, and the no-formation
                 // row below is left out too.
-                formationItem.IsEnabled = remainingFormationIndices.Contains(i) && !IsPlayerGeneral;
+                formationItem.IsEnabled = remainingFormationIndices.Contains(_allFormations[i].Index) && !IsPlayerGeneral;
                 // Every row gets the same commander, which is used only to pick the tooltip for a
                 // locked row.
                 formationItem.SetCurrentCommander(_mission.PlayerTeam.GeneralAgent);
@@ -118,8 +117,7 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.PlayerRoleSelection
 
         /// <summary>
         /// Only rows still selectable are updated. Enabled rows with no entry in the map are
-        /// cleared to show no leader, while locked rows keep the sergeant set earlier. The
-        /// no-formation row sits at index n, so a key n would also update it.
+        /// cleared to show no leader, while locked rows keep the sergeant set earlier.
         /// </summary>
         public void SetAIFormationOwners(Dictionary<int, Agent> looselyMatchedFormationIndicesAndSergeants)
         {
@@ -129,9 +127,9 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.PlayerRoleSelection
                 // the player's portrait there.
                 if (Formations[i].IsEnabled)
                 {
-                    if (looselyMatchedFormationIndicesAndSergeants.ContainsKey(i))
+                    if (Formations[i].Formation != null && looselyMatchedFormationIndicesAndSergeants.ContainsKey(Formations[i].Formation.Index))
                     {
-                        Formations[i].SetNewLeaderProperties(looselyMatchedFormationIndicesAndSergeants[i]);
+                        Formations[i].SetNewLeaderProperties(looselyMatchedFormationIndicesAndSergeants[Formations[i].Formation.Index]);
                     }
                     else
                     {
@@ -150,8 +148,7 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.PlayerRoleSelection
             }
             else
             {
-                // The formation's own Index is reported, not the row position, although both match
-                // for rows built in SetAvailableFormations.
+                // The formation's own Index is reported, not the row position.
                 this._onSelectionChange(newSelectedFormationItem.Formation.Index);
             }
             // Updated after the callback, so during _onSelectionChange the last selected item is

@@ -34,6 +34,11 @@ namespace TaleWorlds.CampaignSystem
             get { return HeroObject != null; }
         }
 
+        public override bool IsFemale
+        {
+            get { return HeroObject != null && HeroObject.IsFemale; }
+        }
+
         public int Tier { get; set; }
 
         public Occupation Occupation { get; set; }

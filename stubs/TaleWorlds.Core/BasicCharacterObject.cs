@@ -1,5 +1,5 @@
-// Stand-in for the base of every character: name, hero flag, level, the formation it fights in and
-// its equipment sets (taken from its equipment roster when it loads).
+// Stand-in for the base of every character: name, hero and female flags, level, the formation it
+// fights in and its equipment sets (taken from its equipment roster when it loads).
 using System.Collections.Generic;
 using System.Linq;
 using TaleWorlds.Localization;
@@ -17,6 +17,8 @@ namespace TaleWorlds.Core
 
         public virtual bool IsHero { get; set; }
 
+        public virtual bool IsFemale { get; set; }
+
         public virtual int Level { get; set; }
 
         public FormationClass DefaultFormationClass { get; set; }
@@ -27,11 +29,11 @@ namespace TaleWorlds.Core
         }
 
         /// <summary>
-        /// The first battle equipment set.
+        /// The first battle equipment set (an empty one for a character that has none).
         /// </summary>
         public Equipment Equipment
         {
-            get { return _equipments.FirstOrDefault(equipment => !equipment.IsCivilian); }
+            get { return _equipments.FirstOrDefault(equipment => !equipment.IsCivilian) ?? new Equipment(); }
         }
 
         public BasicCharacterObject()

@@ -1,4 +1,5 @@
-// Stand-in for the code that describes how a character is drawn; here the character's id.
+// Stand-in for the code that describes how a character is drawn: its battle equipment's code and
+// its id, joined by "@---@".
 namespace TaleWorlds.Core
 {
     public class CharacterCode
@@ -12,7 +13,12 @@ namespace TaleWorlds.Core
 
         public static CharacterCode CreateFrom(BasicCharacterObject character)
         {
-            return new CharacterCode(character.StringId);
+            return new CharacterCode(character.Equipment.CalculateEquipmentCode() + "@---@" + character.StringId);
+        }
+
+        public static CharacterCode CreateFrom(string code)
+        {
+            return new CharacterCode(code);
         }
     }
 }

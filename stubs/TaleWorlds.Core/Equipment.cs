@@ -1,4 +1,7 @@
-// Stand-in for one set of a character's equipment, battle or civilian: an element in each slot.
+// Stand-in for one set of a character's equipment, battle or civilian: an element in each slot, and
+// its code (the slots' item ids).
+using System.Linq;
+
 namespace TaleWorlds.Core
 {
     public class Equipment
@@ -27,6 +30,24 @@ namespace TaleWorlds.Core
         public EquipmentElement GetEquipmentFromSlot(EquipmentIndex slotIndex)
         {
             return _itemSlots[(int)slotIndex];
+        }
+
+        /// <summary>
+        /// A copy of the set, its weapon slots left empty when asked.
+        /// </summary>
+        public Equipment Clone(bool cloneWithoutWeapons = false)
+        {
+            Equipment equipment = new Equipment(IsCivilian);
+            for (int i = cloneWithoutWeapons ? (int)EquipmentIndex.Head : 0; i < _itemSlots.Length; i++)
+            {
+                equipment._itemSlots[i] = _itemSlots[i];
+            }
+            return equipment;
+        }
+
+        public string CalculateEquipmentCode()
+        {
+            return string.Join(";", _itemSlots.Select(element => element.Item?.StringId));
         }
     }
 }

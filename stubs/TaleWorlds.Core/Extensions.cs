@@ -1,4 +1,4 @@
-// Stand-in for the game's collection helpers.
+// Stand-in for the game's collection helpers and the names of formation classes.
 namespace TaleWorlds.Core
 {
     public static class Extensions
@@ -9,6 +9,11 @@ namespace TaleWorlds.Core
         public static T GetRandomElement<T>(this T[] e)
         {
             return e[MBRandom.RandomInt(e.Length)];
+        }
+
+        public static string GetName(this FormationClass formationClass)
+        {
+            return formationClass.ToString();
         }
     }
 }

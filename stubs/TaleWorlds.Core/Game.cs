@@ -1,5 +1,5 @@
 // Stand-in for the running game: its type (campaign, custom battle, ...), object manager, text
-// manager, state and the player's character.
+// and state managers, state and the player's character.
 using TaleWorlds.ObjectSystem;
 
 namespace TaleWorlds.Core
@@ -19,6 +19,8 @@ namespace TaleWorlds.Core
         public MBObjectManager ObjectManager { get; private set; }
 
         public GameTextManager GameTextManager { get; private set; } = new GameTextManager();
+
+        public GameStateManager GameStateManager { get; private set; } = new GameStateManager();
 
         public State CurrentState { get; private set; }
 

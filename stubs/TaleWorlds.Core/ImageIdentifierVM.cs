@@ -14,6 +14,12 @@ namespace TaleWorlds.Core
             _imageTypeCode = (int)imageType;
         }
 
+        public ImageIdentifierVM(CharacterCode characterCode)
+        {
+            _imageTypeCode = (int)ImageIdentifierType.Character;
+            _id = characterCode.Code;
+        }
+
         public string AdditionalArgs
         {
             get => _additionalArgs;

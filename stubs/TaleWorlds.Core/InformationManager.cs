@@ -16,6 +16,18 @@ namespace TaleWorlds.Core
             DisplayMessageInternal?.Invoke(message);
         }
 
+        /// <summary>
+        /// A hint (tooltip) is shown as a plain line; hiding it takes nothing off the printed lines.
+        /// </summary>
+        public static void AddHintInformation(string hint)
+        {
+            Console.WriteLine(hint);
+        }
+
+        public static void HideInformations()
+        {
+        }
+
         public static InquiryData ShownInquiry { get; private set; }
 
         public static MultiSelectionInquiryData ShownMultiSelectionInquiry { get; private set; }

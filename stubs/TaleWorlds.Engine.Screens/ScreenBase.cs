@@ -13,6 +13,8 @@ namespace TaleWorlds.Engine.Screens
 
         public InputContext Input { get; } = new InputContext();
 
+        public InputRestrictions InputRestrictions { get; } = new InputRestrictions();
+
         public ScreenLayer(int localOrder, string categoryId)
         {
             LocalOrder = localOrder;

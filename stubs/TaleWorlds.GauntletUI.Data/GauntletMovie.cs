@@ -2,7 +2,8 @@
 // <Window> becomes the UI framework's widget of that class name (a plain Widget when none is known), its children
 // come from <Children>; an attribute "@Property" follows that property of the view model,
 // DataSource="{Property}" hands the property's view model to the widget and its children, or, for a
-// bound list, builds the <ItemTemplate> once per item as the list changes; other attributes are set
+// bound list, builds the <ItemTemplate> once per item as the list changes; "Command.<Event>" runs
+// the view model's method of that name when the widget fires the event; other attributes are set
 // as written.
 using System;
 using System.Collections;
@@ -67,6 +68,11 @@ namespace TaleWorlds.GauntletUI.Data
                 {
                     continue;
                 }
+                if (attribute.Name.StartsWith("Command."))
+                {
+                    BindCommand(widget, attribute.Name.Substring("Command.".Length), dataSource, attribute.Value);
+                    continue;
+                }
                 PropertyInfo target = widget.GetType().GetProperty(attribute.Name);
                 if (attribute.Value.StartsWith("@"))
                 {
@@ -105,6 +111,20 @@ namespace TaleWorlds.GauntletUI.Data
                 notifier.PropertyChanged += handler;
                 _unbinders.Add(() => notifier.PropertyChanged -= handler);
             }
+        }
+
+        private void BindCommand(Widget widget, string eventName, object dataSource, string methodName)
+        {
+            MethodInfo method = dataSource.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+            Action<Widget, string, object[]> handler = (sender, firedEventName, args) =>
+            {
+                if (firedEventName == eventName)
+                {
+                    method.Invoke(dataSource, null);
+                }
+            };
+            widget.EventFire += handler;
+            _unbinders.Add(() => widget.EventFire -= handler);
         }
 
         private void BindList(Widget widget, XmlElement itemTemplate, IList list)

@@ -15,6 +15,13 @@ namespace TaleWorlds.Localization
             Attributes = attributes;
         }
 
+        public TextObject SetTextVariable(string tag, int variable)
+        {
+            Attributes = Attributes ?? new Dictionary<string, object>();
+            Attributes[tag] = variable;
+            return this;
+        }
+
         public override string ToString()
         {
             // A leading {=id} names the string in the translation tables; the text follows it.

@@ -1,5 +1,5 @@
 // Stand-in for a mission behaviour that draws on the mission screen: the screen's hooks (initialize,
-// tick, finalize) and the layer order it asks for.
+// tick, finalize, the Escape key) and the layer order it asks for.
 using TaleWorlds.MountAndBlade.View.Screen;
 
 namespace TaleWorlds.MountAndBlade.View.Missions
@@ -20,6 +20,14 @@ namespace TaleWorlds.MountAndBlade.View.Missions
 
         public virtual void OnMissionScreenFinalize()
         {
+        }
+
+        /// <summary>
+        /// The Escape key was released; true when the view handled it.
+        /// </summary>
+        public virtual bool OnEscape()
+        {
+            return false;
         }
     }
 }

@@ -1,8 +1,11 @@
 // Stand-in for the screen a mission is shown on: its combat camera and scene layer (which holds the
-// input focus), the layers its views add, and the views' screen hooks.
+// input focus), the layers its views add, and the views' screen hooks. The Escape key goes to the
+// views; when none handles it, it opens or closes the pause menu.
 using System.Linq;
 using TaleWorlds.Engine;
 using TaleWorlds.Engine.Screens;
+using TaleWorlds.InputSystem;
+using TaleWorlds.MountAndBlade.GauntletUI;
 using TaleWorlds.MountAndBlade.View.Missions;
 
 namespace TaleWorlds.MountAndBlade.View.Screen
@@ -38,6 +41,10 @@ namespace TaleWorlds.MountAndBlade.View.Screen
             foreach (MissionView view in Mission.MissionBehaviours.OfType<MissionView>().ToList())
             {
                 view.OnMissionScreenTick(dt);
+            }
+            if (Input.IsKeyReleased(InputKey.Escape) && !Mission.MissionBehaviours.OfType<MissionView>().ToList().Any(view => view.OnEscape()))
+            {
+                Mission.GetMissionBehaviour<GauntletMissionSingleplayerEscapeMenu>()?.OnEscape();
             }
         }
 

@@ -83,6 +83,11 @@ namespace TaleWorlds.MountAndBlade
             get { return Character?.Name?.ToString(); }
         }
 
+        public bool IsFemale
+        {
+            get { return Character != null && Character.IsFemale; }
+        }
+
         public Team Team { get; private set; }
 
         public Formation Formation { get; set; }

@@ -62,7 +62,7 @@ namespace TaleWorlds.MountAndBlade
         /// Opens a mission on a new scene with these teams, the host's behaviours and those each
         /// SubModule adds (OnMissionBehaviourInitialize), shows it on a mission screen, then spawns
         /// the agents. The player team is the team of the agent the player controls, who becomes the
-        /// main agent and commands that team's formations.
+        /// main agent and commands that team's formations. Then the behaviours hear that it started.
         /// </summary>
         public static Mission OpenNew(IEnumerable<Team> teams, IEnumerable<Agent> agents, params MissionBehaviour[] behaviours)
         {
@@ -93,6 +93,10 @@ namespace TaleWorlds.MountAndBlade
                     formation.PlayerOwner = mission.MainAgent;
                     formation.IsAIControlled = false;
                 }
+            }
+            foreach (MissionBehaviour behaviour in mission._missionBehaviours.ToList())
+            {
+                behaviour.AfterStart();
             }
             return mission;
         }

@@ -1,10 +1,17 @@
-// Stand-in for a mission's behaviours: what the mission tells them (ticks, agents created, hit and
-// removed, focus) and the logic kind of behaviour.
+// Stand-in for a mission's behaviours: what the mission tells them (start, ticks, agents created, hit
+// and removed, focus) and the logic kind of behaviour.
 namespace TaleWorlds.MountAndBlade
 {
     public abstract class MissionBehaviour
     {
         public Mission Mission { get; internal set; }
+
+        /// <summary>
+        /// The mission has started: its behaviours are in and its agents spawned.
+        /// </summary>
+        public virtual void AfterStart()
+        {
+        }
 
         public virtual void OnMissionTick(float dt)
         {

@@ -130,7 +130,8 @@ namespace TaleWorlds.MountAndBlade
 
         /// <summary>
         /// One frame of dt seconds: each SubModule's OnApplicationTick, then the open mission's tick
-        /// and its screen's (the campaign map waits meanwhile) or else the campaign's tick. The keys
+        /// (unless the player disabled it) and its screen's (the campaign map waits meanwhile) or
+        /// else the campaign's tick. The keys
         /// released in the frame are then let go.
         /// </summary>
         public void Tick(float dt)
@@ -141,7 +142,10 @@ namespace TaleWorlds.MountAndBlade
             }
             if (Mission.Current != null)
             {
-                Mission.Current.Tick(dt);
+                if (GameStateManager.Current?.ActiveStateDisabledByUser != true)
+                {
+                    Mission.Current.Tick(dt);
+                }
                 ScreenManager.Tick(dt);
             }
             else

@@ -1,6 +1,7 @@
 // Stand-in for a mission team: its side and banner colours, its formations (one per formation
-// class) and the order controller of the player who commands it.
+// class), its general and the order controller of the player who commands it.
 using System.Collections.Generic;
+using System.Linq;
 using TaleWorlds.Core;
 
 namespace TaleWorlds.MountAndBlade
@@ -16,7 +17,7 @@ namespace TaleWorlds.MountAndBlade
             Color2 = color2;
             for (int i = 0; i < (int)FormationClass.NumberOfAllFormations; i++)
             {
-                _formations.Add(new Formation());
+                _formations.Add(new Formation(i));
             }
         }
 
@@ -32,6 +33,19 @@ namespace TaleWorlds.MountAndBlade
         {
             get { return _formations; }
         }
+
+        /// <summary>
+        /// The formations that have agents in them.
+        /// </summary>
+        public IEnumerable<Formation> Formations
+        {
+            get { return _formations.Where(formation => formation.CountOfUnits > 0); }
+        }
+
+        /// <summary>
+        /// The agent who commands the team.
+        /// </summary>
+        public Agent GeneralAgent { get; set; }
 
         public Formation GetFormation(FormationClass formationClass)
         {
