@@ -131,8 +131,7 @@ namespace TaleWorlds.MountAndBlade
         /// <summary>
         /// One frame of dt seconds: each SubModule's OnApplicationTick, then the open mission's tick
         /// (unless the player disabled it) and its screen's (the campaign map waits meanwhile) or
-        /// else the campaign's tick. The keys
-        /// released in the frame are then let go.
+        /// else the campaign's tick. The keys released in the frame are then let go.
         /// </summary>
         public void Tick(float dt)
         {
