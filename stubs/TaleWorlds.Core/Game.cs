@@ -1,5 +1,5 @@
 // Stand-in for the running game: its type (campaign, custom battle, ...), object manager, text
-// manager, event manager, state and the player's character.
+// manager, event and state managers, state and the player's character.
 using TaleWorlds.ObjectSystem;
 
 namespace TaleWorlds.Core
@@ -21,6 +21,7 @@ namespace TaleWorlds.Core
         public GameTextManager GameTextManager { get; private set; } = new GameTextManager();
 
         public EventManager EventManager { get; } = new EventManager();
+        public GameStateManager GameStateManager { get; private set; } = new GameStateManager();
 
         public State CurrentState { get; private set; }
 

@@ -1,6 +1,6 @@
-// Stand-in for the game's state manager: the stack of game states. A state pushed gets the screen
-// whose [GameStateScreen] names its type, created with the state and shown; popping the state
-// closes that screen.
+// Stand-in for the running game's state manager: the stack of game states. A state pushed gets the
+// screen whose [GameStateScreen] names its type, created with the state and shown; popping the state
+// closes that screen. The player may disable the active state (its mission waits meanwhile).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -20,7 +20,12 @@ namespace TaleWorlds.Core
 
         private readonly Dictionary<GameState, ScreenBase> _screens = new Dictionary<GameState, ScreenBase>();
 
-        public static GameStateManager Current { get; } = new GameStateManager();
+        public static GameStateManager Current
+        {
+            get { return Game.Current?.GameStateManager; }
+        }
+
+        public bool ActiveStateDisabledByUser { get; set; }
 
         public GameState ActiveState
         {

@@ -17,6 +17,7 @@ namespace Tests.Missions
         [Fact]
         public void TheCustomBattleStateShowsItsScreenUntilPopped()
         {
+            using CampaignSession session = new CampaignSession();
             ScreenBase before = ScreenManager.TopScreen;
 
             GameStateManager.Current.PushState(new CustomBattleState());
