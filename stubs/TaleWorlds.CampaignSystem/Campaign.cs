@@ -1,6 +1,6 @@
 // Stand-in for the campaign, the sandbox's game type: its world, managers, models, behaviours and
-// clock. The host starts it (Initialize, then the game starter's models and behaviours, the new
-// game's notables, then the session launch) and ticks it.
+// clock. The host starts it (Initialize, then the game starter's models and behaviours, the
+// world's notables, then the session launch) and ticks it.
 using System.Collections.Generic;
 using System.Linq;
 using TaleWorlds.CampaignSystem.Conversation;
@@ -9,6 +9,7 @@ using TaleWorlds.CampaignSystem.SandBox.GameComponents;
 using TaleWorlds.CampaignSystem.SandBox.GameComponents.Party;
 using TaleWorlds.Core;
 using TaleWorlds.Library;
+using TaleWorlds.SaveSystem;
 
 namespace TaleWorlds.CampaignSystem
 {
@@ -98,6 +99,7 @@ namespace TaleWorlds.CampaignSystem
             CurrentGame = game;
             game.ObjectManager.RegisterType<CharacterObject>("NPCCharacter", "NPCCharacters");
             CampaignWorld.Create(this, game.ObjectManager);
+            game.PlayerTroop = MainHero.CharacterObject;
             game.GameStateManager.CleanAndPushState(new MapState());
             GameMenuManager.LoadGameMenus(typeof(GameMenusCallbacks), BasePath.Name + "Modules/Sandbox/ModuleData/game_menus.xml");
             ConversationManager.LoadConversations(typeof(ConversationsCallbacks), BasePath.Name + "Modules/Sandbox/ModuleData/conversations.xml");
@@ -113,9 +115,9 @@ namespace TaleWorlds.CampaignSystem
         }
 
         /// <summary>
-        /// A new game's behaviours are in place: the world's notables are born.
+        /// The behaviours are in place: the world's notables are born.
         /// </summary>
-        public void OnNewGameCreated()
+        public void CreateNotables()
         {
             CampaignWorld.CreateNotables();
         }
@@ -138,6 +140,24 @@ namespace TaleWorlds.CampaignSystem
         public T GetCampaignBehavior<T>()
         {
             return CampaignBehaviorManager.GetBehavior<T>();
+        }
+
+        /// <summary>
+        /// Saves what each behaviour syncs, through the save system, under the name.
+        /// </summary>
+        public SaveResult SaveGame(string saveName)
+        {
+            CampaignBehaviorDataStore dataStore = new CampaignBehaviorDataStore();
+            dataStore.SyncData(CampaignBehaviorManager.Behaviors);
+            return SaveManager.Save(saveName, new MetaData(), GameData.CreateFrom(dataStore.GetData()));
+        }
+
+        /// <summary>
+        /// Hands each behaviour what a save kept of it.
+        /// </summary>
+        internal void LoadBehaviorData(GameData gameData)
+        {
+            new CampaignBehaviorDataStore(gameData.GetData()).SyncData(CampaignBehaviorManager.Behaviors);
         }
 
         public void OnSessionLaunched(CampaignGameStarter starter)

@@ -2,7 +2,8 @@
 // (main hero, spouse, their young daughter, two wanderer companions) owns a town and a castle, each
 // with a village; another clan, ruling a kingdom, owns a town and its leader leads a party; looters
 // hold a hideout. The main party has troops of the culture's troop trees, prisoners and horses (that
-// knights need to upgrade); a few items. A new game's notables are born in the towns and villages.
+// knights need to upgrade); a few items; the main hero wears a helmet. The world's notables are born
+// in the towns and villages.
 using System.Linq;
 using TaleWorlds.Core;
 using TaleWorlds.Library;
@@ -49,6 +50,12 @@ namespace TaleWorlds.CampaignSystem
             spouse.Spouse = mainHero;
             spouse.CurrentSettlement = town;
             playerClan.Leader = mainHero;
+            ItemObject helmet = CreateItem(objectManager, "nasal_helmet", "Nasal Helmet", ItemObject.ItemTypeEnum.HeadArmor);
+            helmet.MultiMeshName = "nasal_helmet";
+            helmet.ArmorComponent = new ArmorComponent(ArmorComponent.HairCoverTypes.All, ArmorComponent.BeardCoverTypes.Type1);
+            Equipment heroEquipment = new Equipment();
+            heroEquipment[EquipmentIndex.Head] = new EquipmentElement(helmet);
+            mainHero.CharacterObject.AddEquipment(heroEquipment);
             SkillObject[] focusedSkills = { DefaultSkills.Leadership, DefaultSkills.OneHanded, DefaultSkills.Riding, DefaultSkills.Tactics, DefaultSkills.Charm, DefaultSkills.Trade };
             for (int i = 0; i < focusedSkills.Length; i++)
             {
@@ -59,7 +66,7 @@ namespace TaleWorlds.CampaignSystem
             otherLeader.CurrentSettlement = otherTown;
             otherClan.Leader = otherLeader;
 
-            MobileParty mainParty = objectManager.RegisterObject(new MobileParty("main_party"));
+            MobileParty mainParty = objectManager.RegisterObject(new MobileParty("main_party") { Name = new TextObject("Arin's Party") });
             campaign.MainParty = mainParty;
             campaign.MainHero = mainHero;
             mainParty.MemberRoster.AddToCounts(mainHero.CharacterObject, 1);

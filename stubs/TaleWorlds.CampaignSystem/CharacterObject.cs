@@ -25,9 +25,22 @@ namespace TaleWorlds.CampaignSystem
 
         public Hero HeroObject { get; internal set; }
 
+        /// <summary>
+        /// A hero's character bears the hero's name.
+        /// </summary>
+        public override TextObject Name
+        {
+            get { return HeroObject != null ? HeroObject.Name : base.Name; }
+        }
+
         public override bool IsHero
         {
             get { return HeroObject != null; }
+        }
+
+        public override bool IsFemale
+        {
+            get { return HeroObject != null && HeroObject.IsFemale; }
         }
 
         public int Tier { get; set; }
@@ -57,15 +70,6 @@ namespace TaleWorlds.CampaignSystem
         public static CharacterObject OneToOneConversationCharacter
         {
             get { return Campaign.Current.ConversationManager.OneToOneConversationCharacter; }
-        }
-
-        /// <summary>
-        /// A hero's character has the hero's name.
-        /// </summary>
-        public override TextObject Name
-        {
-            get { return HeroObject != null ? HeroObject.Name : base.Name; }
-            set { base.Name = value; }
         }
 
         public static IEnumerable<CharacterObject> FindAll(Func<CharacterObject, bool> predicate)

@@ -1,4 +1,4 @@
-// Stand-in for the side of a battle.
+// Stand-in for the sides of a battle (None for a party in no battle).
 namespace TaleWorlds.Core
 {
     public enum BattleSideEnum
@@ -6,5 +6,13 @@ namespace TaleWorlds.Core
         None = -1,
         Defender,
         Attacker
+    }
+
+    public static class BattleSideEnumExtensions
+    {
+        public static BattleSideEnum GetOppositeSide(this BattleSideEnum side)
+        {
+            return side == BattleSideEnum.Attacker ? BattleSideEnum.Defender : BattleSideEnum.Attacker;
+        }
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for the game's list helpers.
+// Stand-in for the game's collection helpers and the names of formation classes.
 using System.Collections.Generic;
 
 namespace TaleWorlds.Core
@@ -6,11 +6,24 @@ namespace TaleWorlds.Core
     public static class Extensions
     {
         /// <summary>
-        /// An element picked at random; the default value for an empty list.
+        /// An element at a random index.
+        /// </summary>
+        public static T GetRandomElement<T>(this T[] e)
+        {
+            return e[MBRandom.RandomInt(e.Length)];
+        }
+
+        /// <summary>
+        /// An element at a random index; the default value for an empty list.
         /// </summary>
         public static T GetRandomElement<T>(this IReadOnlyList<T> list)
         {
             return list.Count == 0 ? default(T) : list[MBRandom.RandomInt(list.Count)];
+        }
+
+        public static string GetName(this FormationClass formationClass)
+        {
+            return formationClass.ToString();
         }
     }
 }

@@ -1,5 +1,6 @@
 // Stand-in for the running game: its type (campaign, custom battle, ...), object manager, text
-// manager, states and state; the stand-in engine runs with no cheats and not in development mode.
+// manager, event and state managers, state and the player's character; the stand-in engine runs
+// with no cheats and not in development mode.
 using TaleWorlds.ObjectSystem;
 
 namespace TaleWorlds.Core
@@ -20,9 +21,12 @@ namespace TaleWorlds.Core
 
         public GameTextManager GameTextManager { get; private set; } = new GameTextManager();
 
+        public EventManager EventManager { get; } = new EventManager();
+        public GameStateManager GameStateManager { get; private set; } = new GameStateManager();
+
         public State CurrentState { get; private set; }
 
-        public GameStateManager GameStateManager { get; } = new GameStateManager();
+        public BasicCharacterObject PlayerTroop { get; set; }
 
         public bool CheatMode { get; private set; }
 

@@ -1,6 +1,6 @@
 // Stand-in for the game's message service: each message goes to the listeners the screen
 // registers and, as the stand-in renderer, to standard output as a plain line. An inquiry is
-// printed the same way and kept until the player answers it or it is hidden.
+// printed the same way and kept until the player answers it or it is hidden; a tooltip likewise.
 using System;
 using System.Collections.Generic;
 
@@ -22,6 +22,14 @@ namespace TaleWorlds.Core
         public static void AddQuickInformation(TaleWorlds.Localization.TextObject message, int priority = 0, BasicCharacterObject announcerCharacter = null, string soundEventPath = "")
         {
             Console.WriteLine(TaleWorlds.Localization.MBTextManager.GetText(message));
+        }
+
+        /// <summary>
+        /// A hint (tooltip) is shown as a plain line; hiding it takes nothing off the printed lines.
+        /// </summary>
+        public static void AddHintInformation(string hint)
+        {
+            Console.WriteLine(hint);
         }
 
         public static InquiryData ShownInquiry { get; private set; }
@@ -50,6 +58,22 @@ namespace TaleWorlds.Core
         {
             ShownTextInquiry = textData;
             Console.WriteLine("Inquiry: " + textData.TitleText + " - " + textData.Text + " [" + (textData.IsAffirmativeOptionShown ? textData.AffirmativeText : "") + "/" + (textData.IsNegativeOptionShown ? textData.NegativeText : "") + "]");
+        }
+
+        /// <summary>
+        /// What the tooltip shown describes, until it is hidden.
+        /// </summary>
+        public static object[] ShownTooltip { get; private set; }
+
+        public static void AddTooltipInformation(Type type, params object[] args)
+        {
+            ShownTooltip = args;
+            Console.WriteLine("Tooltip: " + type.Name + " " + string.Join(", ", args));
+        }
+
+        public static void HideInformations()
+        {
+            ShownTooltip = null;
         }
 
         public static void HideInquiry()

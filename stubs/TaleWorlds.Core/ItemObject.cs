@@ -1,5 +1,5 @@
-// Stand-in for an item of the game (weapon, armour, horse, goods): its name, type, category and
-// value.
+// Stand-in for an item of the game (weapon, armour, horse, goods): its name and type, category and
+// value, the multi-mesh the engine draws for it and its armour part.
 using TaleWorlds.Localization;
 using TaleWorlds.ObjectSystem;
 
@@ -38,5 +38,9 @@ namespace TaleWorlds.Core
         public ItemCategory ItemCategory { get; internal set; }
 
         public int Value { get; internal set; }
+
+        public string MultiMeshName { get; internal set; }
+
+        public ArmorComponent ArmorComponent { get; internal set; }
     }
 }

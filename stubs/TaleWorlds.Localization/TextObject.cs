@@ -5,6 +5,8 @@ namespace TaleWorlds.Localization
 {
     public class TextObject
     {
+        public static readonly TextObject Empty = new TextObject();
+
         private readonly string _value;
 
         public Dictionary<string, object> Attributes { get; private set; }
@@ -13,6 +15,13 @@ namespace TaleWorlds.Localization
         {
             _value = value ?? "";
             Attributes = attributes;
+        }
+
+        public TextObject SetTextVariable(string tag, int variable)
+        {
+            Attributes = Attributes ?? new Dictionary<string, object>();
+            Attributes[tag] = variable;
+            return this;
         }
 
         public override string ToString()

@@ -5,7 +5,8 @@
 // the patches an earlier start in this process applied are taken off. Between the modules' load and
 // their screen setup it sets up the UI and shows the initial screen with the options the modules
 // added. A singleplayer session goes on as a player choosing the sandbox: a campaign on the
-// stand-in world, ticked for a week, then ended.
+// stand-in world, ticked for a week, then ended. A saved campaign loads as a new one on the stand-in
+// world whose behaviours then get their saved data.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -17,6 +18,7 @@ using TaleWorlds.CampaignSystem;
 using TaleWorlds.Core;
 using TaleWorlds.Engine.GauntletUI;
 using TaleWorlds.Engine.Screens;
+using TaleWorlds.InputSystem;
 using TaleWorlds.Library;
 using TaleWorlds.MountAndBlade.GauntletUI;
 using TaleWorlds.SaveSystem;
@@ -98,12 +100,12 @@ namespace TaleWorlds.MountAndBlade
         /// <summary>
         /// Starts a campaign game on the stand-in world and runs the hooks up to the session launch:
         /// each SubModule's OnGameStart, the behaviours' RegisterEvents, OnCampaignStart (behaviours
-        /// added there register too), the new game's notables, OnGameInitializationFinished, the
-        /// session-launched event.
+        /// added there register too), the world's notables, the behaviours' saved data when it loads
+        /// a save, OnGameInitializationFinished, the session-launched event.
         /// </summary>
-        public Campaign StartCampaign()
+        public Campaign StartCampaign(LoadData loadData = null)
         {
-            Campaign campaign = new Campaign(Campaign.GameLoadingType.NewCampaign);
+            Campaign campaign = new Campaign(loadData == null ? Campaign.GameLoadingType.NewCampaign : Campaign.GameLoadingType.SavedCampaign);
             Game game = Game.CreateGame(campaign);
             CampaignGameStarter starter = campaign.Initialize(game);
             foreach (string xmlPath in _xmlPaths)
@@ -120,7 +122,11 @@ namespace TaleWorlds.MountAndBlade
                 subModule.OnCampaignStart(game, starter);
             }
             campaign.InitializeBehaviors(starter);
-            campaign.OnNewGameCreated();
+            campaign.CreateNotables();
+            if (loadData != null)
+            {
+                campaign.LoadBehaviorData(loadData.GameData);
+            }
             foreach (MBSubModuleBase subModule in _subModules)
             {
                 subModule.OnGameInitializationFinished(game);
@@ -130,19 +136,49 @@ namespace TaleWorlds.MountAndBlade
         }
 
         /// <summary>
-        /// One frame of dt seconds: each SubModule's OnApplicationTick, then the campaign's tick.
+        /// A campaign started from the save, as a new game on the stand-in world whose behaviours
+        /// get their saved data; null when there is no save of that name.
+        /// </summary>
+        public Campaign LoadCampaign(string saveName)
+        {
+            LoadData loadData = SaveManager.Load(saveName);
+            return loadData == null ? null : StartCampaign(loadData);
+        }
+
+        /// <summary>
+        /// One frame of dt seconds: the gamepad's state is checked, each SubModule's
+        /// OnApplicationTick, then the open mission's tick (unless the player disabled it) and its
+        /// screen's (the campaign map waits meanwhile) or else the campaign's tick. The keys released
+        /// in the frame are then let go.
         /// </summary>
         public void Tick(float dt)
         {
+            View.InputGamepadEvent.Tick();
             foreach (MBSubModuleBase subModule in _subModules)
             {
                 subModule.OnApplicationTick(dt);
             }
-            Campaign.Current?.Tick(dt);
+            if (Mission.Current != null)
+            {
+                if (GameStateManager.Current?.ActiveStateDisabledByUser != true)
+                {
+                    Mission.Current.Tick(dt);
+                }
+                ScreenManager.Tick(dt);
+            }
+            else
+            {
+                Campaign.Current?.Tick(dt);
+            }
+            Input.OnFrameEnd();
         }
 
+        /// <summary>
+        /// Closes the open mission, then ends the game.
+        /// </summary>
         public void EndGame()
         {
+            Mission.Current?.EndMission();
             Game game = Game.Current;
             foreach (MBSubModuleBase subModule in _subModules)
             {
