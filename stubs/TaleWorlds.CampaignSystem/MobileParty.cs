@@ -2,7 +2,6 @@
 // settlement it is in, where it is and what it is told to do, its wages.
 using System.Collections.Generic;
 using System.Linq;
-using TaleWorlds.Core;
 using TaleWorlds.Library;
 using TaleWorlds.Localization;
 using TaleWorlds.ObjectSystem;
