@@ -1,8 +1,9 @@
-// Stand-in for the sides of a battle.
+// Stand-in for the sides of a battle (None for a party in no battle).
 namespace TaleWorlds.Core
 {
     public enum BattleSideEnum
     {
+        None = -1,
         Defender,
         Attacker
     }

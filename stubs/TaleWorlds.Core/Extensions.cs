@@ -1,4 +1,6 @@
 // Stand-in for the game's collection helpers and the names of formation classes.
+using System.Collections.Generic;
+
 namespace TaleWorlds.Core
 {
     public static class Extensions
@@ -9,6 +11,14 @@ namespace TaleWorlds.Core
         public static T GetRandomElement<T>(this T[] e)
         {
             return e[MBRandom.RandomInt(e.Length)];
+        }
+
+        /// <summary>
+        /// An element at a random index; the default value for an empty list.
+        /// </summary>
+        public static T GetRandomElement<T>(this IReadOnlyList<T> list)
+        {
+            return list.Count == 0 ? default(T) : list[MBRandom.RandomInt(list.Count)];
         }
 
         public static string GetName(this FormationClass formationClass)

@@ -1,5 +1,6 @@
 // Stand-in for the running game: its type (campaign, custom battle, ...), object manager, text
-// manager, event and state managers, state and the player's character.
+// manager, event and state managers, state and the player's character; the stand-in engine runs
+// with no cheats and not in development mode.
 using TaleWorlds.ObjectSystem;
 
 namespace TaleWorlds.Core
@@ -26,6 +27,10 @@ namespace TaleWorlds.Core
         public State CurrentState { get; private set; }
 
         public BasicCharacterObject PlayerTroop { get; set; }
+
+        public bool CheatMode { get; private set; }
+
+        public bool IsDevelopmentMode { get; private set; }
 
         private Game(GameType gameType, MBObjectManager objectManager)
         {

@@ -1,6 +1,7 @@
 // Stand-in for the running game's state manager: the stack of game states. A state pushed gets the
 // screen whose [GameStateScreen] names its type, created with the state and shown; popping the state
-// closes that screen. The player may disable the active state (its mission waits meanwhile).
+// closes that screen. The player may disable the active state (its mission waits meanwhile). A state
+// knows the one below it.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -12,6 +13,7 @@ namespace TaleWorlds.Core
 {
     public abstract class GameState
     {
+        public GameState Predecessor { get; internal set; }
     }
 
     public sealed class GameStateManager
@@ -34,6 +36,7 @@ namespace TaleWorlds.Core
 
         public void PushState(GameState gameState, int level = 0)
         {
+            gameState.Predecessor = ActiveState;
             _states.Add(gameState);
             Type screenType = AppDomain.CurrentDomain.GetAssemblies().SelectMany(assembly => assembly.GetTypes())
                 .FirstOrDefault(type => type.GetCustomAttributes<GameStateScreenAttribute>().Any(attribute => attribute.GameStateType == gameState.GetType()));
@@ -43,6 +46,18 @@ namespace TaleWorlds.Core
                 _screens.Add(gameState, screen);
                 ScreenManager.PushScreen(screen);
             }
+        }
+
+        /// <summary>
+        /// Pops every state, then pushes the given one.
+        /// </summary>
+        public void CleanAndPushState(GameState gameState, int level = 0)
+        {
+            while (ActiveState != null)
+            {
+                PopState(level);
+            }
+            PushState(gameState, level);
         }
 
         public void PopState(int level = 0)

@@ -17,6 +17,14 @@ namespace TaleWorlds.Core
         }
 
         /// <summary>
+        /// A message announced by a character at the top of the screen.
+        /// </summary>
+        public static void AddQuickInformation(TaleWorlds.Localization.TextObject message, int priority = 0, BasicCharacterObject announcerCharacter = null, string soundEventPath = "")
+        {
+            Console.WriteLine(TaleWorlds.Localization.MBTextManager.GetText(message));
+        }
+
+        /// <summary>
         /// A hint (tooltip) is shown as a plain line; hiding it takes nothing off the printed lines.
         /// </summary>
         public static void AddHintInformation(string hint)

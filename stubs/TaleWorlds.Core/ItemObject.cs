@@ -1,5 +1,5 @@
-// Stand-in for an item of the game (weapon, armour, horse, goods): its name and type, the multi-mesh
-// the engine draws for it and its armour part.
+// Stand-in for an item of the game (weapon, armour, horse, goods): its name and type, category and
+// value, the multi-mesh the engine draws for it and its armour part.
 using TaleWorlds.Localization;
 using TaleWorlds.ObjectSystem;
 
@@ -34,6 +34,10 @@ namespace TaleWorlds.Core
         public TextObject Name { get; internal set; }
 
         public ItemTypeEnum Type { get; internal set; }
+
+        public ItemCategory ItemCategory { get; internal set; }
+
+        public int Value { get; internal set; }
 
         public string MultiMeshName { get; internal set; }
 

@@ -100,8 +100,8 @@ namespace TaleWorlds.MountAndBlade
         /// <summary>
         /// Starts a campaign game on the stand-in world and runs the hooks up to the session launch:
         /// each SubModule's OnGameStart, the behaviours' RegisterEvents, OnCampaignStart (behaviours
-        /// added there register too), the behaviours' saved data when it loads a save,
-        /// OnGameInitializationFinished, the session-launched event.
+        /// added there register too), the world's notables, the behaviours' saved data when it loads
+        /// a save, OnGameInitializationFinished, the session-launched event.
         /// </summary>
         public Campaign StartCampaign(LoadData loadData = null)
         {
@@ -122,6 +122,7 @@ namespace TaleWorlds.MountAndBlade
                 subModule.OnCampaignStart(game, starter);
             }
             campaign.InitializeBehaviors(starter);
+            campaign.CreateNotables();
             if (loadData != null)
             {
                 campaign.LoadBehaviorData(loadData.GameData);
