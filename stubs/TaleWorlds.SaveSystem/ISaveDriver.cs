@@ -5,16 +5,6 @@ namespace TaleWorlds.SaveSystem
     {
         SaveResult Save(string saveName, int version, MetaData metaData, GameData gameData);
 
-        MetaData LoadMetaData(string saveName);
-
         LoadData Load(string saveName);
-
-        SaveGameFileInfo[] GetSaveGameFileInfos();
-
-        string[] GetSaveGameFileNames();
-
-        bool Delete(string saveName);
-
-        bool IsSaveGameFileExists(string saveName);
     }
 }

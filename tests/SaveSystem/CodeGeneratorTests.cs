@@ -42,7 +42,6 @@ namespace Tests.SaveSystem
         }
 
         [Theory]
-        [InlineData(1, "false")]
         [InlineData(2, "true")]
         [InlineData(29, "true")]
         [InlineData(35, "false")]

@@ -15,7 +15,7 @@ namespace Tests.SaveSystem
             Environment.SetEnvironmentVariable("HOME", user);
             try
             {
-                ISaveDriver driver = new OldFileDriver();
+                OldFileDriver driver = new OldFileDriver();
                 MetaData metaData = new MetaData { { "Name", "first" } };
                 byte[] data = { 1, 2, 3, 250 };
 

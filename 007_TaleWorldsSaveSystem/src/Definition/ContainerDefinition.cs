@@ -9,12 +9,6 @@ namespace TaleWorlds.SaveSystem.Definition
 	{
 		public CollectObjectsDelegate CollectObjectsMethod { get; private set; }
 
-		/// <summary>
-		/// True when the container holds only values (numbers, text, enums), so collecting finds
-		/// nothing in it.
-		/// </summary>
-		public bool HasNoChildObject { get; private set; }
-
 		public ContainerType ContainerType
 		{
 			get { return ((ContainerSaveId)SaveId).ContainerType; }
@@ -27,7 +21,6 @@ namespace TaleWorlds.SaveSystem.Definition
 		public void InitializeForAutoGeneration(CollectObjectsDelegate collectObjectsDelegate, bool hasNoChildObject)
 		{
 			CollectObjectsMethod = collectObjectsDelegate;
-			HasNoChildObject = hasNoChildObject;
 		}
 	}
 }

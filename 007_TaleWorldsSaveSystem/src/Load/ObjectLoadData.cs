@@ -5,6 +5,5 @@ namespace TaleWorlds.SaveSystem.Load
 	/// </summary>
 	public class ObjectLoadData
 	{
-		public object Target { get; set; }
 	}
 }
