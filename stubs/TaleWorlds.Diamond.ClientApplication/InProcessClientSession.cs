@@ -37,9 +37,9 @@ namespace TaleWorlds.Diamond.ClientApplication
             _deliver = deliver;
         }
 
-        public bool Connect()
+        public void Connect()
         {
-            return _server.Connect(this);
+            _server.Connect(this);
         }
 
         public void SendMessage(Message message)

@@ -15,8 +15,6 @@ namespace TaleWorlds.Diamond.Server.Data.Consistent
         private readonly int _timeOutInSeconds;
         private PeerId? _peerId;
 
-        public DiamondApplication Application { get; private set; }
-
         public Session(DiamondApplication application, SessionManager sessionManager, PeerId peerId, SessionKey sessionKey, int timeOutInSeconds)
             : this(application, sessionManager, sessionKey, timeOutInSeconds)
         {
@@ -25,7 +23,6 @@ namespace TaleWorlds.Diamond.Server.Data.Consistent
 
         public Session(DiamondApplication application, SessionManager sessionManager, SessionKey sessionKey, int timeOutInSeconds)
         {
-            Application = application;
             _sessionManager = sessionManager;
             _sessionKey = sessionKey;
             _timeOutInSeconds = timeOutInSeconds;

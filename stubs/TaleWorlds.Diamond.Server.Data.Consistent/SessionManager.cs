@@ -8,14 +8,11 @@ namespace TaleWorlds.Diamond.Server.Data.Consistent
     {
         public DiamondApplication Application { get; private set; }
 
-        public ConsistentDataConnection ConsistentDataConnection { get; private set; }
-
         public SessionManagerQueriesBase SessionManagerQueries { get; private set; }
 
         protected SessionManager(DiamondApplication application, ConsistentDataConnection consistentDataConnection)
         {
             Application = application;
-            ConsistentDataConnection = consistentDataConnection;
             SessionManagerQueries = new SessionManagerQueriesBase(consistentDataConnection, consistentDataConnection.SessionManager);
         }
 

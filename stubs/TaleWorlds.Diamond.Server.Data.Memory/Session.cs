@@ -14,11 +14,8 @@ namespace TaleWorlds.Diamond.Server.Data.Memory
         private readonly List<Message> _queuedMessages = new List<Message>();
         private DateTime _lastAliveTime;
 
-        public DiamondApplication Application { get; private set; }
-
         public Session(DiamondApplication application, PeerId peerId, SessionKey sessionKey, int timeOutInSeconds)
         {
-            Application = application;
             _peerId = peerId;
             _sessionKey = sessionKey;
             _timeOutInSeconds = timeOutInSeconds;

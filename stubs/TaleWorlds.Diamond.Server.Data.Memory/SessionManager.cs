@@ -20,21 +20,15 @@ namespace TaleWorlds.Diamond.Server.Data.Memory
 
     public class MemoryDatabase : IDatabase
     {
-        public DiamondApplication Application { get; private set; }
-
         public MemoryDatabase(DiamondApplication application)
         {
-            Application = application;
         }
     }
 
     public class MemoryConfigDatabase : IConfigDatabase
     {
-        public DiamondApplication Application { get; private set; }
-
         public MemoryConfigDatabase(DiamondApplication application)
         {
-            Application = application;
         }
     }
 }

@@ -5,8 +5,6 @@ namespace TaleWorlds.Diamond.Server
 {
     public interface ISessionManager
     {
-        Task<ISession> CheckAndGetSession(PeerId peerId, SessionKey sessionKey);
-
         Task<ISession> GetSession(SessionKey sessionKey);
     }
 

@@ -14,8 +14,6 @@ namespace TaleWorlds.Diamond.Server
         private readonly List<InProcessClientSession> _peers = new List<InProcessClientSession>();
         private readonly ConcurrentQueue<(InProcessClientSession Peer, Message Message, TaskCompletionSource<LoginResult> Login)> _received = new ConcurrentQueue<(InProcessClientSession, Message, TaskCompletionSource<LoginResult>)>();
 
-        public DiamondApplication Application { get; private set; }
-
         public IDatabase Database { get; private set; }
 
         public IConfigDatabase ConfigDatabase { get; private set; }
@@ -33,7 +31,6 @@ namespace TaleWorlds.Diamond.Server
 
         protected Server(DiamondApplication application, IDatabase database, IConfigDatabase configDatabase, ISessionManager sessionManager)
         {
-            Application = application;
             Database = database;
             ConfigDatabase = configDatabase;
             SessionManager = sessionManager;
@@ -44,20 +41,16 @@ namespace TaleWorlds.Diamond.Server
             _messageHandlers[typeof(T)] = (session, message) => messageHandler(session, (T)message);
         }
 
-        public virtual Task<ISession> ValidateAndGetSession(SessionCredentials sessionCredentials, ISessionConnectionInformation connectionInformation)
-        {
-            return SessionManager.CheckAndGetSession(sessionCredentials.PeerId, sessionCredentials.SessionKey);
-        }
+        public abstract Task<ISession> ValidateAndGetSession(SessionCredentials sessionCredentials, ISessionConnectionInformation connectionInformation);
 
         protected abstract Task<LoginResult> OnLogin(PeerId peerId, LoginMessage message, ISessionConnectionInformation connectionInformation);
 
-        internal bool Connect(InProcessClientSession peer)
+        internal void Connect(InProcessClientSession peer)
         {
             if (!_peers.Contains(peer))
             {
                 _peers.Add(peer);
             }
-            return true;
         }
 
         /// <summary>

@@ -6,8 +6,6 @@ namespace TaleWorlds.Diamond.Server
 {
     public abstract class Service
     {
-        public DiamondApplication Application { get; private set; }
-
         public IDatabase Database { get; private set; }
 
         public IConfigDatabase ConfigDatabase { get; private set; }
@@ -21,7 +19,6 @@ namespace TaleWorlds.Diamond.Server
 
         protected Service(DiamondApplication application, IDatabase database, IConfigDatabase configDatabase, ISessionManager sessionManager)
         {
-            Application = application;
             Database = database;
             ConfigDatabase = configDatabase;
             SessionManager = sessionManager;

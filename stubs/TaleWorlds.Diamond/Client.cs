@@ -10,19 +10,14 @@ namespace TaleWorlds.Diamond
     public abstract class Client<T> where T : Client<T>
     {
         private readonly IClientSession _session;
-        private readonly bool _autoReconnect;
         private readonly Dictionary<Type, Action<Message>> _messageHandlers = new Dictionary<Type, Action<Message>>();
         private readonly ConcurrentQueue<Message> _receivedMessages = new ConcurrentQueue<Message>();
         private bool _connectRequested;
-
-        public DiamondClientApplication Application { get; private set; }
 
         public bool IsConnected { get; private set; }
 
         protected Client(DiamondClientApplication application, IClientSessionProvider<T> sessionProvider, bool autoReconnect)
         {
-            Application = application;
-            _autoReconnect = autoReconnect;
             _session = sessionProvider.CreateSession((T)this);
         }
 
@@ -32,7 +27,7 @@ namespace TaleWorlds.Diamond
         }
 
         /// <summary>
-        /// The connection is made on the next tick, which calls OnConnected or OnCantConnect.
+        /// The connection is made on the next tick, which calls OnConnected.
         /// </summary>
         protected void BeginConnect()
         {
@@ -63,14 +58,8 @@ namespace TaleWorlds.Diamond
             if (_connectRequested)
             {
                 _connectRequested = false;
-                if (_session.Connect())
-                {
-                    OnConnected();
-                }
-                else
-                {
-                    OnCantConnect();
-                }
+                _session.Connect();
+                OnConnected();
             }
             while (_receivedMessages.TryDequeue(out Message message))
             {
@@ -95,8 +84,6 @@ namespace TaleWorlds.Diamond
 
         public virtual void OnCantConnect()
         {
-            IsConnected = false;
-            _connectRequested = _autoReconnect;
         }
     }
 }

@@ -5,7 +5,7 @@ namespace TaleWorlds.Diamond
 {
     public interface IClientSession
     {
-        bool Connect();
+        void Connect();
 
         void SendMessage(Message message);
 

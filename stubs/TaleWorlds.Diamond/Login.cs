@@ -28,8 +28,6 @@ namespace TaleWorlds.Diamond
 
         public SessionKey SessionKey { get; private set; }
 
-        public TextObject ErrorCode { get; private set; }
-
         public LoginResult(PeerId peerId, SessionKey sessionKey)
         {
             Successful = true;
@@ -39,7 +37,6 @@ namespace TaleWorlds.Diamond
 
         public LoginResult(TextObject errorCode)
         {
-            ErrorCode = errorCode;
         }
     }
 }

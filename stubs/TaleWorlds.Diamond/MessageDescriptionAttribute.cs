@@ -6,14 +6,8 @@ namespace TaleWorlds.Diamond
     [AttributeUsage(AttributeTargets.Class)]
     public class MessageDescriptionAttribute : Attribute
     {
-        public string From { get; private set; }
-
-        public string To { get; private set; }
-
         public MessageDescriptionAttribute(string from, string to)
         {
-            From = from;
-            To = to;
         }
     }
 }

@@ -4,48 +4,15 @@ using System;
 namespace TaleWorlds.Diamond
 {
     [Serializable]
-    public struct PeerId : IEquatable<PeerId>
+    public readonly record struct PeerId(Guid Guid)
     {
-        public Guid Guid { get; private set; }
-
-        public PeerId(Guid guid)
+        public PeerId(byte[] data) : this(new Guid(data))
         {
-            Guid = guid;
-        }
-
-        public PeerId(byte[] data)
-        {
-            Guid = new Guid(data);
         }
 
         public byte[] ToByteArray()
         {
             return Guid.ToByteArray();
-        }
-
-        public bool Equals(PeerId other)
-        {
-            return Guid == other.Guid;
-        }
-
-        public override bool Equals(object obj)
-        {
-            return obj is PeerId other && Equals(other);
-        }
-
-        public override int GetHashCode()
-        {
-            return Guid.GetHashCode();
-        }
-
-        public static bool operator ==(PeerId a, PeerId b)
-        {
-            return a.Equals(b);
-        }
-
-        public static bool operator !=(PeerId a, PeerId b)
-        {
-            return !a.Equals(b);
         }
     }
 }

@@ -4,18 +4,10 @@ using System;
 namespace TaleWorlds.Diamond
 {
     [Serializable]
-    public struct SessionKey : IEquatable<SessionKey>
+    public readonly record struct SessionKey(Guid Guid)
     {
-        public Guid Guid { get; private set; }
-
-        public SessionKey(Guid guid)
+        public SessionKey(byte[] data) : this(new Guid(data))
         {
-            Guid = guid;
-        }
-
-        public SessionKey(byte[] data)
-        {
-            Guid = new Guid(data);
         }
 
         public static SessionKey NewGuid()
@@ -26,31 +18,6 @@ namespace TaleWorlds.Diamond
         public byte[] ToByteArray()
         {
             return Guid.ToByteArray();
-        }
-
-        public bool Equals(SessionKey other)
-        {
-            return Guid == other.Guid;
-        }
-
-        public override bool Equals(object obj)
-        {
-            return obj is SessionKey other && Equals(other);
-        }
-
-        public override int GetHashCode()
-        {
-            return Guid.GetHashCode();
-        }
-
-        public static bool operator ==(SessionKey a, SessionKey b)
-        {
-            return a.Equals(b);
-        }
-
-        public static bool operator !=(SessionKey a, SessionKey b)
-        {
-            return !a.Equals(b);
         }
     }
 }

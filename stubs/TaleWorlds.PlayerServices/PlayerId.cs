@@ -6,11 +6,5 @@ namespace TaleWorlds.PlayerServices
     [Serializable]
     public struct PlayerId
     {
-        public Guid Id { get; private set; }
-
-        public PlayerId(Guid id)
-        {
-            Id = id;
-        }
     }
 }
