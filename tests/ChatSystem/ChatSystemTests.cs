@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Linq;
 using System.Threading.Tasks;
 using MySql.Data.MySqlClient;
@@ -16,20 +17,28 @@ namespace Tests.ChatSystem
     /// The chat node manager with its services, and chat nodes connected to it in process, their
     /// sessions kept in memory or in MariaDB (started by the README's test command).
     /// </summary>
-    public class ChatSystemTests
+    public class ChatSystemTests : IDisposable
     {
         private const string ConnectionString = "Server=127.0.0.1;Port=3306;Database=sessionmanager;User ID=chat;Password=chat";
 
-        private static DiamondApplication StartManager(string store, int timeOutInSeconds = 30)
+        /// <summary>
+        /// Test runs on one machine share the database: a MariaDB case holds this lock until it ends
+        /// (its connection is not pooled, so closing it ends the lock), and another run's cases wait
+        /// for it rather than clear its rows or time out its nodes.
+        /// </summary>
+        private MySqlConnection _databaseLock;
+
+        private DiamondApplication StartManager(string store, int timeOutInSeconds = 30)
         {
             bool mariaDb = store == "MariaDB";
             if (mariaDb)
             {
-                using MySqlConnection connection = new MySqlConnection(ConnectionString);
-                connection.Open();
+                _databaseLock = new MySqlConnection(ConnectionString + ";Pooling=false");
+                _databaseLock.Open();
+                new MySqlCommand("select get_lock('chat_system_tests', 300)", _databaseLock).ExecuteScalar();
                 foreach (string table in new[] { "sm_chatroom_users", "sm_serverobjects_chatrooms", "sm_serverobjects_sessions_chatnodesessions", "sm_session_messages", "sm_serverobjects_sessions", "sm_serverobjects" })
                 {
-                    new MySqlCommand("delete from " + table, connection).ExecuteNonQuery();
+                    new MySqlCommand("delete from " + table, _databaseLock).ExecuteNonQuery();
                 }
             }
             return new DiamondApplication(new DiamondApplicationSettings
@@ -42,6 +51,11 @@ namespace Tests.ChatSystem
                 Servers = new[] { typeof(ChatNodeManager) },
                 Services = new[] { typeof(ChatRoomManager), typeof(ChatRoomPlayerManager), typeof(ChatNodeAliveDetector) }
             });
+        }
+
+        public void Dispose()
+        {
+            _databaseLock?.Dispose();
         }
 
         private static (ChatNodeClient Client, ChatNodeHandler Handler) ConnectNode(DiamondApplication manager, int port)
@@ -172,8 +186,13 @@ namespace Tests.ChatSystem
             await Run(manager, silent.Client, live.Client);
             Assert.Contains(room.Id, silent.Handler.Rooms.Keys);
 
-            await Task.Delay(1500);
-            await Run(manager, live.Client);
+            // The live node goes on ticking while the silent one stays quiet past the timeout, so
+            // the live node is never near it.
+            for (Stopwatch quiet = Stopwatch.StartNew(); quiet.ElapsedMilliseconds < 1500;)
+            {
+                await Task.Delay(100);
+                await Run(manager, live.Client);
+            }
             Assert.Null(await sessions.GetChatNodeSession(silent.Client.ChatNodeId));
             Assert.NotNull(await sessions.GetChatNodeSession(live.Client.ChatNodeId));
             Assert.Equal(ChatRoomState.DeletedOnNode, (await sessions.GetChatRoom(room.Id)).State);
