@@ -42,6 +42,7 @@ namespace Tests.SaveSystem
         }
 
         [Theory]
+        [InlineData(1, "false")]
         [InlineData(2, "true")]
         [InlineData(29, "true")]
         [InlineData(35, "false")]
