@@ -8,7 +8,7 @@ using TaleWorlds.Library;
 
 namespace TaleWorlds.MountAndBlade
 {
-    public partial class Agent : DotNetObject, IFocusable
+    public class Agent : DotNetObject, IFocusable
     {
         public enum UsageDirection
         {
@@ -38,8 +38,6 @@ namespace TaleWorlds.MountAndBlade
         }
 
         private ControllerType _controller;
-
-        private float _maximumSpeedLimit = -1f;
 
         /// <summary>
         /// Called when the main agent wields another item.
@@ -133,11 +131,11 @@ namespace TaleWorlds.MountAndBlade
         }
 
         /// <summary>
-        /// Caps the agent's speed; -1 takes the cap off.
+        /// Caps the agent's speed; the stand-in moves no agent (the host places them), so there is
+        /// nothing to cap.
         /// </summary>
         public void SetMaximumSpeedLimit(float maximumSpeedLimit, bool isMultiplier)
         {
-            _maximumSpeedLimit = maximumSpeedLimit;
         }
     }
 }

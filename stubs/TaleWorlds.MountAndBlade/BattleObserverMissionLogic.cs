@@ -1,4 +1,5 @@
-// Stand-in for the mission logic that passes the battle's events to an observer (the scoreboard).
+// Stand-in for the mission logic that passes the battle's events to an observer (the scoreboard); the
+// stand-in mission shows no scoreboard, so no observer is set.
 namespace TaleWorlds.MountAndBlade
 {
     public interface IBattleObserver
@@ -7,11 +8,6 @@ namespace TaleWorlds.MountAndBlade
 
     public class BattleObserverMissionLogic : MissionLogic
     {
-        public IBattleObserver BattleObserver { get; private set; }
-
-        public void SetObserver(IBattleObserver observer)
-        {
-            BattleObserver = observer;
-        }
+        public IBattleObserver BattleObserver { get; }
     }
 }

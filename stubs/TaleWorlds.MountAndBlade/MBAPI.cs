@@ -11,8 +11,6 @@ namespace TaleWorlds.MountAndBlade
 
         internal static IMBMission IMBMission;
 
-        internal static IMBMultiplayerData IMBMultiplayerData;
-
         internal static IMBSoundManager IMBSoundManager;
 
         internal static void SetObjects(Dictionary<string, object> objects)

@@ -1,9 +1,11 @@
 // Stand-in for a mission (a battle or a scene the player walks in): its scene, teams, agents and
-// behaviours, and its clock. The host opens it (OpenNew), ticks it through Module.Tick, reports hits
-// (HitAgent) and focus, and ends it (EndMission).
+// behaviours, and its clock, with its managed id and the nested types the engine's mission functions
+// take. The host opens it (OpenNew), ticks it through Module.Tick, reports hits (HitAgent) and focus,
+// and ends it (EndMission).
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
+using TaleWorlds.DotNet;
 using TaleWorlds.Engine;
 using TaleWorlds.Engine.Screens;
 using TaleWorlds.Library;
@@ -11,8 +13,12 @@ using TaleWorlds.MountAndBlade.View.Screen;
 
 namespace TaleWorlds.MountAndBlade
 {
-    public partial class Mission
+    public class Mission : DotNetObject
     {
+        public struct AgentCreationResult
+        {
+        }
+
         private readonly List<Team> _teams = new List<Team>();
 
         private readonly List<Agent> _agents = new List<Agent>();
@@ -150,8 +156,7 @@ namespace TaleWorlds.MountAndBlade
         /// </summary>
         public IEnumerable<Agent> GetNearbyAllyAgents(Vec2 center, float radius, Team team)
         {
-            return _agents.Where(agent => agent.Team != null && !agent.Team.IsEnemyOf(team)
-                && (agent.Position.x - center.x) * (agent.Position.x - center.x) + (agent.Position.y - center.y) * (agent.Position.y - center.y) <= radius * radius).ToList();
+            return _agents.Where(agent => agent.Team != null && !agent.Team.IsEnemyOf(team) && agent.Position.AsVec2.Distance(center) <= radius).ToList();
         }
 
         /// <summary>
@@ -159,8 +164,7 @@ namespace TaleWorlds.MountAndBlade
         /// </summary>
         public int GetNearbyEnemyAgentCount(Team team, Vec2 position, float distance)
         {
-            return _agents.Count(agent => agent.Team != null && agent.Team.IsEnemyOf(team)
-                && (agent.Position.x - position.x) * (agent.Position.x - position.x) + (agent.Position.y - position.y) * (agent.Position.y - position.y) <= distance * distance);
+            return _agents.Count(agent => agent.Team != null && agent.Team.IsEnemyOf(team) && agent.Position.AsVec2.Distance(position) <= distance);
         }
 
         /// <summary>

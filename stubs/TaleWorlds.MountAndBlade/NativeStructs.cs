@@ -46,8 +46,6 @@ namespace TaleWorlds.MountAndBlade
     {
         None,
         Active,
-        Routed,
-        Unconscious,
         Killed,
         Deleted
     }

@@ -32,11 +32,8 @@ namespace TaleWorlds.MountAndBlade
 
     public abstract class UsableMachineAIBase
     {
-        protected readonly UsableMachine UsableMachine;
-
         protected UsableMachineAIBase(UsableMachine usableMachine)
         {
-            UsableMachine = usableMachine;
         }
     }
 

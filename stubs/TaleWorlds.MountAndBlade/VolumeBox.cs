@@ -17,7 +17,7 @@ namespace TaleWorlds.MountAndBlade
             return Mission.Current.Agents.Where(agent => IsPointIn(agent.Position) && predicate(agent)).ToList();
         }
 
-        public bool IsPointIn(Vec3 point)
+        private bool IsPointIn(Vec3 point)
         {
             MatrixFrame frame = GameEntity.GetGlobalFrame();
             Vec3 local = frame.rotation.TransformToLocal(point - frame.origin);
