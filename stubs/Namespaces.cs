@@ -1,5 +1,4 @@
 // Stand-in for namespaces that the parts import and that hold nothing they use.
-namespace Helpers { }
 namespace NetworkMessages.FromServer { }
 namespace TaleWorlds.CampaignSystem.Encounters { }
 namespace TaleWorlds.CampaignSystem.GameState { }

@@ -6,11 +6,8 @@ namespace TaleWorlds.Engine
     [AttributeUsage(AttributeTargets.Field)]
     public sealed class EditableScriptComponentVariableAttribute : Attribute
     {
-        public bool Visible { get; }
-
         public EditableScriptComponentVariableAttribute(bool visible)
         {
-            Visible = visible;
         }
     }
 }

@@ -11,8 +11,7 @@ namespace TaleWorlds.Engine
     {
         public enum ComponentType
         {
-            MetaMesh,
-            Light
+            MetaMesh
         }
 
         private readonly List<GameEntity> _children = new List<GameEntity>();
@@ -171,10 +170,6 @@ namespace TaleWorlds.Engine
             {
                 _metaMeshes.Add(metaMesh);
             }
-            else if (component is Light light)
-            {
-                _light = light;
-            }
         }
 
         public void AddMultiMesh(MetaMesh metaMesh, bool updateVisMask = true)
@@ -184,7 +179,7 @@ namespace TaleWorlds.Engine
 
         public int GetComponentCount(ComponentType componentType)
         {
-            return componentType == ComponentType.MetaMesh ? _metaMeshes.Count : (_light != null ? 1 : 0);
+            return _metaMeshes.Count;
         }
 
         public MetaMesh GetMetaMesh(int metaMeshIndex)

@@ -1,16 +1,13 @@
-// Stand-in for the engine's light: radius, intensity and colour.
+// Stand-in for the engine's light: intensity and colour.
 using TaleWorlds.Library;
 
 namespace TaleWorlds.Engine
 {
     public sealed class Light : GameEntityComponent
     {
-        private Light(float radius)
+        private Light()
         {
-            Radius = radius;
         }
-
-        public float Radius { get; }
 
         public float Intensity { get; set; }
 
@@ -18,7 +15,7 @@ namespace TaleWorlds.Engine
 
         public static Light CreatePointLight(float lightRadius)
         {
-            return new Light(lightRadius);
+            return new Light();
         }
     }
 }

@@ -22,11 +22,6 @@ namespace TaleWorlds.Engine
             return new Scene(isEditorScene);
         }
 
-        public bool IsEditorScene()
-        {
-            return _isEditorScene;
-        }
-
         public MatrixFrame LastFinalRenderCameraFrame { get; private set; } = MatrixFrame.Identity;
 
         public Vec3 LastFinalRenderCameraPosition

@@ -4,8 +4,7 @@ namespace TaleWorlds.Library
 {
     public enum ApplicationVersionGameType
     {
-        Singleplayer,
-        Multiplayer
+        Singleplayer
     }
 
     public struct ApplicationVersion

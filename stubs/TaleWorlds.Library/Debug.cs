@@ -8,9 +8,7 @@ namespace TaleWorlds.Library
         public enum DebugColor
         {
             White,
-            Red,
-            Green,
-            Yellow
+            Red
         }
 
         public static void Print(string message, int logLevel = 0, DebugColor color = DebugColor.White, ulong debugFilter = 17592186044416UL)

@@ -12,14 +12,8 @@ namespace TaleWorlds.Library
     [AttributeUsage(AttributeTargets.Method)]
     public sealed class EngineMethodAttribute : Attribute
     {
-        public string EngineMethodName { get; }
-
-        public bool IsDeprecated { get; }
-
         public EngineMethodAttribute(string engineMethodName, bool isDeprecated)
         {
-            EngineMethodName = engineMethodName;
-            IsDeprecated = isDeprecated;
         }
     }
 }

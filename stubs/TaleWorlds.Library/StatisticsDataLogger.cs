@@ -13,8 +13,6 @@ namespace TaleWorlds.Library
 
         public bool IsFiltered { get; set; }
 
-        internal StatisticsDataIdentifier Parent { get; set; }
-
         internal List<StatisticsDataIdentifier> Children { get; } = new List<StatisticsDataIdentifier>();
 
         internal int Count { get; set; }
@@ -31,7 +29,6 @@ namespace TaleWorlds.Library
     {
         public static void RegisterDataIdentifier(StatisticsDataIdentifier identifier, StatisticsDataIdentifier parent)
         {
-            identifier.Parent = parent;
             parent?.Children.Add(identifier);
         }
 
@@ -67,7 +64,6 @@ namespace TaleWorlds.Library
 
         private static int Write(StringBuilder builder, StatisticsDataIdentifier identifier, int depth)
         {
-            int lineIndex = builder.Length;
             int total = identifier.Count;
             StringBuilder children = new StringBuilder();
             foreach (StatisticsDataIdentifier child in identifier.Children)

@@ -13,10 +13,6 @@ namespace TaleWorlds.Library
             this.y = y;
         }
 
-        public float X => x;
-
-        public float Y => y;
-
         public float Distance(Vec2 v)
         {
             return (float)System.Math.Sqrt((x - v.x) * (x - v.x) + (y - v.y) * (y - v.y));

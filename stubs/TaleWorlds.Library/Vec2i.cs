@@ -1,16 +1,8 @@
-// Stand-in for the engine library's 2D integer vector.
+// Stand-in for the engine library's 2D integer vector, which crosses to native code unread by the
+// managed side.
 namespace TaleWorlds.Library
 {
     public struct Vec2i
     {
-        public int X;
-
-        public int Y;
-
-        public Vec2i(int x, int y)
-        {
-            X = x;
-            Y = y;
-        }
     }
 }

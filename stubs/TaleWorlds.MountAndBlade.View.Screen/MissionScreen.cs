@@ -21,7 +21,7 @@ namespace TaleWorlds.MountAndBlade.View.Screen
 
         public Camera CombatCamera { get; } = Camera.CreateCamera();
 
-        public ScreenLayer SceneLayer { get; } = new ScreenLayer(0, "SceneLayer");
+        private ScreenLayer SceneLayer { get; } = new ScreenLayer(0, "SceneLayer");
 
         protected internal override void OnInitialize()
         {
