@@ -106,7 +106,7 @@ namespace TroopHealthBar
                 item = new UnitStatusItemVM(agent);
                 Units.Add(item);
             }
-            var isEnemy = agent.Team != null && agent.Team.IsEnemyOf(Mission.Current?.PlayerTeam);
+            var isEnemy = IsEnemy(agent);
             var matchesBanner = isEnemy ? _config.EnemyBarMatchesWithBanner : _config.AllyBarMatchesWithBanner;
             uint fill, empty;
             if (matchesBanner && agent.Team != null)
@@ -128,10 +128,14 @@ namespace TroopHealthBar
             if (agent.IsMainAgent) return false;
             var distance = (agent.Position - _camera.Position).Length;
             if (distance > _config.DistanceCutOff) return false;
-            var isEnemy = agent.Team != null && agent.Team.IsEnemyOf(Mission.Current?.PlayerTeam);
-            return (isEnemy ? _config.EnemyHealthBars : _config.AllyHealthBars)
+            return (IsEnemy(agent) ? _config.EnemyHealthBars : _config.AllyHealthBars)
                    || (_config.HeroHealthBars && agent.Character != null && agent.Character.IsHero)
                    || _hitAgents.Contains(agent);
+        }
+
+        private static bool IsEnemy(Agent agent)
+        {
+            return agent.Team != null && agent.Team.IsEnemyOf(Mission.Current?.PlayerTeam);
         }
 
         private UnitStatusItemVM Find(Agent agent)

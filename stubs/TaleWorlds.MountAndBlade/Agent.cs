@@ -44,10 +44,6 @@ namespace TaleWorlds.MountAndBlade
         /// </summary>
         public Action OnMainAgentWieldedItemChange;
 
-        public Agent()
-        {
-        }
-
         /// <summary>
         /// An agent of that character (none for a mount) in that team, at full health.
         /// </summary>

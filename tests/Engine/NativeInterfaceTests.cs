@@ -52,7 +52,7 @@ namespace Tests.Engine
         [Fact]
         public void AgentCallsPassAndResolveManagedIds()
         {
-            Agent enemy = new Agent();
+            Agent enemy = new Agent(null, null);
             int sentId = -1;
             ScriptingInterfaceOfIMBAgent.call_GetImmediateEnemyDelegate = agentPointer => agentPointer == (UIntPtr)5 ? enemy.GetManagedId() : 0;
             ScriptingInterfaceOfIMBAgent.call_SetMonoObjectDelegate = (agentPointer, monoObject) => sentId = monoObject;
@@ -101,7 +101,7 @@ namespace Tests.Engine
         public void MissionCallsMarshalIdsArraysAndSeveralStrings()
         {
             Mission mission = new Mission();
-            Agent agent = new Agent();
+            Agent agent = new Agent(null, null);
             ScriptingInterfaceOfIMBMission.call_CreateMissionDelegate = missionId => (UIntPtr)(uint)missionId;
             ScriptingInterfaceOfIMBMission.call_FindAgentWithIndexDelegate = (missionPointer, index) => index == 3 ? agent.GetManagedId() : 0;
             ScriptingInterfaceOfIMBMission.call_GetAverageMoraleOfAgentsDelegate = (missionPointer, agentCount, agentIndices) =>
