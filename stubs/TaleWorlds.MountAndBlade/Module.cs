@@ -92,9 +92,7 @@ namespace TaleWorlds.MountAndBlade
         /// </summary>
         public IEnumerable<InitialStateOption> GetInitialStateOptions()
         {
-            List<InitialStateOption> options = new List<InitialStateOption>(_initialStateOptions);
-            options.Sort((x, y) => x.OrderIndex.CompareTo(y.OrderIndex));
-            return options;
+            return _initialStateOptions.OrderBy(option => option.OrderIndex).ToList();
         }
 
         /// <summary>
