@@ -28,7 +28,6 @@ namespace TaleWorlds.MountAndBlade
 
         public enum ControllerType
         {
-            None,
             AI,
             Player
         }

@@ -44,7 +44,6 @@ namespace TaleWorlds.MountAndBlade
 
     public enum AgentState
     {
-        None,
         Active,
         Killed,
         Deleted
