@@ -8,7 +8,7 @@ using TaleWorlds.Library;
 
 namespace TaleWorlds.MountAndBlade
 {
-    public partial class Agent : DotNetObject, IFocusable
+    public class Agent : DotNetObject, IFocusable
     {
         public enum UsageDirection
         {
@@ -28,7 +28,6 @@ namespace TaleWorlds.MountAndBlade
 
         public enum ControllerType
         {
-            None,
             AI,
             Player
         }
@@ -39,16 +38,10 @@ namespace TaleWorlds.MountAndBlade
 
         private ControllerType _controller;
 
-        private float _maximumSpeedLimit = -1f;
-
         /// <summary>
         /// Called when the main agent wields another item.
         /// </summary>
         public Action OnMainAgentWieldedItemChange;
-
-        public Agent()
-        {
-        }
 
         /// <summary>
         /// An agent of that character (none for a mount) in that team, at full health.
@@ -133,11 +126,11 @@ namespace TaleWorlds.MountAndBlade
         }
 
         /// <summary>
-        /// Caps the agent's speed; -1 takes the cap off.
+        /// Caps the agent's speed; the stand-in moves no agent (the host places them), so there is
+        /// nothing to cap.
         /// </summary>
         public void SetMaximumSpeedLimit(float maximumSpeedLimit, bool isMultiplier)
         {
-            _maximumSpeedLimit = maximumSpeedLimit;
         }
     }
 }

@@ -44,10 +44,7 @@ namespace TaleWorlds.MountAndBlade
 
     public enum AgentState
     {
-        None,
         Active,
-        Routed,
-        Unconscious,
         Killed,
         Deleted
     }
