@@ -5,7 +5,7 @@ namespace MCM.Abstractions.Attributes.v2
 {
     public sealed class SettingPropertyBoolAttribute : BaseSettingPropertyAttribute
     {
-        public SettingPropertyBoolAttribute(string displayName) : base(displayName)
+        public SettingPropertyBoolAttribute(string displayName)
         {
         }
     }

@@ -7,15 +7,12 @@ namespace MCM.Abstractions.Attributes
     [AttributeUsage(AttributeTargets.Property)]
     public sealed class SettingPropertyGroupAttribute : Attribute
     {
-        public string GroupName { get; private set; }
-
         public bool IsMainToggle { get; set; }
 
         public int GroupOrder { get; set; }
 
         public SettingPropertyGroupAttribute(string groupName)
         {
-            GroupName = groupName;
         }
     }
 }

@@ -38,11 +38,14 @@ namespace TaleWorlds.CampaignSystem.GameMenus
                 MenuOptions.Add(new GameMenuOption(optionNode.Attributes["id"].Value, new TextObject(optionNode.Attributes["text"].Value),
                     Callback<GameMenuOption.OnConditionDelegate>(typeOfGameMenusCallbacks, optionNode.Attributes["on_condition"]?.Value),
                     Callback<GameMenuOption.OnConsequenceDelegate>(typeOfGameMenusCallbacks, optionNode.Attributes["on_consequence"]?.Value),
-                    optionNode.Attributes["is_leave"]?.Value == "true", optionNode.Attributes["is_repeatable"]?.Value == "true"));
+                    optionNode.Attributes["is_repeatable"]?.Value == "true"));
             }
         }
 
-        private static T Callback<T>(Type type, string methodName) where T : Delegate
+        /// <summary>
+        /// The public static method of the type with the name, as a callback (null without a name).
+        /// </summary>
+        internal static T Callback<T>(Type type, string methodName) where T : Delegate
         {
             return methodName == null ? null : (T)Delegate.CreateDelegate(typeof(T), type.GetMethod(methodName, BindingFlags.Public | BindingFlags.Static));
         }

@@ -27,17 +27,14 @@ namespace TaleWorlds.CampaignSystem.GameMenus
 
         public OnConsequenceDelegate OnConsequence { get; private set; }
 
-        public bool IsLeave { get; private set; }
-
         public bool IsRepeatable { get; private set; }
 
-        public GameMenuOption(string idString, TextObject text, OnConditionDelegate condition, OnConsequenceDelegate consequence, bool isLeave, bool isRepeatable)
+        public GameMenuOption(string idString, TextObject text, OnConditionDelegate condition, OnConsequenceDelegate consequence, bool isRepeatable)
         {
             IdString = idString;
             Text = text;
             OnCondition = condition;
             OnConsequence = consequence;
-            IsLeave = isLeave;
             IsRepeatable = isRepeatable;
         }
     }

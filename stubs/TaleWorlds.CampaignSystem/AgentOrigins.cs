@@ -1,5 +1,5 @@
-// Stand-in for the origins of mission agents drawn from campaign parties: the troop and the party it
-// comes from (a simple origin, a party's troop, a troop of a group of parties).
+// Stand-in for the origins of mission agents drawn from campaign parties: the party the troop comes
+// from (a simple origin, a party's troop, a troop of a group of parties).
 using TaleWorlds.Core;
 
 namespace TaleWorlds.CampaignSystem
@@ -8,11 +8,8 @@ namespace TaleWorlds.CampaignSystem
     {
         public SimpleAgentOrigin(BasicCharacterObject character, PartyBase party = null)
         {
-            Troop = character;
             Party = party;
         }
-
-        public BasicCharacterObject Troop { get; private set; }
 
         public PartyBase Party { get; private set; }
     }
@@ -22,10 +19,7 @@ namespace TaleWorlds.CampaignSystem
         public PartyAgentOrigin(PartyBase partyBase, CharacterObject characterObject)
         {
             Party = partyBase;
-            Troop = characterObject;
         }
-
-        public BasicCharacterObject Troop { get; private set; }
 
         public PartyBase Party { get; private set; }
     }
@@ -35,10 +29,7 @@ namespace TaleWorlds.CampaignSystem
         public PartyGroupAgentOrigin(PartyBase party, CharacterObject troop)
         {
             Party = party;
-            Troop = troop;
         }
-
-        public BasicCharacterObject Troop { get; private set; }
 
         public PartyBase Party { get; private set; }
     }

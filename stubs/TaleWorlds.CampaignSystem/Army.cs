@@ -24,8 +24,6 @@ namespace TaleWorlds.CampaignSystem
 
         public MobileParty LeaderParty { get; private set; }
 
-        public ArmyTypes ArmyType { get; private set; }
-
         public List<MobileParty> Parties { get; } = new List<MobileParty>();
 
         public IMapPoint AiBehaviorObject { get; set; }
@@ -50,7 +48,6 @@ namespace TaleWorlds.CampaignSystem
         {
             Kingdom = kingdom;
             LeaderParty = leaderParty;
-            ArmyType = armyType;
             ArmyOwner = armyOwner;
             AiBehaviorObject = targetSettlement;
         }

@@ -68,7 +68,7 @@ namespace TaleWorlds.CampaignSystem
 
         public void AddGameMenuOption(string menuId, string optionId, string optionText, GameMenuOption.OnConditionDelegate condition, GameMenuOption.OnConsequenceDelegate consequence, bool isLeave = false, int index = -1, bool isRepeatable = false)
         {
-            _gameMenuManager.AddGameMenuOption(menuId, new GameMenuOption(optionId, new TaleWorlds.Localization.TextObject(optionText), condition, consequence, isLeave, isRepeatable), index);
+            _gameMenuManager.AddGameMenuOption(menuId, new GameMenuOption(optionId, new TaleWorlds.Localization.TextObject(optionText), condition, consequence, isRepeatable), index);
         }
     }
 }

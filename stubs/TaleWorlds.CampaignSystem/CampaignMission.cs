@@ -24,18 +24,11 @@ namespace TaleWorlds.CampaignSystem
 
         public static ICampaignMission Current { get; private set; }
 
-        public string SceneName { get; private set; }
-
-        private CampaignMission(string sceneName)
-        {
-            SceneName = sceneName;
-        }
-
         internal static IMission OpenMission(string scene)
         {
             CampaignEvents.BeforeMissionOpenedEvent.Invoke();
             Console.WriteLine("Mission: " + scene);
-            CampaignMission mission = new CampaignMission(scene);
+            CampaignMission mission = new CampaignMission();
             Current = mission;
             return mission;
         }

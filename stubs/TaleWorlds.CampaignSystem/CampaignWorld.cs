@@ -52,7 +52,7 @@ namespace TaleWorlds.CampaignSystem
             playerClan.Leader = mainHero;
             ItemObject helmet = CreateItem(objectManager, "nasal_helmet", "Nasal Helmet", ItemObject.ItemTypeEnum.HeadArmor);
             helmet.MultiMeshName = "nasal_helmet";
-            helmet.ArmorComponent = new ArmorComponent(ArmorComponent.HairCoverTypes.All, ArmorComponent.BeardCoverTypes.Type1);
+            helmet.ArmorComponent = new ArmorComponent(ArmorComponent.HairCoverTypes.All, ArmorComponent.BeardCoverTypes.All);
             Equipment heroEquipment = new Equipment();
             heroEquipment[EquipmentIndex.Head] = new EquipmentElement(helmet);
             mainHero.CharacterObject.AddEquipment(heroEquipment);
@@ -112,7 +112,6 @@ namespace TaleWorlds.CampaignSystem
             new Hideout(hideout);
             MobileParty looters = objectManager.RegisterObject(new MobileParty("looter_party") { Name = new TextObject("Looters"), ActualClan = bandits, Position2D = hideout.Position2D, CurrentSettlement = hideout });
             looters.MemberRoster.AddToCounts(objectManager.GetObject<CharacterObject>("looter"), 8);
-            mainParty.Name = new TextObject("Arin's Party");
             MobileParty lordParty = objectManager.RegisterObject(new MobileParty("veren_party") { Name = new TextObject("Veren's Party"), Position2D = otherTown.Position2D });
             lordParty.MemberRoster.AddToCounts(otherLeader.CharacterObject, 1);
             lordParty.MemberRoster.AddToCounts(footman, 30);

@@ -74,11 +74,6 @@ namespace TaleWorlds.CampaignSystem
             Name = name;
         }
 
-        public override TextObject GetName()
-        {
-            return Name;
-        }
-
         internal void AddHero(Hero hero)
         {
             _heroes.Add(hero);

@@ -12,9 +12,7 @@ namespace TaleWorlds.CampaignSystem
     {
         public enum CharacterStates
         {
-            NotSpawned,
             Active,
-            Fugitive,
             Dead
         }
 
@@ -237,11 +235,6 @@ namespace TaleWorlds.CampaignSystem
             characterObject.HeroObject = this;
             HeroDeveloper = new HeroDeveloper(this);
             HeroState = CharacterStates.Active;
-        }
-
-        public override TextObject GetName()
-        {
-            return Name;
         }
 
         public void ChangeState(CharacterStates newState)

@@ -9,11 +9,6 @@ namespace TaleWorlds.CampaignSystem
     {
         private readonly List<ItemRosterElement> _elements = new List<ItemRosterElement>();
 
-        public int Count
-        {
-            get { return _elements.Count; }
-        }
-
         /// <summary>
         /// The entries as they are when the walk starts, so that a walk may change the amounts.
         /// </summary>

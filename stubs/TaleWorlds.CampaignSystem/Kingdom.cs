@@ -52,10 +52,5 @@ namespace TaleWorlds.CampaignSystem
         {
             Name = name;
         }
-
-        public override TextObject GetName()
-        {
-            return Name;
-        }
     }
 }

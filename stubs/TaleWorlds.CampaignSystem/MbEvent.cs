@@ -48,17 +48,6 @@ namespace TaleWorlds.CampaignSystem
         }
     }
 
-    public class MbEvent<T1, T2> : MbEventBase<Action<T1, T2>>
-    {
-        public void Invoke(T1 t1, T2 t2)
-        {
-            foreach (Action<T1, T2> action in Listeners())
-            {
-                action(t1, t2);
-            }
-        }
-    }
-
     public class MbEvent<T1, T2, T3> : MbEventBase<Action<T1, T2, T3>>
     {
         public void Invoke(T1 t1, T2 t2, T3 t3)

@@ -5,13 +5,6 @@ namespace TaleWorlds.CampaignSystem
 {
     public class PartyThinkParams
     {
-        public MobileParty MobilePartyOf { get; private set; }
-
         public Dictionary<AIBehaviorTuple, float> AIBehaviorScores { get; } = new Dictionary<AIBehaviorTuple, float>();
-
-        public PartyThinkParams(MobileParty mobileParty)
-        {
-            MobilePartyOf = mobileParty;
-        }
     }
 }

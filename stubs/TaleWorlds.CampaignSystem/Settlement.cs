@@ -121,11 +121,6 @@ namespace TaleWorlds.CampaignSystem
             Party = new PartyBase(this);
         }
 
-        public override TextObject GetName()
-        {
-            return Name;
-        }
-
         public T GetComponent<T>() where T : class
         {
             return (Town as T) ?? (Village as T) ?? (Hideout as T);

@@ -3,11 +3,5 @@ namespace TaleWorlds.CampaignSystem
 {
     public class SiegeEvent
     {
-        public Settlement BesiegedSettlement { get; private set; }
-
-        public SiegeEvent(Settlement besiegedSettlement)
-        {
-            BesiegedSettlement = besiegedSettlement;
-        }
     }
 }

@@ -12,14 +12,6 @@ namespace TaleWorlds.CampaignSystem
 
         public int Xp { get; private set; }
 
-        public TroopRosterElement(CharacterObject character, int number)
-        {
-            Character = character;
-            Number = number;
-            WoundedNumber = 0;
-            Xp = 0;
-        }
-
         public TroopRosterElement(CharacterObject character, int number, int woundedNumber, int xp)
         {
             Character = character;

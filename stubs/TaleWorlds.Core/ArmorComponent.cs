@@ -11,20 +11,12 @@ namespace TaleWorlds.Core
         public enum HairCoverTypes
         {
             None,
-            Type1,
-            Type2,
-            Type3,
-            Type4,
             All
         }
 
         public enum BeardCoverTypes
         {
             None,
-            Type1,
-            Type2,
-            Type3,
-            Type4,
             All
         }
 

@@ -36,10 +36,6 @@ namespace TaleWorlds.Core
             get { return _equipments.FirstOrDefault(equipment => !equipment.IsCivilian) ?? new Equipment(); }
         }
 
-        public BasicCharacterObject()
-        {
-        }
-
         public BasicCharacterObject(string stringId) : base(stringId)
         {
         }

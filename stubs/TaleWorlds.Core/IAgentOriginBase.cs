@@ -3,6 +3,5 @@ namespace TaleWorlds.Core
 {
     public interface IAgentOriginBase
     {
-        BasicCharacterObject Troop { get; }
     }
 }

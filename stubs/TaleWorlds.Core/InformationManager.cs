@@ -1,6 +1,6 @@
 // Stand-in for the game's message service: each message goes to the listeners the screen
 // registers and, as the stand-in renderer, to standard output as a plain line. An inquiry is
-// printed the same way and kept until the player answers it or it is hidden; a tooltip likewise.
+// printed the same way and kept until the player answers it or it is hidden; a tooltip is printed.
 using System;
 using System.Collections.Generic;
 
@@ -41,6 +41,11 @@ namespace TaleWorlds.Core
         public static void ShowInquiry(InquiryData data, bool pauseGameActiveState = false)
         {
             ShownInquiry = data;
+            Print(data);
+        }
+
+        private static void Print(InquiryData data)
+        {
             Console.WriteLine("Inquiry: " + data.TitleText + " - " + data.Text + " [" + (data.IsAffirmativeOptionShown ? data.AffirmativeText : "") + "/" + (data.IsNegativeOptionShown ? data.NegativeText : "") + "]");
         }
 
@@ -57,23 +62,19 @@ namespace TaleWorlds.Core
         public static void ShowTextInquiry(TextInquiryData textData, bool pauseGameActiveState = false)
         {
             ShownTextInquiry = textData;
-            Console.WriteLine("Inquiry: " + textData.TitleText + " - " + textData.Text + " [" + (textData.IsAffirmativeOptionShown ? textData.AffirmativeText : "") + "/" + (textData.IsNegativeOptionShown ? textData.NegativeText : "") + "]");
+            Print(textData);
         }
-
-        /// <summary>
-        /// What the tooltip shown describes, until it is hidden.
-        /// </summary>
-        public static object[] ShownTooltip { get; private set; }
 
         public static void AddTooltipInformation(Type type, params object[] args)
         {
-            ShownTooltip = args;
             Console.WriteLine("Tooltip: " + type.Name + " " + string.Join(", ", args));
         }
 
+        /// <summary>
+        /// Hides the tooltip shown; its printed line stays.
+        /// </summary>
         public static void HideInformations()
         {
-            ShownTooltip = null;
         }
 
         public static void HideInquiry()

@@ -1,4 +1,4 @@
-// Stand-in for one message line shown to the player.
+// Stand-in for one message line shown to the player (printed in plain text, without its colour).
 using TaleWorlds.Library;
 
 namespace TaleWorlds.Core
@@ -7,17 +7,13 @@ namespace TaleWorlds.Core
     {
         public string Information { get; set; }
 
-        public Color Color { get; set; }
-
         public InformationMessage(string information)
-            : this(information, new Color(1f, 1f, 1f))
-        {
-        }
-
-        public InformationMessage(string information, Color color)
         {
             Information = information;
-            Color = color;
+        }
+
+        public InformationMessage(string information, Color color) : this(information)
+        {
         }
     }
 }

@@ -1,5 +1,5 @@
-// Stand-in for one element of a multi-selection question: the object it stands for, its title and
-// image.
+// Stand-in for one element of a multi-selection question: the object it stands for, its title (its
+// image is not drawn here).
 namespace TaleWorlds.Core
 {
     public class InquiryElement
@@ -8,13 +8,10 @@ namespace TaleWorlds.Core
 
         public string Title { get; private set; }
 
-        public ImageIdentifier ImageIdentifier { get; private set; }
-
         public InquiryElement(object identifier, string title, ImageIdentifier imageIdentifier)
         {
             Identifier = identifier;
             Title = title;
-            ImageIdentifier = imageIdentifier;
         }
     }
 }

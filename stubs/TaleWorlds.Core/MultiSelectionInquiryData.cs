@@ -1,5 +1,5 @@
-// Stand-in for a question that lets the player pick among elements: its texts, elements, how many
-// may be picked, and the actions that receive the picked elements.
+// Stand-in for a question that lets the player pick among elements: its title and description, its
+// elements, how many may be picked, and the actions that receive the picked elements.
 using System;
 using System.Collections.Generic;
 
@@ -13,13 +13,7 @@ namespace TaleWorlds.Core
 
         public List<InquiryElement> InquiryElements { get; private set; }
 
-        public bool IsExitShown { get; private set; }
-
         public int MaxSelectableOptionCount { get; private set; }
-
-        public string AffirmativeText { get; private set; }
-
-        public string NegativeText { get; private set; }
 
         public Action<List<InquiryElement>> AffirmativeAction { get; private set; }
 
@@ -30,10 +24,7 @@ namespace TaleWorlds.Core
             TitleText = titleText;
             DescriptionText = descriptionText;
             InquiryElements = inquiryElements;
-            IsExitShown = isExitShown;
             MaxSelectableOptionCount = maxSelectableOptionCount;
-            AffirmativeText = affirmativeText;
-            NegativeText = negativeText;
             AffirmativeAction = affirmativeAction;
             NegativeAction = negativeAction;
         }

@@ -1,18 +1,12 @@
-// Stand-in for the kinds of siege engine, known by id.
+// Stand-in for the kinds of siege engine.
 namespace TaleWorlds.Core
 {
     public sealed class SiegeEngineType
     {
-        public SiegeEngineType(string stringId)
-        {
-            StringId = stringId;
-        }
-
-        public string StringId { get; }
     }
 
     public static class DefaultSiegeEngineTypes
     {
-        public static SiegeEngineType Trebuchet { get; } = new SiegeEngineType("trebuchet");
+        public static SiegeEngineType Trebuchet { get; } = new SiegeEngineType();
     }
 }

@@ -16,7 +16,7 @@ namespace Tests.Sandbox
         /// </summary>
         private static PartyThinkParams Decide(MobileParty mobileParty, MobileParty targetParty)
         {
-            PartyThinkParams p = new PartyThinkParams(mobileParty);
+            PartyThinkParams p = new PartyThinkParams();
             typeof(AiJoinNearbyMapEventBehavior).GetMethod("CheckJoiningMapEvent", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { p, mobileParty, targetParty });
             return p;
         }

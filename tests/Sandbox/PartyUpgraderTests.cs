@@ -57,7 +57,7 @@ namespace Tests.Sandbox
                 new PartyUpgrader().UpgradeReadyTroops(PartyBase.MainParty);
                 Assert.Equal(4, Members.GetTroopCount(Troop("knight")));
                 Assert.Equal(1, Members.GetTroopCount(Troop("squire")));
-                Assert.Equal(0, MobileParty.MainParty.ItemRoster.Count);
+                Assert.Empty(MobileParty.MainParty.ItemRoster);
             }
         }
     }
