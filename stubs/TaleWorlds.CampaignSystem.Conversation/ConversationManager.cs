@@ -6,7 +6,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Xml;
 using TaleWorlds.CampaignSystem.GameMenus;
 using TaleWorlds.Core;
@@ -29,7 +28,10 @@ namespace TaleWorlds.CampaignSystem.Conversation
 
         public MobileParty ConversationParty { get; private set; }
 
-        public IAgent OneToOneConversationAgent { get; private set; }
+        /// <summary>
+        /// The agent talked to in a mission; a conversation on the map has none.
+        /// </summary>
+        public IAgent OneToOneConversationAgent { get; }
 
         public bool IsConversationInProgress { get; private set; }
 
@@ -67,14 +69,9 @@ namespace TaleWorlds.CampaignSystem.Conversation
             foreach (XmlNode node in document.SelectNodes("Conversations/Line"))
             {
                 AddDialogLine(new ConversationSentence(node.Attributes["id"].Value, node.Attributes["input"].Value, node.Attributes["output"].Value, new TextObject(node.Attributes["text"].Value), node.Attributes["is_player"]?.Value == "true", node.Attributes["is_repeatable"]?.Value == "true", XmlHelper.ReadInt(node, "priority"),
-                    Callback<ConversationSentence.OnConditionDelegate>(typeOfConversationCallbacks, node.Attributes["on_condition"]?.Value),
-                    Callback<ConversationSentence.OnConsequenceDelegate>(typeOfConversationCallbacks, node.Attributes["on_consequence"]?.Value)));
+                    GameMenu.Callback<ConversationSentence.OnConditionDelegate>(typeOfConversationCallbacks, node.Attributes["on_condition"]?.Value),
+                    GameMenu.Callback<ConversationSentence.OnConsequenceDelegate>(typeOfConversationCallbacks, node.Attributes["on_consequence"]?.Value)));
             }
-        }
-
-        private static T Callback<T>(Type type, string methodName) where T : Delegate
-        {
-            return methodName == null ? null : (T)Delegate.CreateDelegate(typeof(T), type.GetMethod(methodName, BindingFlags.Public | BindingFlags.Static));
         }
 
         /// <summary>
@@ -106,7 +103,6 @@ namespace TaleWorlds.CampaignSystem.Conversation
             _curOptions.Clear();
             OneToOneConversationCharacter = null;
             ConversationParty = null;
-            OneToOneConversationAgent = null;
             Campaign.Current.CurrentConversationContext = ConversationContext.Default;
             string nextMenu = Campaign.Current.GameMenuManager.NextMenu;
             if (nextMenu != null)

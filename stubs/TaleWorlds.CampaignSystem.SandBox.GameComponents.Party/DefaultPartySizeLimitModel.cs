@@ -1,7 +1,6 @@
 // Stand-in for the sandbox's party size model: a plain 100 members for every party.
 using System.Runtime.CompilerServices;
 using TaleWorlds.CampaignSystem.ComponentInterfaces;
-using TaleWorlds.Localization;
 
 namespace TaleWorlds.CampaignSystem.SandBox.GameComponents.Party
 {
@@ -17,7 +16,7 @@ namespace TaleWorlds.CampaignSystem.SandBox.GameComponents.Party
         [MethodImpl(MethodImplOptions.NoInlining)]
         private int CalculateMobilePartyMemberSizeLimit(MobileParty party, StatExplainer explanation)
         {
-            ExplainedNumber result = new ExplainedNumber(BaseMemberSizeLimit, explanation, new TextObject("Base"));
+            ExplainedNumber result = new ExplainedNumber(BaseMemberSizeLimit, explanation);
             return (int)result.ResultNumber;
         }
     }

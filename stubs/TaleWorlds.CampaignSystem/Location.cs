@@ -14,7 +14,7 @@ namespace TaleWorlds.CampaignSystem
         }
 
         /// <summary>
-        /// The scene at an upgrade level, named as LocationComplex.GetScene names it.
+        /// The scene at an upgrade level, named after the settlement.
         /// </summary>
         public string GetSceneName(int upgradeLevel)
         {

@@ -26,7 +26,7 @@ namespace TaleWorlds.CampaignSystem
         /// </summary>
         public string GetScene(string stringId, int upgradeLevel)
         {
-            return _settlement.StringId + "_" + stringId + "_" + upgradeLevel;
+            return GetLocationWithId(stringId).GetSceneName(upgradeLevel);
         }
     }
 }

@@ -48,7 +48,7 @@ namespace TaleWorlds.CampaignSystem
 
         public BattleSideEnum OpponentSide
         {
-            get { return Side == BattleSideEnum.Attacker ? BattleSideEnum.Defender : BattleSideEnum.Attacker; }
+            get { return Side.GetOppositeSide(); }
         }
 
         public bool IsMobile

@@ -125,9 +125,9 @@ namespace TaleWorlds.CampaignSystem
 
         public IEnumerator<TroopRosterElement> GetEnumerator()
         {
-            foreach (KeyValuePair<CharacterObject, int> element in _elements)
+            for (int i = 0; i < _elements.Count; i++)
             {
-                yield return new TroopRosterElement(element.Key, element.Value, _wounded.GetValueOrDefault(element.Key), _xp.GetValueOrDefault(element.Key));
+                yield return GetElementCopyAtIndex(i);
             }
         }
 

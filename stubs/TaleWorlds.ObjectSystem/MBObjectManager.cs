@@ -32,17 +32,24 @@ namespace TaleWorlds.ObjectSystem
             return records;
         }
 
+        /// <summary>
+        /// The object takes the next numeric id and is kept under the type and its string id.
+        /// </summary>
+        private T Keep<T>(Type type, T obj) where T : MBObjectBase
+        {
+            obj.Id = new MBGUID(++_lastId);
+            obj.IsRegistered = true;
+            RecordsOf(type)[obj.StringId] = obj;
+            return obj;
+        }
+
         public T RegisterObject<T>(T obj) where T : MBObjectBase
         {
-            Dictionary<string, MBObjectBase> records = RecordsOf(typeof(T));
-            if (records.ContainsKey(obj.StringId))
+            if (RecordsOf(typeof(T)).ContainsKey(obj.StringId))
             {
                 throw new MBIllegalRegisterException();
             }
-            obj.Id = new MBGUID(++_lastId);
-            obj.IsRegistered = true;
-            records[obj.StringId] = obj;
-            obj.AfterRegister();
+            Keep(typeof(T), obj).AfterRegister();
             return obj;
         }
 
@@ -84,8 +91,7 @@ namespace TaleWorlds.ObjectSystem
         /// </summary>
         public T CreateObject<T>(string objectName) where T : MBObjectBase, new()
         {
-            T obj = new T { StringId = objectName, Id = new MBGUID(++_lastId), IsRegistered = true };
-            RecordsOf(typeof(T))[objectName] = obj;
+            T obj = Keep(typeof(T), new T { StringId = objectName });
             obj.AfterRegister();
             return obj;
         }
@@ -110,13 +116,9 @@ namespace TaleWorlds.ObjectSystem
                     continue;
                 }
                 string id = node.Attributes["id"].Value;
-                Dictionary<string, MBObjectBase> records = RecordsOf(type);
-                if (!records.TryGetValue(id, out MBObjectBase obj))
+                if (!RecordsOf(type).TryGetValue(id, out MBObjectBase obj))
                 {
-                    obj = (MBObjectBase)Activator.CreateInstance(type, id);
-                    obj.Id = new MBGUID(++_lastId);
-                    obj.IsRegistered = true;
-                    records[id] = obj;
+                    obj = Keep(type, (MBObjectBase)Activator.CreateInstance(type, id));
                 }
                 obj.Deserialize(this, node);
             }
