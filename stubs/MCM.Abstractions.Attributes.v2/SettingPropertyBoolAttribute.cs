@@ -1,6 +1,4 @@
 // Stand-in for the mod settings library's on/off setting.
-using MCM.Abstractions.Attributes;
-
 namespace MCM.Abstractions.Attributes.v2
 {
     public sealed class SettingPropertyBoolAttribute : BaseSettingPropertyAttribute

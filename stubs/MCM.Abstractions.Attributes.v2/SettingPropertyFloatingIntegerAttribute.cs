@@ -1,6 +1,4 @@
 // Stand-in for the mod settings library's decimal setting, with its range and display format.
-using MCM.Abstractions.Attributes;
-
 namespace MCM.Abstractions.Attributes.v2
 {
     public sealed class SettingPropertyFloatingIntegerAttribute : BaseSettingPropertyAttribute

@@ -1,5 +1,5 @@
-// Stand-in for a game menu (town, arena, back streets, ...): its text, what runs when it opens and
-// its options, read from the game menu data with the callbacks named there; the static calls open
+// Stand-in for a game menu (town, arena, back streets, ...): what runs when it opens and its
+// options, read from the game menu data with the callbacks named there; the static calls open
 // a menu in the campaign's game menu manager or leave it.
 using System;
 using System.Collections.Generic;
@@ -16,8 +16,6 @@ namespace TaleWorlds.CampaignSystem.GameMenus
 
         public List<GameMenuOption> MenuOptions { get; } = new List<GameMenuOption>();
 
-        public TextObject Text { get; internal set; }
-
         public OnInitDelegate OnInit { get; internal set; }
 
         public GameMenu(string stringId) : base(stringId)
@@ -25,13 +23,12 @@ namespace TaleWorlds.CampaignSystem.GameMenus
         }
 
         /// <summary>
-        /// Reads the menu's text, its on_init and its options (each with its on_condition and
+        /// Reads the menu's on_init and its options (each with its on_condition and
         /// on_consequence), the callbacks named by static methods of the callbacks' type.
         /// </summary>
         public override void Deserialize(MBObjectManager objectManager, XmlNode node, Type typeOfGameMenusCallbacks)
         {
             base.Deserialize(objectManager, node, typeOfGameMenusCallbacks);
-            Text = new TextObject(node.Attributes["text"].Value);
             OnInit = Callback<OnInitDelegate>(typeOfGameMenusCallbacks, node.Attributes["on_init"]?.Value);
             foreach (XmlNode optionNode in node.SelectNodes("MenuOptions/MenuOption"))
             {

@@ -5,7 +5,6 @@
 using System;
 using System.Collections.Generic;
 using System.Xml;
-using TaleWorlds.Localization;
 using TaleWorlds.ObjectSystem;
 
 namespace TaleWorlds.CampaignSystem.GameMenus
@@ -41,11 +40,9 @@ namespace TaleWorlds.CampaignSystem.GameMenus
             }
         }
 
-        public void AddGameMenu(string menuId, TextObject menuText, GameMenu.OnInitDelegate initDelegate)
+        public void AddGameMenu(string menuId, GameMenu.OnInitDelegate initDelegate)
         {
-            GameMenu menu = GetGameMenu(menuId);
-            menu.Text = menuText;
-            menu.OnInit = initDelegate;
+            GetGameMenu(menuId).OnInit = initDelegate;
         }
 
         public void SetNextMenu(string menuId)

@@ -41,7 +41,7 @@ namespace TaleWorlds.CampaignSystem
 
         public void AddGameMenu(string menuId, string menuText, GameMenu.OnInitDelegate initDelegate)
         {
-            _gameMenuManager.AddGameMenu(menuId, new TaleWorlds.Localization.TextObject(menuText), initDelegate);
+            _gameMenuManager.AddGameMenu(menuId, initDelegate);
         }
 
         public ConversationSentence AddDialogLine(string id, string inputToken, string outputToken, string text, ConversationSentence.OnConditionDelegate conditionDelegate, ConversationSentence.OnConsequenceDelegate consequenceDelegate, int priority = 100)

@@ -6,15 +6,7 @@ namespace TaleWorlds.Core
     public static class Extensions
     {
         /// <summary>
-        /// An element at a random index.
-        /// </summary>
-        public static T GetRandomElement<T>(this T[] e)
-        {
-            return e[MBRandom.RandomInt(e.Length)];
-        }
-
-        /// <summary>
-        /// An element at a random index; the default value for an empty list.
+        /// An element at a random index (of a list or an array); the default value for an empty one.
         /// </summary>
         public static T GetRandomElement<T>(this IReadOnlyList<T> list)
         {
