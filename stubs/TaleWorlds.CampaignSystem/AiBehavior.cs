@@ -3,12 +3,7 @@ namespace TaleWorlds.CampaignSystem
 {
     public enum AiBehavior
     {
-        None,
-        Hold,
-        EngageParty,
-        DefendSettlement,
-        BesiegeSettlement,
-        RaidSettlement
+        EngageParty
     }
 
     public struct AIBehaviorTuple

@@ -1,5 +1,5 @@
 // Stand-in for a party moving on the campaign map: its name, rosters, leader, clan and army, the
-// settlement it is in, where it is and what it is told to do, its wages.
+// settlement it is in, where it is, its wages.
 using System.Collections.Generic;
 using System.Linq;
 using TaleWorlds.Library;
@@ -145,19 +145,6 @@ namespace TaleWorlds.CampaignSystem
             }
         }
 
-        public AiBehavior DefaultBehavior { get; private set; }
-
-        public Settlement TargetSettlement { get; private set; }
-
-        public float AttackInitiative { get; private set; } = 1f;
-
-        public float AvoidInitiative { get; private set; } = 1f;
-
-        /// <summary>
-        /// The hours for which the party leaves the main party alone.
-        /// </summary>
-        public int DoNotAttackMainPartyHours { get; private set; }
-
         /// <summary>
         /// The active parties within the radius of a position.
         /// </summary>
@@ -171,41 +158,32 @@ namespace TaleWorlds.CampaignSystem
             Party.AddElementToMemberRoster(element, numberToAdd, insertAtFront);
         }
 
+        /// <summary>
+        /// The orders given to the party (leave the main party alone, its initiative, where to move);
+        /// no party AI runs on the stand-in map, so none is kept.
+        /// </summary>
         public void SetDoNotAttackMainParty(int hours)
         {
-            DoNotAttackMainPartyHours = hours;
         }
 
         public void SetInititave(float attackInitiative, float avoidInitiative, float hoursUntilReset)
         {
-            AttackInitiative = attackInitiative;
-            AvoidInitiative = avoidInitiative;
         }
 
         public void SetMoveModeHold()
         {
-            SetMove(AiBehavior.Hold, null);
         }
 
         public void SetMoveDefendSettlement(Settlement settlement)
         {
-            SetMove(AiBehavior.DefendSettlement, settlement);
         }
 
         public void SetMoveBesiegeSettlement(Settlement settlement)
         {
-            SetMove(AiBehavior.BesiegeSettlement, settlement);
         }
 
         public void SetMoveRaidSettlement(Settlement settlement)
         {
-            SetMove(AiBehavior.RaidSettlement, settlement);
-        }
-
-        private void SetMove(AiBehavior behavior, Settlement settlement)
-        {
-            DefaultBehavior = behavior;
-            TargetSettlement = settlement;
         }
 
         public MobileParty(string stringId) : base(stringId)
