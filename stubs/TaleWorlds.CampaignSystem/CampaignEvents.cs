@@ -30,59 +30,16 @@ namespace TaleWorlds.CampaignSystem
 
         private readonly MbEvent<Hero> _playerMetCharacter = new MbEvent<Hero>();
 
-        public static MbEvent<float> TickEvent
-        {
-            get { return Instance._tickEvent; }
-        }
-
-        public static MbEvent HourlyTickEvent
-        {
-            get { return Instance._hourlyTickEvent; }
-        }
-
-        public static MbEvent DailyTickEvent
-        {
-            get { return Instance._dailyTickEvent; }
-        }
-
-        public static MbEvent WeeklyTickEvent
-        {
-            get { return Instance._weeklyTickEvent; }
-        }
-
-        public static MbEvent<MobileParty> DailyTickPartyEvent
-        {
-            get { return Instance._dailyTickPartyEvent; }
-        }
-
-        public static MbEvent<CampaignGameStarter> OnSessionLaunchedEvent
-        {
-            get { return Instance._onSessionLaunchedEvent; }
-        }
-
-        public static MbEvent<Town, Hero, Hero> OnGovernorChangedEvent
-        {
-            get { return Instance._onGovernorChangedEvent; }
-        }
-
-        public static MbEvent<Hero, List<Hero>, int> OnGivenBirthEvent
-        {
-            get { return Instance._onGivenBirthEvent; }
-        }
-
-        public static MbEvent<Clan> OnClanDestroyedEvent
-        {
-            get { return Instance._onClanDestroyedEvent; }
-        }
-
-        public static MbEvent BeforeMissionOpenedEvent
-        {
-            get { return Instance._beforeMissionOpenedEvent; }
-        }
-
-        public static MbEvent<Hero> PlayerMetCharacter
-        {
-            get { return Instance._playerMetCharacter; }
-        }
+        public static MbEvent<float> TickEvent => Instance._tickEvent;
+        public static MbEvent HourlyTickEvent => Instance._hourlyTickEvent;
+        public static MbEvent DailyTickEvent => Instance._dailyTickEvent;
+        public static MbEvent WeeklyTickEvent => Instance._weeklyTickEvent;
+        public static MbEvent<MobileParty> DailyTickPartyEvent => Instance._dailyTickPartyEvent;
+        public static MbEvent<CampaignGameStarter> OnSessionLaunchedEvent => Instance._onSessionLaunchedEvent;
+        public static MbEvent<Town, Hero, Hero> OnGovernorChangedEvent => Instance._onGovernorChangedEvent;
+        public static MbEvent<Hero, List<Hero>, int> OnGivenBirthEvent => Instance._onGivenBirthEvent;
+        public static MbEvent<Clan> OnClanDestroyedEvent => Instance._onClanDestroyedEvent;
+        public static MbEvent BeforeMissionOpenedEvent => Instance._beforeMissionOpenedEvent;
+        public static MbEvent<Hero> PlayerMetCharacter => Instance._playerMetCharacter;
     }
 }

@@ -12,94 +12,28 @@ namespace TaleWorlds.Core
             "Scouting", "Tactics", "Roguery", "Charm", "Leadership", "Trade", "Steward", "Medicine", "Engineering"
         };
 
-        public static SkillObject OneHanded
-        {
-            get { return MBObjectManager.Instance.GetObject<SkillObject>("OneHanded"); }
-        }
+        public static SkillObject OneHanded => Get("OneHanded");
+        public static SkillObject Riding => Get("Riding");
+        public static SkillObject Tactics => Get("Tactics");
+        public static SkillObject Charm => Get("Charm");
+        public static SkillObject Leadership => Get("Leadership");
+        public static SkillObject Trade => Get("Trade");
+        public static SkillObject TwoHanded => Get("TwoHanded");
+        public static SkillObject Polearm => Get("Polearm");
+        public static SkillObject Bow => Get("Bow");
+        public static SkillObject Crossbow => Get("Crossbow");
+        public static SkillObject Throwing => Get("Throwing");
+        public static SkillObject Athletics => Get("Athletics");
+        public static SkillObject Steward => Get("Steward");
+        public static SkillObject Crafting => Get("Crafting");
+        public static SkillObject Scouting => Get("Scouting");
+        public static SkillObject Roguery => Get("Roguery");
+        public static SkillObject Medicine => Get("Medicine");
+        public static SkillObject Engineering => Get("Engineering");
 
-        public static SkillObject Riding
+        private static SkillObject Get(string id)
         {
-            get { return MBObjectManager.Instance.GetObject<SkillObject>("Riding"); }
-        }
-
-        public static SkillObject Tactics
-        {
-            get { return MBObjectManager.Instance.GetObject<SkillObject>("Tactics"); }
-        }
-
-        public static SkillObject Charm
-        {
-            get { return MBObjectManager.Instance.GetObject<SkillObject>("Charm"); }
-        }
-
-        public static SkillObject Leadership
-        {
-            get { return MBObjectManager.Instance.GetObject<SkillObject>("Leadership"); }
-        }
-
-        public static SkillObject Trade
-        {
-            get { return MBObjectManager.Instance.GetObject<SkillObject>("Trade"); }
-        }
-
-        public static SkillObject TwoHanded
-        {
-            get { return MBObjectManager.Instance.GetObject<SkillObject>("TwoHanded"); }
-        }
-
-        public static SkillObject Polearm
-        {
-            get { return MBObjectManager.Instance.GetObject<SkillObject>("Polearm"); }
-        }
-
-        public static SkillObject Bow
-        {
-            get { return MBObjectManager.Instance.GetObject<SkillObject>("Bow"); }
-        }
-
-        public static SkillObject Crossbow
-        {
-            get { return MBObjectManager.Instance.GetObject<SkillObject>("Crossbow"); }
-        }
-
-        public static SkillObject Throwing
-        {
-            get { return MBObjectManager.Instance.GetObject<SkillObject>("Throwing"); }
-        }
-
-        public static SkillObject Athletics
-        {
-            get { return MBObjectManager.Instance.GetObject<SkillObject>("Athletics"); }
-        }
-
-        public static SkillObject Steward
-        {
-            get { return MBObjectManager.Instance.GetObject<SkillObject>("Steward"); }
-        }
-
-        public static SkillObject Crafting
-        {
-            get { return MBObjectManager.Instance.GetObject<SkillObject>("Crafting"); }
-        }
-
-        public static SkillObject Scouting
-        {
-            get { return MBObjectManager.Instance.GetObject<SkillObject>("Scouting"); }
-        }
-
-        public static SkillObject Roguery
-        {
-            get { return MBObjectManager.Instance.GetObject<SkillObject>("Roguery"); }
-        }
-
-        public static SkillObject Medicine
-        {
-            get { return MBObjectManager.Instance.GetObject<SkillObject>("Medicine"); }
-        }
-
-        public static SkillObject Engineering
-        {
-            get { return MBObjectManager.Instance.GetObject<SkillObject>("Engineering"); }
+            return MBObjectManager.Instance.GetObject<SkillObject>(id);
         }
 
         internal static void Register(MBObjectManager objectManager)
