@@ -26,6 +26,18 @@ namespace Tests.Sandbox
             return conversation;
         }
 
+        /// <summary>
+        /// Mira joins Veren's party as his clan's companion: a champion for him.
+        /// </summary>
+        private static Hero VerenWithAChampion()
+        {
+            Hero veren = CampaignSession.Get<Hero>("veren");
+            Hero mira = CampaignSession.Get<Hero>("mira");
+            mira.CompanionOf = veren.Clan;
+            AddHeroToPartyAction.Apply(mira, veren.PartyBelongedTo);
+            return veren;
+        }
+
         [Fact]
         public void DuelLinesAndMenusAreAddedOnSessionLaunch()
         {
@@ -52,12 +64,8 @@ namespace Tests.Sandbox
         public void ChampionsDuelWhenBothSidesHaveCompanions()
         {
             using CampaignSession session = new CampaignSession("Sandbox");
-            Hero veren = CampaignSession.Get<Hero>("veren");
-            Hero mira = CampaignSession.Get<Hero>("mira");
-            mira.CompanionOf = veren.Clan;
-            AddHeroToPartyAction.Apply(mira, veren.PartyBelongedTo);
 
-            ConversationManager conversation = RefuseToSurrenderTo(veren);
+            ConversationManager conversation = RefuseToSurrenderTo(VerenWithAChampion());
             Assert.Contains("Veren: Very well. I believe in doing things according to the old ways. Before our men meet, let our champions duel in honorable single combat. Mira shall fight for me. Who fights for you?", session.Output);
             Assert.Contains("  1. Borin shall meet your champion.", session.Output);
             Assert.Contains("  2. Cara shall meet your champion.", session.Output);
@@ -73,11 +81,7 @@ namespace Tests.Sandbox
         public void RefusingTheDuelOpensTheResultMenuWhichGoesBackToTheEncounter()
         {
             using CampaignSession session = new CampaignSession("Sandbox");
-            Hero veren = CampaignSession.Get<Hero>("veren");
-            Hero mira = CampaignSession.Get<Hero>("mira");
-            mira.CompanionOf = veren.Clan;
-            AddHeroToPartyAction.Apply(mira, veren.PartyBelongedTo);
-            ConversationManager conversation = RefuseToSurrenderTo(veren);
+            ConversationManager conversation = RefuseToSurrenderTo(VerenWithAChampion());
 
             conversation.DoOption(conversation.CurOptions.Count - 1);
 
