@@ -13,7 +13,7 @@ namespace TaleWorlds.CampaignSystem.ViewModelCollection
             ItemCost = itemCost;
         }
 
-        public ItemRosterElement ItemRosterElement { get; private set; }
+        public ItemRosterElement ItemRosterElement { get; }
 
         public string ItemDescription
         {
@@ -25,6 +25,6 @@ namespace TaleWorlds.CampaignSystem.ViewModelCollection
             get { return ItemRosterElement.Amount; }
         }
 
-        public int ItemCost { get; private set; }
+        public int ItemCost { get; }
     }
 }

@@ -8,14 +8,12 @@ namespace TaleWorlds.Core.ViewModelCollection.Generic
     public class StringPairItemWithActionVM : ViewModel
     {
         private string _definition;
-        private HintViewModel _hint;
         private bool _isEnabled;
         private string _value;
         private readonly Action<StringPairItemWithActionVM> _onAction;
 
         public StringPairItemWithActionVM(Action<StringPairItemWithActionVM> onAction = null)
         {
-            _hint = new HintViewModel();
             _onAction = onAction;
         }
 
@@ -25,11 +23,7 @@ namespace TaleWorlds.Core.ViewModelCollection.Generic
             set { if (value != _definition) { _definition = value; OnPropertyChangedWithValue(value, "Definition"); } }
         }
 
-        public HintViewModel Hint
-        {
-            get => _hint;
-            set { if (value != _hint) { _hint = value; OnPropertyChangedWithValue(value, "Hint"); } }
-        }
+        public HintViewModel Hint { get; } = new HintViewModel();
 
         public bool IsEnabled
         {

@@ -6,20 +6,10 @@ namespace TaleWorlds.Core.ViewModelCollection.Information
 {
     public class GameNotificationItemVM : ViewModel
     {
-        private ImageIdentifierVM _announcer;
         private string _characterNameText;
         private string _gameNotificationText;
 
-        public GameNotificationItemVM()
-        {
-            _announcer = new ImageIdentifierVM();
-        }
-
-        public ImageIdentifierVM Announcer
-        {
-            get => _announcer;
-            set { if (value != _announcer) { _announcer = value; OnPropertyChangedWithValue(value, "Announcer"); } }
-        }
+        public ImageIdentifierVM Announcer { get; } = new ImageIdentifierVM();
 
         public string CharacterNameText
         {

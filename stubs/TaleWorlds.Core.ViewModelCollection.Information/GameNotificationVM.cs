@@ -5,21 +5,11 @@ namespace TaleWorlds.Core.ViewModelCollection.Information
 {
     public class GameNotificationVM : ViewModel
     {
-        private GameNotificationItemVM _currentNotification;
         private bool _gotNotification;
         private int _notificationId;
         private float _totalTime;
 
-        public GameNotificationVM()
-        {
-            _currentNotification = new GameNotificationItemVM();
-        }
-
-        public GameNotificationItemVM CurrentNotification
-        {
-            get => _currentNotification;
-            set { if (value != _currentNotification) { _currentNotification = value; OnPropertyChangedWithValue(value, "CurrentNotification"); } }
-        }
+        public GameNotificationItemVM CurrentNotification { get; } = new GameNotificationItemVM();
 
         public bool GotNotification
         {

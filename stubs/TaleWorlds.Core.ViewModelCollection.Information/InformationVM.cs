@@ -5,25 +5,8 @@ namespace TaleWorlds.Core.ViewModelCollection.Information
 {
     public class InformationVM : ViewModel
     {
-        private HintVM _hint;
-        private PropertyBasedTooltipVM _tooltip;
+        public HintVM Hint { get; } = new HintVM();
 
-        public InformationVM()
-        {
-            _hint = new HintVM();
-            _tooltip = new PropertyBasedTooltipVM();
-        }
-
-        public HintVM Hint
-        {
-            get => _hint;
-            set { if (value != _hint) { _hint = value; OnPropertyChangedWithValue(value, "Hint"); } }
-        }
-
-        public PropertyBasedTooltipVM Tooltip
-        {
-            get => _tooltip;
-            set { if (value != _tooltip) { _tooltip = value; OnPropertyChangedWithValue(value, "Tooltip"); } }
-        }
+        public PropertyBasedTooltipVM Tooltip { get; } = new PropertyBasedTooltipVM();
     }
 }

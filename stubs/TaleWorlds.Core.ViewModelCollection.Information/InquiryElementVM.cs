@@ -7,17 +7,9 @@ namespace TaleWorlds.Core.ViewModelCollection.Information
     public class InquiryElementVM : ViewModel
     {
         private bool _hasVisuals;
-        private HintViewModel _hint;
-        private ImageIdentifierVM _imageIdentifier;
         private bool _isEnabled;
         private bool _isSelected;
         private string _text;
-
-        public InquiryElementVM()
-        {
-            _hint = new HintViewModel();
-            _imageIdentifier = new ImageIdentifierVM();
-        }
 
         public bool HasVisuals
         {
@@ -25,17 +17,9 @@ namespace TaleWorlds.Core.ViewModelCollection.Information
             set { if (value != _hasVisuals) { _hasVisuals = value; OnPropertyChangedWithValue(value, "HasVisuals"); } }
         }
 
-        public HintViewModel Hint
-        {
-            get => _hint;
-            set { if (value != _hint) { _hint = value; OnPropertyChangedWithValue(value, "Hint"); } }
-        }
+        public HintViewModel Hint { get; } = new HintViewModel();
 
-        public ImageIdentifierVM ImageIdentifier
-        {
-            get => _imageIdentifier;
-            set { if (value != _imageIdentifier) { _imageIdentifier = value; OnPropertyChangedWithValue(value, "ImageIdentifier"); } }
-        }
+        public ImageIdentifierVM ImageIdentifier { get; } = new ImageIdentifierVM();
 
         public bool IsEnabled
         {

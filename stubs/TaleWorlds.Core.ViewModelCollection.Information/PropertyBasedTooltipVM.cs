@@ -7,12 +7,6 @@ namespace TaleWorlds.Core.ViewModelCollection.Information
     {
         private bool _isActive;
         private int _mode;
-        private MBBindingList<TooltipProperty> _tooltipPropertyList;
-
-        public PropertyBasedTooltipVM()
-        {
-            _tooltipPropertyList = new MBBindingList<TooltipProperty>();
-        }
 
         public bool IsActive
         {
@@ -26,10 +20,6 @@ namespace TaleWorlds.Core.ViewModelCollection.Information
             set { if (value != _mode) { _mode = value; OnPropertyChangedWithValue(value, "Mode"); } }
         }
 
-        public MBBindingList<TooltipProperty> TooltipPropertyList
-        {
-            get => _tooltipPropertyList;
-            set { if (value != _tooltipPropertyList) { _tooltipPropertyList = value; OnPropertyChangedWithValue(value, "TooltipPropertyList"); } }
-        }
+        public MBBindingList<TooltipProperty> TooltipPropertyList { get; } = new MBBindingList<TooltipProperty>();
     }
 }

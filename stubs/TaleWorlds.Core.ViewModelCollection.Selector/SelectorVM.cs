@@ -8,13 +8,11 @@ namespace TaleWorlds.Core.ViewModelCollection.Selector
     {
         private readonly Action<SelectorVM<T>> _onChange;
         private bool _hasSingleItem;
-        private MBBindingList<T> _itemList;
         private int _selectedIndex = -1;
         private T _selectedItem;
 
         public SelectorVM(int selectedIndex = -1, Action<SelectorVM<T>> onChange = null)
         {
-            _itemList = new MBBindingList<T>();
             _selectedIndex = selectedIndex;
             _onChange = onChange;
         }
@@ -25,11 +23,7 @@ namespace TaleWorlds.Core.ViewModelCollection.Selector
             set { if (value != _hasSingleItem) { _hasSingleItem = value; OnPropertyChangedWithValue(value, "HasSingleItem"); } }
         }
 
-        public MBBindingList<T> ItemList
-        {
-            get => _itemList;
-            set { if (value != _itemList) { _itemList = value; OnPropertyChangedWithValue(value, "ItemList"); } }
-        }
+        public MBBindingList<T> ItemList { get; } = new MBBindingList<T>();
 
         /// <summary>
         /// Setting the index selects the item at it (none when out of range) and tells the owner.

@@ -14,7 +14,6 @@ namespace TaleWorlds.Core.ViewModelCollection
         private bool _isFemale;
         private string _mountCreationKey;
         private int _race;
-        private int _stanceIndex;
 
         public uint ArmorColor1
         {
@@ -70,10 +69,6 @@ namespace TaleWorlds.Core.ViewModelCollection
             set { if (value != _race) { _race = value; OnPropertyChangedWithValue(value, "Race"); } }
         }
 
-        public int StanceIndex
-        {
-            get => _stanceIndex;
-            set { if (value != _stanceIndex) { _stanceIndex = value; OnPropertyChangedWithValue(value, "StanceIndex"); } }
-        }
+        public int StanceIndex { get; }
     }
 }

@@ -114,11 +114,7 @@ namespace TaleWorlds.GauntletUI.ExtraWidgets
         public enum WatchTypes
         {
             Equal,
-            NotEqual,
-            BiggerThan,
-            BiggerThanEqual,
-            LessThan,
-            LessThanEqual
+            BiggerThan
         }
 
         public ValueBasedVisibilityWidget(UIContext context) : base(context)

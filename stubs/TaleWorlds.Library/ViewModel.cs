@@ -18,11 +18,6 @@ namespace TaleWorlds.Library
         {
         }
 
-        public void OnPropertyChanged([CallerMemberName] string propertyName = null)
-        {
-            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
-        }
-
         /// <summary>
         /// Raises both events: listeners of either kind see the change.
         /// </summary>

@@ -5,20 +5,10 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Credits
 {
     public class CreditsItemVM : ViewModel
     {
-        private MBBindingList<CreditsItemVM> _items;
         private string _text;
         private string _type;
 
-        public CreditsItemVM()
-        {
-            _items = new MBBindingList<CreditsItemVM>();
-        }
-
-        public MBBindingList<CreditsItemVM> Items
-        {
-            get => _items;
-            set { if (value != _items) { _items = value; OnPropertyChangedWithValue(value, "Items"); } }
-        }
+        public MBBindingList<CreditsItemVM> Items { get; } = new MBBindingList<CreditsItemVM>();
 
         public string Text
         {

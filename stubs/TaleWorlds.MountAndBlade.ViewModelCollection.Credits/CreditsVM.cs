@@ -5,17 +5,6 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Credits
 {
     public class CreditsVM : ViewModel
     {
-        private CreditsItemVM _rootItem;
-
-        public CreditsVM()
-        {
-            _rootItem = new CreditsItemVM();
-        }
-
-        public CreditsItemVM RootItem
-        {
-            get => _rootItem;
-            set { if (value != _rootItem) { _rootItem = value; OnPropertyChangedWithValue(value, "RootItem"); } }
-        }
+        public CreditsItemVM RootItem { get; } = new CreditsItemVM();
     }
 }

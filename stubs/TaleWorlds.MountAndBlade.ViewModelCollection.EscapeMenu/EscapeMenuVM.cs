@@ -5,20 +5,14 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.EscapeMenu
 {
     public class EscapeMenuVM : ViewModel
     {
-        private MBBindingList<EscapeMenuItemVM> _menuItems;
         private GameTipsVM _tips;
 
         public EscapeMenuVM()
         {
-            _menuItems = new MBBindingList<EscapeMenuItemVM>();
             _tips = new GameTipsVM();
         }
 
-        public MBBindingList<EscapeMenuItemVM> MenuItems
-        {
-            get => _menuItems;
-            set { if (value != _menuItems) { _menuItems = value; OnPropertyChangedWithValue(value, "MenuItems"); } }
-        }
+        public MBBindingList<EscapeMenuItemVM> MenuItems { get; } = new MBBindingList<EscapeMenuItemVM>();
 
         public GameTipsVM Tips
         {

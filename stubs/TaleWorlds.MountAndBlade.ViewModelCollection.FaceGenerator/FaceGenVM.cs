@@ -9,23 +9,10 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.FaceGenerator
 {
     public class FaceGenVM : ViewModel
     {
-        private bool _areAllTabsEnabled;
-        private HintViewModel _bodyHint;
-        private MBBindingList<FaceGenPropertyVM> _bodyProperties;
         private bool _canChangeGender;
         private bool _canChangeRace;
-        private InputKeyItemVM _cancelInputKey;
-        private HintViewModel _clothHint;
         private string _doneBtnLbl;
-        private InputKeyItemVM _doneInputKey;
-        private FaceGenPropertyVM _eyebrowTypes;
-        private HintViewModel _eyesHint;
-        private MBBindingList<FaceGenPropertyVM> _eyesProperties;
-        private HintViewModel _faceHint;
-        private MBBindingList<FaceGenPropertyVM> _faceProperties;
-        private FaceGenPropertyVM _faceTypes;
         private string _genderLbl;
-        private HintViewModel _hairHint;
         private bool _isBodyEnabled;
         private bool _isDressed;
         private bool _isEyesEnabled;
@@ -34,30 +21,11 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.FaceGenerator
         private bool _isMouthEnabled;
         private bool _isNoseEnabled;
         private bool _isTaintEnabled;
-        private HintViewModel _mouthHint;
-        private MBBindingList<FaceGenPropertyVM> _mouthProperties;
-        private InputKeyItemVM _nextTabInputKey;
-        private HintViewModel _noseHint;
-        private MBBindingList<FaceGenPropertyVM> _noseProperties;
-        private InputKeyItemVM _previousTabInputKey;
         private string _raceLbl;
-        private SelectorVM<SelectorItemVM> _raceSelector;
-        private HintViewModel _randomizeAllHint;
-        private HintViewModel _randomizeHint;
-        private HintViewModel _redoHint;
-        private HintViewModel _resetAllHint;
-        private HintViewModel _resetHint;
         private int _selectedGender;
         private string _skinColorLbl;
-        private SelectorVM<SelectorItemVM> _skinColorSelector;
-        private FaceGenPropertyVM _soundPreset;
         private int _tab;
-        private HintViewModel _taintHint;
-        private MBBindingList<FacegenListItemVM> _taintTypes;
-        private SelectorVM<SelectorItemVM> _tattooColorSelector;
-        private FaceGenPropertyVM _teethTypes;
         private string _title;
-        private HintViewModel _undoHint;
         private readonly Action _onCancel;
         private readonly Action _onDone;
         private readonly Action _onHearCurrentVoiceSample;
@@ -70,37 +38,6 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.FaceGenerator
 
         public FaceGenVM(Action onCancel = null, Action onDone = null, Action onHearCurrentVoiceSample = null, Action onRandomize = null, Action onRandomizeAll = null, Action onRedo = null, Action onReset = null, Action onResetAll = null, Action onUndo = null)
         {
-            _bodyHint = new HintViewModel();
-            _bodyProperties = new MBBindingList<FaceGenPropertyVM>();
-            _cancelInputKey = new InputKeyItemVM();
-            _clothHint = new HintViewModel();
-            _doneInputKey = new InputKeyItemVM();
-            _eyebrowTypes = new FaceGenPropertyVM();
-            _eyesHint = new HintViewModel();
-            _eyesProperties = new MBBindingList<FaceGenPropertyVM>();
-            _faceHint = new HintViewModel();
-            _faceProperties = new MBBindingList<FaceGenPropertyVM>();
-            _faceTypes = new FaceGenPropertyVM();
-            _hairHint = new HintViewModel();
-            _mouthHint = new HintViewModel();
-            _mouthProperties = new MBBindingList<FaceGenPropertyVM>();
-            _nextTabInputKey = new InputKeyItemVM();
-            _noseHint = new HintViewModel();
-            _noseProperties = new MBBindingList<FaceGenPropertyVM>();
-            _previousTabInputKey = new InputKeyItemVM();
-            _raceSelector = new SelectorVM<SelectorItemVM>();
-            _randomizeAllHint = new HintViewModel();
-            _randomizeHint = new HintViewModel();
-            _redoHint = new HintViewModel();
-            _resetAllHint = new HintViewModel();
-            _resetHint = new HintViewModel();
-            _skinColorSelector = new SelectorVM<SelectorItemVM>();
-            _soundPreset = new FaceGenPropertyVM();
-            _taintHint = new HintViewModel();
-            _taintTypes = new MBBindingList<FacegenListItemVM>();
-            _tattooColorSelector = new SelectorVM<SelectorItemVM>();
-            _teethTypes = new FaceGenPropertyVM();
-            _undoHint = new HintViewModel();
             _onCancel = onCancel;
             _onDone = onDone;
             _onHearCurrentVoiceSample = onHearCurrentVoiceSample;
@@ -112,23 +49,11 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.FaceGenerator
             _onUndo = onUndo;
         }
 
-        public bool AreAllTabsEnabled
-        {
-            get => _areAllTabsEnabled;
-            set { if (value != _areAllTabsEnabled) { _areAllTabsEnabled = value; OnPropertyChangedWithValue(value, "AreAllTabsEnabled"); } }
-        }
+        public bool AreAllTabsEnabled { get; }
 
-        public HintViewModel BodyHint
-        {
-            get => _bodyHint;
-            set { if (value != _bodyHint) { _bodyHint = value; OnPropertyChangedWithValue(value, "BodyHint"); } }
-        }
+        public HintViewModel BodyHint { get; } = new HintViewModel();
 
-        public MBBindingList<FaceGenPropertyVM> BodyProperties
-        {
-            get => _bodyProperties;
-            set { if (value != _bodyProperties) { _bodyProperties = value; OnPropertyChangedWithValue(value, "BodyProperties"); } }
-        }
+        public MBBindingList<FaceGenPropertyVM> BodyProperties { get; } = new MBBindingList<FaceGenPropertyVM>();
 
         public bool CanChangeGender
         {
@@ -142,17 +67,9 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.FaceGenerator
             set { if (value != _canChangeRace) { _canChangeRace = value; OnPropertyChangedWithValue(value, "CanChangeRace"); } }
         }
 
-        public InputKeyItemVM CancelInputKey
-        {
-            get => _cancelInputKey;
-            set { if (value != _cancelInputKey) { _cancelInputKey = value; OnPropertyChangedWithValue(value, "CancelInputKey"); } }
-        }
+        public InputKeyItemVM CancelInputKey { get; } = new InputKeyItemVM();
 
-        public HintViewModel ClothHint
-        {
-            get => _clothHint;
-            set { if (value != _clothHint) { _clothHint = value; OnPropertyChangedWithValue(value, "ClothHint"); } }
-        }
+        public HintViewModel ClothHint { get; } = new HintViewModel();
 
         public string DoneBtnLbl
         {
@@ -160,47 +77,19 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.FaceGenerator
             set { if (value != _doneBtnLbl) { _doneBtnLbl = value; OnPropertyChangedWithValue(value, "DoneBtnLbl"); } }
         }
 
-        public InputKeyItemVM DoneInputKey
-        {
-            get => _doneInputKey;
-            set { if (value != _doneInputKey) { _doneInputKey = value; OnPropertyChangedWithValue(value, "DoneInputKey"); } }
-        }
+        public InputKeyItemVM DoneInputKey { get; } = new InputKeyItemVM();
 
-        public FaceGenPropertyVM EyebrowTypes
-        {
-            get => _eyebrowTypes;
-            set { if (value != _eyebrowTypes) { _eyebrowTypes = value; OnPropertyChangedWithValue(value, "EyebrowTypes"); } }
-        }
+        public FaceGenPropertyVM EyebrowTypes { get; } = new FaceGenPropertyVM();
 
-        public HintViewModel EyesHint
-        {
-            get => _eyesHint;
-            set { if (value != _eyesHint) { _eyesHint = value; OnPropertyChangedWithValue(value, "EyesHint"); } }
-        }
+        public HintViewModel EyesHint { get; } = new HintViewModel();
 
-        public MBBindingList<FaceGenPropertyVM> EyesProperties
-        {
-            get => _eyesProperties;
-            set { if (value != _eyesProperties) { _eyesProperties = value; OnPropertyChangedWithValue(value, "EyesProperties"); } }
-        }
+        public MBBindingList<FaceGenPropertyVM> EyesProperties { get; } = new MBBindingList<FaceGenPropertyVM>();
 
-        public HintViewModel FaceHint
-        {
-            get => _faceHint;
-            set { if (value != _faceHint) { _faceHint = value; OnPropertyChangedWithValue(value, "FaceHint"); } }
-        }
+        public HintViewModel FaceHint { get; } = new HintViewModel();
 
-        public MBBindingList<FaceGenPropertyVM> FaceProperties
-        {
-            get => _faceProperties;
-            set { if (value != _faceProperties) { _faceProperties = value; OnPropertyChangedWithValue(value, "FaceProperties"); } }
-        }
+        public MBBindingList<FaceGenPropertyVM> FaceProperties { get; } = new MBBindingList<FaceGenPropertyVM>();
 
-        public FaceGenPropertyVM FaceTypes
-        {
-            get => _faceTypes;
-            set { if (value != _faceTypes) { _faceTypes = value; OnPropertyChangedWithValue(value, "FaceTypes"); } }
-        }
+        public FaceGenPropertyVM FaceTypes { get; } = new FaceGenPropertyVM();
 
         public string GenderLbl
         {
@@ -208,11 +97,7 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.FaceGenerator
             set { if (value != _genderLbl) { _genderLbl = value; OnPropertyChangedWithValue(value, "GenderLbl"); } }
         }
 
-        public HintViewModel HairHint
-        {
-            get => _hairHint;
-            set { if (value != _hairHint) { _hairHint = value; OnPropertyChangedWithValue(value, "HairHint"); } }
-        }
+        public HintViewModel HairHint { get; } = new HintViewModel();
 
         public bool IsBodyEnabled
         {
@@ -262,41 +147,17 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.FaceGenerator
             set { if (value != _isTaintEnabled) { _isTaintEnabled = value; OnPropertyChangedWithValue(value, "IsTaintEnabled"); } }
         }
 
-        public HintViewModel MouthHint
-        {
-            get => _mouthHint;
-            set { if (value != _mouthHint) { _mouthHint = value; OnPropertyChangedWithValue(value, "MouthHint"); } }
-        }
+        public HintViewModel MouthHint { get; } = new HintViewModel();
 
-        public MBBindingList<FaceGenPropertyVM> MouthProperties
-        {
-            get => _mouthProperties;
-            set { if (value != _mouthProperties) { _mouthProperties = value; OnPropertyChangedWithValue(value, "MouthProperties"); } }
-        }
+        public MBBindingList<FaceGenPropertyVM> MouthProperties { get; } = new MBBindingList<FaceGenPropertyVM>();
 
-        public InputKeyItemVM NextTabInputKey
-        {
-            get => _nextTabInputKey;
-            set { if (value != _nextTabInputKey) { _nextTabInputKey = value; OnPropertyChangedWithValue(value, "NextTabInputKey"); } }
-        }
+        public InputKeyItemVM NextTabInputKey { get; } = new InputKeyItemVM();
 
-        public HintViewModel NoseHint
-        {
-            get => _noseHint;
-            set { if (value != _noseHint) { _noseHint = value; OnPropertyChangedWithValue(value, "NoseHint"); } }
-        }
+        public HintViewModel NoseHint { get; } = new HintViewModel();
 
-        public MBBindingList<FaceGenPropertyVM> NoseProperties
-        {
-            get => _noseProperties;
-            set { if (value != _noseProperties) { _noseProperties = value; OnPropertyChangedWithValue(value, "NoseProperties"); } }
-        }
+        public MBBindingList<FaceGenPropertyVM> NoseProperties { get; } = new MBBindingList<FaceGenPropertyVM>();
 
-        public InputKeyItemVM PreviousTabInputKey
-        {
-            get => _previousTabInputKey;
-            set { if (value != _previousTabInputKey) { _previousTabInputKey = value; OnPropertyChangedWithValue(value, "PreviousTabInputKey"); } }
-        }
+        public InputKeyItemVM PreviousTabInputKey { get; } = new InputKeyItemVM();
 
         public string RaceLbl
         {
@@ -304,41 +165,17 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.FaceGenerator
             set { if (value != _raceLbl) { _raceLbl = value; OnPropertyChangedWithValue(value, "RaceLbl"); } }
         }
 
-        public SelectorVM<SelectorItemVM> RaceSelector
-        {
-            get => _raceSelector;
-            set { if (value != _raceSelector) { _raceSelector = value; OnPropertyChangedWithValue(value, "RaceSelector"); } }
-        }
+        public SelectorVM<SelectorItemVM> RaceSelector { get; } = new SelectorVM<SelectorItemVM>();
 
-        public HintViewModel RandomizeAllHint
-        {
-            get => _randomizeAllHint;
-            set { if (value != _randomizeAllHint) { _randomizeAllHint = value; OnPropertyChangedWithValue(value, "RandomizeAllHint"); } }
-        }
+        public HintViewModel RandomizeAllHint { get; } = new HintViewModel();
 
-        public HintViewModel RandomizeHint
-        {
-            get => _randomizeHint;
-            set { if (value != _randomizeHint) { _randomizeHint = value; OnPropertyChangedWithValue(value, "RandomizeHint"); } }
-        }
+        public HintViewModel RandomizeHint { get; } = new HintViewModel();
 
-        public HintViewModel RedoHint
-        {
-            get => _redoHint;
-            set { if (value != _redoHint) { _redoHint = value; OnPropertyChangedWithValue(value, "RedoHint"); } }
-        }
+        public HintViewModel RedoHint { get; } = new HintViewModel();
 
-        public HintViewModel ResetAllHint
-        {
-            get => _resetAllHint;
-            set { if (value != _resetAllHint) { _resetAllHint = value; OnPropertyChangedWithValue(value, "ResetAllHint"); } }
-        }
+        public HintViewModel ResetAllHint { get; } = new HintViewModel();
 
-        public HintViewModel ResetHint
-        {
-            get => _resetHint;
-            set { if (value != _resetHint) { _resetHint = value; OnPropertyChangedWithValue(value, "ResetHint"); } }
-        }
+        public HintViewModel ResetHint { get; } = new HintViewModel();
 
         public int SelectedGender
         {
@@ -352,17 +189,9 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.FaceGenerator
             set { if (value != _skinColorLbl) { _skinColorLbl = value; OnPropertyChangedWithValue(value, "SkinColorLbl"); } }
         }
 
-        public SelectorVM<SelectorItemVM> SkinColorSelector
-        {
-            get => _skinColorSelector;
-            set { if (value != _skinColorSelector) { _skinColorSelector = value; OnPropertyChangedWithValue(value, "SkinColorSelector"); } }
-        }
+        public SelectorVM<SelectorItemVM> SkinColorSelector { get; } = new SelectorVM<SelectorItemVM>();
 
-        public FaceGenPropertyVM SoundPreset
-        {
-            get => _soundPreset;
-            set { if (value != _soundPreset) { _soundPreset = value; OnPropertyChangedWithValue(value, "SoundPreset"); } }
-        }
+        public FaceGenPropertyVM SoundPreset { get; } = new FaceGenPropertyVM();
 
         public int Tab
         {
@@ -370,29 +199,13 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.FaceGenerator
             set { if (value != _tab) { _tab = value; OnPropertyChangedWithValue(value, "Tab"); } }
         }
 
-        public HintViewModel TaintHint
-        {
-            get => _taintHint;
-            set { if (value != _taintHint) { _taintHint = value; OnPropertyChangedWithValue(value, "TaintHint"); } }
-        }
+        public HintViewModel TaintHint { get; } = new HintViewModel();
 
-        public MBBindingList<FacegenListItemVM> TaintTypes
-        {
-            get => _taintTypes;
-            set { if (value != _taintTypes) { _taintTypes = value; OnPropertyChangedWithValue(value, "TaintTypes"); } }
-        }
+        public MBBindingList<FacegenListItemVM> TaintTypes { get; } = new MBBindingList<FacegenListItemVM>();
 
-        public SelectorVM<SelectorItemVM> TattooColorSelector
-        {
-            get => _tattooColorSelector;
-            set { if (value != _tattooColorSelector) { _tattooColorSelector = value; OnPropertyChangedWithValue(value, "TattooColorSelector"); } }
-        }
+        public SelectorVM<SelectorItemVM> TattooColorSelector { get; } = new SelectorVM<SelectorItemVM>();
 
-        public FaceGenPropertyVM TeethTypes
-        {
-            get => _teethTypes;
-            set { if (value != _teethTypes) { _teethTypes = value; OnPropertyChangedWithValue(value, "TeethTypes"); } }
-        }
+        public FaceGenPropertyVM TeethTypes { get; } = new FaceGenPropertyVM();
 
         public string Title
         {
@@ -400,11 +213,7 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.FaceGenerator
             set { if (value != _title) { _title = value; OnPropertyChangedWithValue(value, "Title"); } }
         }
 
-        public HintViewModel UndoHint
-        {
-            get => _undoHint;
-            set { if (value != _undoHint) { _undoHint = value; OnPropertyChangedWithValue(value, "UndoHint"); } }
-        }
+        public HintViewModel UndoHint { get; } = new HintViewModel();
 
         public void ExecuteCancel()
         {

@@ -8,12 +8,6 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.FaceGenerator
     {
         private string _imagePath;
         private bool _isSelected;
-        private readonly Action<FacegenListItemVM> _onAction;
-
-        public FacegenListItemVM(Action<FacegenListItemVM> onAction = null)
-        {
-            _onAction = onAction;
-        }
 
         public string ImagePath
         {
@@ -29,7 +23,6 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.FaceGenerator
 
         public void ExecuteAction()
         {
-            _onAction?.Invoke(this);
         }
     }
 }

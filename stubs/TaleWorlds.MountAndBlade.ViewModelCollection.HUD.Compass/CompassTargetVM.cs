@@ -6,22 +6,12 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.HUD.Compass
 {
     public class CompassTargetVM : ViewModel
     {
-        private ImageIdentifierVM _banner;
         private string _color;
         private string _color2;
         private string _iconSpriteType;
         private string _letterCode;
 
-        public CompassTargetVM()
-        {
-            _banner = new ImageIdentifierVM();
-        }
-
-        public ImageIdentifierVM Banner
-        {
-            get => _banner;
-            set { if (value != _banner) { _banner = value; OnPropertyChangedWithValue(value, "Banner"); } }
-        }
+        public ImageIdentifierVM Banner { get; } = new ImageIdentifierVM();
 
         public string Color
         {

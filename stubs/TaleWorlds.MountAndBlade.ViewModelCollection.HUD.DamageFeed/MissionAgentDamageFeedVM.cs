@@ -5,17 +5,6 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.HUD.DamageFeed
 {
     public class MissionAgentDamageFeedVM : ViewModel
     {
-        private MBBindingList<MissionAgentDamageFeedItemVM> _feedList;
-
-        public MissionAgentDamageFeedVM()
-        {
-            _feedList = new MBBindingList<MissionAgentDamageFeedItemVM>();
-        }
-
-        public MBBindingList<MissionAgentDamageFeedItemVM> FeedList
-        {
-            get => _feedList;
-            set { if (value != _feedList) { _feedList = value; OnPropertyChangedWithValue(value, "FeedList"); } }
-        }
+        public MBBindingList<MissionAgentDamageFeedItemVM> FeedList { get; } = new MBBindingList<MissionAgentDamageFeedItemVM>();
     }
 }

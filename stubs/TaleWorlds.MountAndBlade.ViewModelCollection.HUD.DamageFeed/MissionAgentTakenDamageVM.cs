@@ -5,17 +5,6 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.HUD.DamageFeed
 {
     public class MissionAgentTakenDamageVM : ViewModel
     {
-        private MBBindingList<MissionAgentTakenDamageItemVM> _takenDamageList;
-
-        public MissionAgentTakenDamageVM()
-        {
-            _takenDamageList = new MBBindingList<MissionAgentTakenDamageItemVM>();
-        }
-
-        public MBBindingList<MissionAgentTakenDamageItemVM> TakenDamageList
-        {
-            get => _takenDamageList;
-            set { if (value != _takenDamageList) { _takenDamageList = value; OnPropertyChangedWithValue(value, "TakenDamageList"); } }
-        }
+        public MBBindingList<MissionAgentTakenDamageItemVM> TakenDamageList { get; } = new MBBindingList<MissionAgentTakenDamageItemVM>();
     }
 }

@@ -5,17 +5,6 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.HUD.KillFeed.General
 {
     public class SPGeneralKillNotificationVM : ViewModel
     {
-        private MBBindingList<SPGeneralKillNotificationItemVM> _notificationList;
-
-        public SPGeneralKillNotificationVM()
-        {
-            _notificationList = new MBBindingList<SPGeneralKillNotificationItemVM>();
-        }
-
-        public MBBindingList<SPGeneralKillNotificationItemVM> NotificationList
-        {
-            get => _notificationList;
-            set { if (value != _notificationList) { _notificationList = value; OnPropertyChangedWithValue(value, "NotificationList"); } }
-        }
+        public MBBindingList<SPGeneralKillNotificationItemVM> NotificationList { get; } = new MBBindingList<SPGeneralKillNotificationItemVM>();
     }
 }

@@ -5,17 +5,6 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.HUD.KillFeed.Personal
 {
     public class SPPersonalKillNotificationVM : ViewModel
     {
-        private MBBindingList<SPPersonalKillNotificationItemVM> _notificationList;
-
-        public SPPersonalKillNotificationVM()
-        {
-            _notificationList = new MBBindingList<SPPersonalKillNotificationItemVM>();
-        }
-
-        public MBBindingList<SPPersonalKillNotificationItemVM> NotificationList
-        {
-            get => _notificationList;
-            set { if (value != _notificationList) { _notificationList = value; OnPropertyChangedWithValue(value, "NotificationList"); } }
-        }
+        public MBBindingList<SPPersonalKillNotificationItemVM> NotificationList { get; } = new MBBindingList<SPPersonalKillNotificationItemVM>();
     }
 }

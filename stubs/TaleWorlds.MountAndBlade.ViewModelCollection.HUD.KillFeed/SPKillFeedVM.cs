@@ -7,25 +7,8 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.HUD.KillFeed
 {
     public class SPKillFeedVM : ViewModel
     {
-        private SPGeneralKillNotificationVM _generalCasualty;
-        private SPPersonalKillNotificationVM _personalFeed;
+        public SPGeneralKillNotificationVM GeneralCasualty { get; } = new SPGeneralKillNotificationVM();
 
-        public SPKillFeedVM()
-        {
-            _generalCasualty = new SPGeneralKillNotificationVM();
-            _personalFeed = new SPPersonalKillNotificationVM();
-        }
-
-        public SPGeneralKillNotificationVM GeneralCasualty
-        {
-            get => _generalCasualty;
-            set { if (value != _generalCasualty) { _generalCasualty = value; OnPropertyChangedWithValue(value, "GeneralCasualty"); } }
-        }
-
-        public SPPersonalKillNotificationVM PersonalFeed
-        {
-            get => _personalFeed;
-            set { if (value != _personalFeed) { _personalFeed = value; OnPropertyChangedWithValue(value, "PersonalFeed"); } }
-        }
+        public SPPersonalKillNotificationVM PersonalFeed { get; } = new SPPersonalKillNotificationVM();
     }
 }

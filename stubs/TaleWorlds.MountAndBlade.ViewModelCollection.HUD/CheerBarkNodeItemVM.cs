@@ -9,14 +9,6 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.HUD
         private string _cheerNameText;
         private bool _hasSubNodes;
         private bool _isSelected;
-        private InputKeyItemVM _shortcutKey;
-        private MBBindingList<CheerBarkNodeItemVM> _subNodes;
-
-        public CheerBarkNodeItemVM()
-        {
-            _shortcutKey = new InputKeyItemVM();
-            _subNodes = new MBBindingList<CheerBarkNodeItemVM>();
-        }
 
         public string CheerNameText
         {
@@ -36,16 +28,8 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.HUD
             set { if (value != _isSelected) { _isSelected = value; OnPropertyChangedWithValue(value, "IsSelected"); } }
         }
 
-        public InputKeyItemVM ShortcutKey
-        {
-            get => _shortcutKey;
-            set { if (value != _shortcutKey) { _shortcutKey = value; OnPropertyChangedWithValue(value, "ShortcutKey"); } }
-        }
+        public InputKeyItemVM ShortcutKey { get; } = new InputKeyItemVM();
 
-        public MBBindingList<CheerBarkNodeItemVM> SubNodes
-        {
-            get => _subNodes;
-            set { if (value != _subNodes) { _subNodes = value; OnPropertyChangedWithValue(value, "SubNodes"); } }
-        }
+        public MBBindingList<CheerBarkNodeItemVM> SubNodes { get; } = new MBBindingList<CheerBarkNodeItemVM>();
     }
 }

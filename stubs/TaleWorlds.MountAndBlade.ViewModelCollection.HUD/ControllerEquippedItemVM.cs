@@ -9,13 +9,7 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.HUD
         private float _dropProgress;
         private bool _isSelected;
         private bool _isWielded;
-        private InputKeyItemVM _shortcutKey;
         private string _typeAsString;
-
-        public ControllerEquippedItemVM()
-        {
-            _shortcutKey = new InputKeyItemVM();
-        }
 
         public float DropProgress
         {
@@ -35,11 +29,7 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.HUD
             set { if (value != _isWielded) { _isWielded = value; OnPropertyChangedWithValue(value, "IsWielded"); } }
         }
 
-        public InputKeyItemVM ShortcutKey
-        {
-            get => _shortcutKey;
-            set { if (value != _shortcutKey) { _shortcutKey = value; OnPropertyChangedWithValue(value, "ShortcutKey"); } }
-        }
+        public InputKeyItemVM ShortcutKey { get; } = new InputKeyItemVM();
 
         public string TypeAsString
         {

@@ -16,14 +16,8 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.HUD
         private bool _isVictimDead;
         private bool _isVisible;
         private float _leftArrowOpacity;
-        private MBBindingList<ReloadPhaseItemVM> _reloadPhases;
         private float _rightArrowOpacity;
         private float _topArrowOpacity;
-
-        public CrosshairVM()
-        {
-            _reloadPhases = new MBBindingList<ReloadPhaseItemVM>();
-        }
 
         public float BottomArrowOpacity
         {
@@ -91,11 +85,7 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.HUD
             set { if (value != _leftArrowOpacity) { _leftArrowOpacity = value; OnPropertyChangedWithValue(value, "LeftArrowOpacity"); } }
         }
 
-        public MBBindingList<ReloadPhaseItemVM> ReloadPhases
-        {
-            get => _reloadPhases;
-            set { if (value != _reloadPhases) { _reloadPhases = value; OnPropertyChangedWithValue(value, "ReloadPhases"); } }
-        }
+        public MBBindingList<ReloadPhaseItemVM> ReloadPhases { get; } = new MBBindingList<ReloadPhaseItemVM>();
 
         public float RightArrowOpacity
         {

@@ -7,12 +7,6 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.HUD
     {
         private bool _isActive;
         private bool _isNodesCategories;
-        private MBBindingList<CheerBarkNodeItemVM> _nodes;
-
-        public MissionMainAgentCheerBarkControllerVM()
-        {
-            _nodes = new MBBindingList<CheerBarkNodeItemVM>();
-        }
 
         public bool IsActive
         {
@@ -26,10 +20,6 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.HUD
             set { if (value != _isNodesCategories) { _isNodesCategories = value; OnPropertyChangedWithValue(value, "IsNodesCategories"); } }
         }
 
-        public MBBindingList<CheerBarkNodeItemVM> Nodes
-        {
-            get => _nodes;
-            set { if (value != _nodes) { _nodes = value; OnPropertyChangedWithValue(value, "Nodes"); } }
-        }
+        public MBBindingList<CheerBarkNodeItemVM> Nodes { get; } = new MBBindingList<CheerBarkNodeItemVM>();
     }
 }

@@ -5,19 +5,9 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.HUD
 {
     public class MissionMainAgentControllerEquipDropVM : ViewModel
     {
-        private MBBindingList<ControllerEquippedItemVM> _equippedWeapons;
         private bool _isActive;
 
-        public MissionMainAgentControllerEquipDropVM()
-        {
-            _equippedWeapons = new MBBindingList<ControllerEquippedItemVM>();
-        }
-
-        public MBBindingList<ControllerEquippedItemVM> EquippedWeapons
-        {
-            get => _equippedWeapons;
-            set { if (value != _equippedWeapons) { _equippedWeapons = value; OnPropertyChangedWithValue(value, "EquippedWeapons"); } }
-        }
+        public MBBindingList<ControllerEquippedItemVM> EquippedWeapons { get; } = new MBBindingList<ControllerEquippedItemVM>();
 
         public bool IsActive
         {

@@ -7,19 +7,13 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Inquiries
 {
     public class MultiSelectionQueryPopUpVM : PopUpBaseVM
     {
-        private MBBindingList<InquiryElementVM> _inquiryElements;
         private int _maxSelectableOptionCount;
 
         public MultiSelectionQueryPopUpVM(Action onAffirmativeAction = null, Action onNegativeAction = null) : base(onAffirmativeAction, onNegativeAction)
         {
-            _inquiryElements = new MBBindingList<InquiryElementVM>();
         }
 
-        public MBBindingList<InquiryElementVM> InquiryElements
-        {
-            get => _inquiryElements;
-            set { if (value != _inquiryElements) { _inquiryElements = value; OnPropertyChangedWithValue(value, "InquiryElements"); } }
-        }
+        public MBBindingList<InquiryElementVM> InquiryElements { get; } = new MBBindingList<InquiryElementVM>();
 
         public int MaxSelectableOptionCount
         {

@@ -9,8 +9,6 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Inquiries
     {
         private string _buttonCancelLabel;
         private string _buttonOkLabel;
-        private InputKeyItemVM _cancelInputKey;
-        private InputKeyItemVM _doneInputKey;
         private bool _isButtonCancelShown;
         private bool _isButtonOkEnabled;
         private bool _isButtonOkShown;
@@ -21,8 +19,6 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Inquiries
 
         public PopUpBaseVM(Action onAffirmativeAction = null, Action onNegativeAction = null)
         {
-            _cancelInputKey = new InputKeyItemVM();
-            _doneInputKey = new InputKeyItemVM();
             _onAffirmativeAction = onAffirmativeAction;
             _onNegativeAction = onNegativeAction;
         }
@@ -39,17 +35,9 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Inquiries
             set { if (value != _buttonOkLabel) { _buttonOkLabel = value; OnPropertyChangedWithValue(value, "ButtonOkLabel"); } }
         }
 
-        public InputKeyItemVM CancelInputKey
-        {
-            get => _cancelInputKey;
-            set { if (value != _cancelInputKey) { _cancelInputKey = value; OnPropertyChangedWithValue(value, "CancelInputKey"); } }
-        }
+        public InputKeyItemVM CancelInputKey { get; } = new InputKeyItemVM();
 
-        public InputKeyItemVM DoneInputKey
-        {
-            get => _doneInputKey;
-            set { if (value != _doneInputKey) { _doneInputKey = value; OnPropertyChangedWithValue(value, "DoneInputKey"); } }
-        }
+        public InputKeyItemVM DoneInputKey { get; } = new InputKeyItemVM();
 
         public bool IsButtonCancelShown
         {

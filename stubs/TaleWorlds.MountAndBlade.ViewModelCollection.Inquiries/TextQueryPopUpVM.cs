@@ -7,20 +7,14 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Inquiries
 {
     public class TextQueryPopUpVM : PopUpBaseVM
     {
-        private HintViewModel _doneButtonDisabledReasonHint;
         private string _inputText;
         private bool _isInputObfuscated;
 
         public TextQueryPopUpVM(Action onAffirmativeAction = null, Action onNegativeAction = null) : base(onAffirmativeAction, onNegativeAction)
         {
-            _doneButtonDisabledReasonHint = new HintViewModel();
         }
 
-        public HintViewModel DoneButtonDisabledReasonHint
-        {
-            get => _doneButtonDisabledReasonHint;
-            set { if (value != _doneButtonDisabledReasonHint) { _doneButtonDisabledReasonHint = value; OnPropertyChangedWithValue(value, "DoneButtonDisabledReasonHint"); } }
-        }
+        public HintViewModel DoneButtonDisabledReasonHint { get; } = new HintViewModel();
 
         public string InputText
         {

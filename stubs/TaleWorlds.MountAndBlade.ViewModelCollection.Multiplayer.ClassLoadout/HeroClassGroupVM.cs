@@ -5,17 +5,6 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.ClassLoadout
 {
     public class HeroClassGroupVM : ViewModel
     {
-        private MBBindingList<HeroClassVM> _subClasses;
-
-        public HeroClassGroupVM()
-        {
-            _subClasses = new MBBindingList<HeroClassVM>();
-        }
-
-        public MBBindingList<HeroClassVM> SubClasses
-        {
-            get => _subClasses;
-            set { if (value != _subClasses) { _subClasses = value; OnPropertyChangedWithValue(value, "SubClasses"); } }
-        }
+        public MBBindingList<HeroClassVM> SubClasses { get; } = new MBBindingList<HeroClassVM>();
     }
 }

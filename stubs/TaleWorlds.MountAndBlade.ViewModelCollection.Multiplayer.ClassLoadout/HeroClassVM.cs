@@ -7,7 +7,6 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.ClassLoadout
     public class HeroClassVM : ViewModel
     {
         private string _cultureId;
-        private HeroPerkVM _firstPerk;
         private int _gold;
         private string _iconType;
         private bool _isEnabled;
@@ -16,19 +15,12 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.ClassLoadout
         private bool _isSelected;
         private string _name;
         private int _numOfTroops;
-        private MBBindingList<HeroPerkVM> _perks;
-        private HeroPerkVM _secondPerk;
-        private HeroPerkVM _thirdPerk;
         private string _troopTypeId;
         private bool _useSecondary;
         private readonly Action<HeroClassVM> _onSelect;
 
         public HeroClassVM(Action<HeroClassVM> onSelect = null)
         {
-            _firstPerk = new HeroPerkVM();
-            _perks = new MBBindingList<HeroPerkVM>();
-            _secondPerk = new HeroPerkVM();
-            _thirdPerk = new HeroPerkVM();
             _onSelect = onSelect;
         }
 
@@ -38,11 +30,7 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.ClassLoadout
             set { if (value != _cultureId) { _cultureId = value; OnPropertyChangedWithValue(value, "CultureId"); } }
         }
 
-        public HeroPerkVM FirstPerk
-        {
-            get => _firstPerk;
-            set { if (value != _firstPerk) { _firstPerk = value; OnPropertyChangedWithValue(value, "FirstPerk"); } }
-        }
+        public HeroPerkVM FirstPerk { get; } = new HeroPerkVM();
 
         public int Gold
         {
@@ -92,23 +80,11 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.ClassLoadout
             set { if (value != _numOfTroops) { _numOfTroops = value; OnPropertyChangedWithValue(value, "NumOfTroops"); } }
         }
 
-        public MBBindingList<HeroPerkVM> Perks
-        {
-            get => _perks;
-            set { if (value != _perks) { _perks = value; OnPropertyChangedWithValue(value, "Perks"); } }
-        }
+        public MBBindingList<HeroPerkVM> Perks { get; } = new MBBindingList<HeroPerkVM>();
 
-        public HeroPerkVM SecondPerk
-        {
-            get => _secondPerk;
-            set { if (value != _secondPerk) { _secondPerk = value; OnPropertyChangedWithValue(value, "SecondPerk"); } }
-        }
+        public HeroPerkVM SecondPerk { get; } = new HeroPerkVM();
 
-        public HeroPerkVM ThirdPerk
-        {
-            get => _thirdPerk;
-            set { if (value != _thirdPerk) { _thirdPerk = value; OnPropertyChangedWithValue(value, "ThirdPerk"); } }
-        }
+        public HeroPerkVM ThirdPerk { get; } = new HeroPerkVM();
 
         public string TroopTypeId
         {

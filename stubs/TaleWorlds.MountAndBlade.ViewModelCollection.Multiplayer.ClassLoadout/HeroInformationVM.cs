@@ -7,36 +7,12 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.ClassLoadout
     public class HeroInformationVM : ViewModel
     {
         private int _armor;
-        private HintViewModel _armorHint;
         private int _armySize;
-        private HintViewModel _armySizeHint;
         private string _equipmentText;
         private int _hitPoints;
-        private HintViewModel _hitPointsHint;
         private bool _isArmyAvailable;
-        private ShallowItemVM _item1;
-        private ShallowItemVM _item2;
-        private ShallowItemVM _item3;
-        private ShallowItemVM _item4;
-        private ShallowItemVM _itemHorse;
-        private ShallowItemVM _itemSelected;
         private int _movementSpeed;
-        private HintViewModel _movementSpeedHint;
         private string _nameText;
-
-        public HeroInformationVM()
-        {
-            _armorHint = new HintViewModel();
-            _armySizeHint = new HintViewModel();
-            _hitPointsHint = new HintViewModel();
-            _item1 = new ShallowItemVM();
-            _item2 = new ShallowItemVM();
-            _item3 = new ShallowItemVM();
-            _item4 = new ShallowItemVM();
-            _itemHorse = new ShallowItemVM();
-            _itemSelected = new ShallowItemVM();
-            _movementSpeedHint = new HintViewModel();
-        }
 
         public int Armor
         {
@@ -44,11 +20,7 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.ClassLoadout
             set { if (value != _armor) { _armor = value; OnPropertyChangedWithValue(value, "Armor"); } }
         }
 
-        public HintViewModel ArmorHint
-        {
-            get => _armorHint;
-            set { if (value != _armorHint) { _armorHint = value; OnPropertyChangedWithValue(value, "ArmorHint"); } }
-        }
+        public HintViewModel ArmorHint { get; } = new HintViewModel();
 
         public int ArmySize
         {
@@ -56,11 +28,7 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.ClassLoadout
             set { if (value != _armySize) { _armySize = value; OnPropertyChangedWithValue(value, "ArmySize"); } }
         }
 
-        public HintViewModel ArmySizeHint
-        {
-            get => _armySizeHint;
-            set { if (value != _armySizeHint) { _armySizeHint = value; OnPropertyChangedWithValue(value, "ArmySizeHint"); } }
-        }
+        public HintViewModel ArmySizeHint { get; } = new HintViewModel();
 
         public string EquipmentText
         {
@@ -74,11 +42,7 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.ClassLoadout
             set { if (value != _hitPoints) { _hitPoints = value; OnPropertyChangedWithValue(value, "HitPoints"); } }
         }
 
-        public HintViewModel HitPointsHint
-        {
-            get => _hitPointsHint;
-            set { if (value != _hitPointsHint) { _hitPointsHint = value; OnPropertyChangedWithValue(value, "HitPointsHint"); } }
-        }
+        public HintViewModel HitPointsHint { get; } = new HintViewModel();
 
         public bool IsArmyAvailable
         {
@@ -86,41 +50,17 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.ClassLoadout
             set { if (value != _isArmyAvailable) { _isArmyAvailable = value; OnPropertyChangedWithValue(value, "IsArmyAvailable"); } }
         }
 
-        public ShallowItemVM Item1
-        {
-            get => _item1;
-            set { if (value != _item1) { _item1 = value; OnPropertyChangedWithValue(value, "Item1"); } }
-        }
+        public ShallowItemVM Item1 { get; } = new ShallowItemVM();
 
-        public ShallowItemVM Item2
-        {
-            get => _item2;
-            set { if (value != _item2) { _item2 = value; OnPropertyChangedWithValue(value, "Item2"); } }
-        }
+        public ShallowItemVM Item2 { get; } = new ShallowItemVM();
 
-        public ShallowItemVM Item3
-        {
-            get => _item3;
-            set { if (value != _item3) { _item3 = value; OnPropertyChangedWithValue(value, "Item3"); } }
-        }
+        public ShallowItemVM Item3 { get; } = new ShallowItemVM();
 
-        public ShallowItemVM Item4
-        {
-            get => _item4;
-            set { if (value != _item4) { _item4 = value; OnPropertyChangedWithValue(value, "Item4"); } }
-        }
+        public ShallowItemVM Item4 { get; } = new ShallowItemVM();
 
-        public ShallowItemVM ItemHorse
-        {
-            get => _itemHorse;
-            set { if (value != _itemHorse) { _itemHorse = value; OnPropertyChangedWithValue(value, "ItemHorse"); } }
-        }
+        public ShallowItemVM ItemHorse { get; } = new ShallowItemVM();
 
-        public ShallowItemVM ItemSelected
-        {
-            get => _itemSelected;
-            set { if (value != _itemSelected) { _itemSelected = value; OnPropertyChangedWithValue(value, "ItemSelected"); } }
-        }
+        public ShallowItemVM ItemSelected { get; } = new ShallowItemVM();
 
         public int MovementSpeed
         {
@@ -128,11 +68,7 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.ClassLoadout
             set { if (value != _movementSpeed) { _movementSpeed = value; OnPropertyChangedWithValue(value, "MovementSpeed"); } }
         }
 
-        public HintViewModel MovementSpeedHint
-        {
-            get => _movementSpeedHint;
-            set { if (value != _movementSpeedHint) { _movementSpeedHint = value; OnPropertyChangedWithValue(value, "MovementSpeedHint"); } }
-        }
+        public HintViewModel MovementSpeedHint { get; } = new HintViewModel();
 
         public string NameText
         {

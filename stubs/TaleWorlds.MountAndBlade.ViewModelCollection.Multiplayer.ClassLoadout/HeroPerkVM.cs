@@ -6,28 +6,12 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.ClassLoadout
 {
     public class HeroPerkVM : ViewModel
     {
-        private MBBindingList<MPPerkVM> _candidatePerks;
-        private BasicTooltipViewModel _hint;
         private string _iconType;
         private string _name;
 
-        public HeroPerkVM()
-        {
-            _candidatePerks = new MBBindingList<MPPerkVM>();
-            _hint = new BasicTooltipViewModel();
-        }
+        public MBBindingList<MPPerkVM> CandidatePerks { get; } = new MBBindingList<MPPerkVM>();
 
-        public MBBindingList<MPPerkVM> CandidatePerks
-        {
-            get => _candidatePerks;
-            set { if (value != _candidatePerks) { _candidatePerks = value; OnPropertyChangedWithValue(value, "CandidatePerks"); } }
-        }
-
-        public BasicTooltipViewModel Hint
-        {
-            get => _hint;
-            set { if (value != _hint) { _hint = value; OnPropertyChangedWithValue(value, "Hint"); } }
-        }
+        public BasicTooltipViewModel Hint { get; } = new BasicTooltipViewModel();
 
         public string IconType
         {

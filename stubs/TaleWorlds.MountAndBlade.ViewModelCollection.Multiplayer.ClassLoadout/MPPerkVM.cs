@@ -1,5 +1,4 @@
 // Stand-in for the game's MPPerkVM, a view model the generated screens bind: plain properties with change notification and the commands their buttons call.
-using System;
 using TaleWorlds.Core.ViewModelCollection.Information;
 using TaleWorlds.Library;
 
@@ -7,23 +6,11 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.ClassLoadout
 {
     public class MPPerkVM : ViewModel
     {
-        private HintViewModel _hint;
         private string _iconType;
         private bool _isSelectable;
         private string _name;
-        private readonly Action<MPPerkVM> _onSelectPerk;
 
-        public MPPerkVM(Action<MPPerkVM> onSelectPerk = null)
-        {
-            _hint = new HintViewModel();
-            _onSelectPerk = onSelectPerk;
-        }
-
-        public HintViewModel Hint
-        {
-            get => _hint;
-            set { if (value != _hint) { _hint = value; OnPropertyChangedWithValue(value, "Hint"); } }
-        }
+        public HintViewModel Hint { get; } = new HintViewModel();
 
         public string IconType
         {
@@ -45,7 +32,6 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.ClassLoadout
 
         public void ExecuteSelectPerk()
         {
-            _onSelectPerk?.Invoke(this);
         }
     }
 }

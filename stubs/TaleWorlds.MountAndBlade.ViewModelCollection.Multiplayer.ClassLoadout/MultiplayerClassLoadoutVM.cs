@@ -6,13 +6,9 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.ClassLoadout
 {
     public class MultiplayerClassLoadoutVM : ViewModel
     {
-        private MBBindingList<HeroClassGroupVM> _classes;
         private string _culture;
         private string _cultureId;
-        private HeroClassVM _currentSelectedClass;
-        private MBBindingList<MPPlayerVM> _enemies;
         private int _gold;
-        private HeroInformationVM _heroInformation;
         private bool _isAttacker;
         private bool _isGoldEnabled;
         private bool _isInWarmup;
@@ -22,25 +18,11 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.ClassLoadout
         private bool _showAttackerOrDefenderIcons;
         private string _spawnForfeitLabelText;
         private string _spawnLabelText;
-        private MBBindingList<MPPlayerVM> _teammates;
         private bool _useSecondary;
         private string _warmupInfoText;
         private bool _warnRemainingTime;
 
-        public MultiplayerClassLoadoutVM()
-        {
-            _classes = new MBBindingList<HeroClassGroupVM>();
-            _currentSelectedClass = new HeroClassVM();
-            _enemies = new MBBindingList<MPPlayerVM>();
-            _heroInformation = new HeroInformationVM();
-            _teammates = new MBBindingList<MPPlayerVM>();
-        }
-
-        public MBBindingList<HeroClassGroupVM> Classes
-        {
-            get => _classes;
-            set { if (value != _classes) { _classes = value; OnPropertyChangedWithValue(value, "Classes"); } }
-        }
+        public MBBindingList<HeroClassGroupVM> Classes { get; } = new MBBindingList<HeroClassGroupVM>();
 
         public string Culture
         {
@@ -54,17 +36,9 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.ClassLoadout
             set { if (value != _cultureId) { _cultureId = value; OnPropertyChangedWithValue(value, "CultureId"); } }
         }
 
-        public HeroClassVM CurrentSelectedClass
-        {
-            get => _currentSelectedClass;
-            set { if (value != _currentSelectedClass) { _currentSelectedClass = value; OnPropertyChangedWithValue(value, "CurrentSelectedClass"); } }
-        }
+        public HeroClassVM CurrentSelectedClass { get; } = new HeroClassVM();
 
-        public MBBindingList<MPPlayerVM> Enemies
-        {
-            get => _enemies;
-            set { if (value != _enemies) { _enemies = value; OnPropertyChangedWithValue(value, "Enemies"); } }
-        }
+        public MBBindingList<MPPlayerVM> Enemies { get; } = new MBBindingList<MPPlayerVM>();
 
         public int Gold
         {
@@ -72,11 +46,7 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.ClassLoadout
             set { if (value != _gold) { _gold = value; OnPropertyChangedWithValue(value, "Gold"); } }
         }
 
-        public HeroInformationVM HeroInformation
-        {
-            get => _heroInformation;
-            set { if (value != _heroInformation) { _heroInformation = value; OnPropertyChangedWithValue(value, "HeroInformation"); } }
-        }
+        public HeroInformationVM HeroInformation { get; } = new HeroInformationVM();
 
         public bool IsAttacker
         {
@@ -132,11 +102,7 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.ClassLoadout
             set { if (value != _spawnLabelText) { _spawnLabelText = value; OnPropertyChangedWithValue(value, "SpawnLabelText"); } }
         }
 
-        public MBBindingList<MPPlayerVM> Teammates
-        {
-            get => _teammates;
-            set { if (value != _teammates) { _teammates = value; OnPropertyChangedWithValue(value, "Teammates"); } }
-        }
+        public MBBindingList<MPPlayerVM> Teammates { get; } = new MBBindingList<MPPlayerVM>();
 
         public bool UseSecondary
         {

@@ -8,29 +8,19 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.ClassLoadout
 {
     public class ShallowItemVM : ViewModel
     {
-        private SelectorVM<AlternativeUsageItemOptionVM> _alternativeUsageSelector;
         private bool _hasAnyAlternativeUsage;
-        private ImageIdentifierVM _icon;
         private bool _isSelected;
         private bool _isValid;
         private string _name;
-        private MBBindingList<ShallowItemPropertyVM> _propertyList;
         private string _typeAsString;
         private readonly Action<ShallowItemVM> _onSelect;
 
         public ShallowItemVM(Action<ShallowItemVM> onSelect = null)
         {
-            _alternativeUsageSelector = new SelectorVM<AlternativeUsageItemOptionVM>();
-            _icon = new ImageIdentifierVM();
-            _propertyList = new MBBindingList<ShallowItemPropertyVM>();
             _onSelect = onSelect;
         }
 
-        public SelectorVM<AlternativeUsageItemOptionVM> AlternativeUsageSelector
-        {
-            get => _alternativeUsageSelector;
-            set { if (value != _alternativeUsageSelector) { _alternativeUsageSelector = value; OnPropertyChangedWithValue(value, "AlternativeUsageSelector"); } }
-        }
+        public SelectorVM<AlternativeUsageItemOptionVM> AlternativeUsageSelector { get; } = new SelectorVM<AlternativeUsageItemOptionVM>();
 
         public bool HasAnyAlternativeUsage
         {
@@ -38,11 +28,7 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.ClassLoadout
             set { if (value != _hasAnyAlternativeUsage) { _hasAnyAlternativeUsage = value; OnPropertyChangedWithValue(value, "HasAnyAlternativeUsage"); } }
         }
 
-        public ImageIdentifierVM Icon
-        {
-            get => _icon;
-            set { if (value != _icon) { _icon = value; OnPropertyChangedWithValue(value, "Icon"); } }
-        }
+        public ImageIdentifierVM Icon { get; } = new ImageIdentifierVM();
 
         public bool IsSelected
         {
@@ -62,11 +48,7 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.ClassLoadout
             set { if (value != _name) { _name = value; OnPropertyChangedWithValue(value, "Name"); } }
         }
 
-        public MBBindingList<ShallowItemPropertyVM> PropertyList
-        {
-            get => _propertyList;
-            set { if (value != _propertyList) { _propertyList = value; OnPropertyChangedWithValue(value, "PropertyList"); } }
-        }
+        public MBBindingList<ShallowItemPropertyVM> PropertyList { get; } = new MBBindingList<ShallowItemPropertyVM>();
 
         public string TypeAsString
         {

@@ -6,31 +6,15 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.EndOfRound
 {
     public class MultiplayerEndOfRoundVM : ViewModel
     {
-        private MPPlayerVM _attackerMVP;
         private string _attackerMVPTitleText;
-        private MultiplayerEndOfRoundSideVM _attackerSide;
-        private MPPlayerVM _defenderMVP;
         private string _defenderMVPTitleText;
-        private MultiplayerEndOfRoundSideVM _defenderSide;
         private string _description;
         private bool _hasAttackerMVP;
         private bool _hasDefenderMVP;
         private bool _isRoundWinner;
         private string _title;
 
-        public MultiplayerEndOfRoundVM()
-        {
-            _attackerMVP = new MPPlayerVM();
-            _attackerSide = new MultiplayerEndOfRoundSideVM();
-            _defenderMVP = new MPPlayerVM();
-            _defenderSide = new MultiplayerEndOfRoundSideVM();
-        }
-
-        public MPPlayerVM AttackerMVP
-        {
-            get => _attackerMVP;
-            set { if (value != _attackerMVP) { _attackerMVP = value; OnPropertyChangedWithValue(value, "AttackerMVP"); } }
-        }
+        public MPPlayerVM AttackerMVP { get; } = new MPPlayerVM();
 
         public string AttackerMVPTitleText
         {
@@ -38,17 +22,9 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.EndOfRound
             set { if (value != _attackerMVPTitleText) { _attackerMVPTitleText = value; OnPropertyChangedWithValue(value, "AttackerMVPTitleText"); } }
         }
 
-        public MultiplayerEndOfRoundSideVM AttackerSide
-        {
-            get => _attackerSide;
-            set { if (value != _attackerSide) { _attackerSide = value; OnPropertyChangedWithValue(value, "AttackerSide"); } }
-        }
+        public MultiplayerEndOfRoundSideVM AttackerSide { get; } = new MultiplayerEndOfRoundSideVM();
 
-        public MPPlayerVM DefenderMVP
-        {
-            get => _defenderMVP;
-            set { if (value != _defenderMVP) { _defenderMVP = value; OnPropertyChangedWithValue(value, "DefenderMVP"); } }
-        }
+        public MPPlayerVM DefenderMVP { get; } = new MPPlayerVM();
 
         public string DefenderMVPTitleText
         {
@@ -56,11 +32,7 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.EndOfRound
             set { if (value != _defenderMVPTitleText) { _defenderMVPTitleText = value; OnPropertyChangedWithValue(value, "DefenderMVPTitleText"); } }
         }
 
-        public MultiplayerEndOfRoundSideVM DefenderSide
-        {
-            get => _defenderSide;
-            set { if (value != _defenderSide) { _defenderSide = value; OnPropertyChangedWithValue(value, "DefenderSide"); } }
-        }
+        public MultiplayerEndOfRoundSideVM DefenderSide { get; } = new MultiplayerEndOfRoundSideVM();
 
         public string Description
         {

@@ -1,5 +1,4 @@
 // Stand-in for the game's MissionAlwaysVisibleMarkerTargetVM, a view model the generated screens bind: plain properties with change notification and the commands their buttons call.
-using System;
 using TaleWorlds.Library;
 
 namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.FlagMarker.Targets
@@ -7,12 +6,6 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.FlagMarker.Ta
     public class MissionAlwaysVisibleMarkerTargetVM : ViewModel
     {
         private Vec2 _screenPosition;
-        private readonly Action<MissionAlwaysVisibleMarkerTargetVM> _onRemove;
-
-        public MissionAlwaysVisibleMarkerTargetVM(Action<MissionAlwaysVisibleMarkerTargetVM> onRemove = null)
-        {
-            _onRemove = onRemove;
-        }
 
         public Vec2 ScreenPosition
         {
@@ -22,7 +15,6 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.FlagMarker.Ta
 
         public void ExecuteRemove()
         {
-            _onRemove?.Invoke(this);
         }
     }
 }

@@ -6,31 +6,11 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.FlagMarker
 {
     public class MultiplayerMissionMarkerVM : ViewModel
     {
-        private MBBindingList<MissionAlwaysVisibleMarkerTargetVM> _alwaysVisibleTargets;
-        private MBBindingList<MissionFlagMarkerTargetVM> _flagTargets;
         private bool _isEnabled;
-        private MBBindingList<MissionPeerMarkerTargetVM> _peerTargets;
-        private MBBindingList<MissionSiegeEngineMarkerTargetVM> _siegeEngineTargets;
 
-        public MultiplayerMissionMarkerVM()
-        {
-            _alwaysVisibleTargets = new MBBindingList<MissionAlwaysVisibleMarkerTargetVM>();
-            _flagTargets = new MBBindingList<MissionFlagMarkerTargetVM>();
-            _peerTargets = new MBBindingList<MissionPeerMarkerTargetVM>();
-            _siegeEngineTargets = new MBBindingList<MissionSiegeEngineMarkerTargetVM>();
-        }
+        public MBBindingList<MissionAlwaysVisibleMarkerTargetVM> AlwaysVisibleTargets { get; } = new MBBindingList<MissionAlwaysVisibleMarkerTargetVM>();
 
-        public MBBindingList<MissionAlwaysVisibleMarkerTargetVM> AlwaysVisibleTargets
-        {
-            get => _alwaysVisibleTargets;
-            set { if (value != _alwaysVisibleTargets) { _alwaysVisibleTargets = value; OnPropertyChangedWithValue(value, "AlwaysVisibleTargets"); } }
-        }
-
-        public MBBindingList<MissionFlagMarkerTargetVM> FlagTargets
-        {
-            get => _flagTargets;
-            set { if (value != _flagTargets) { _flagTargets = value; OnPropertyChangedWithValue(value, "FlagTargets"); } }
-        }
+        public MBBindingList<MissionFlagMarkerTargetVM> FlagTargets { get; } = new MBBindingList<MissionFlagMarkerTargetVM>();
 
         public bool IsEnabled
         {
@@ -38,16 +18,8 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.FlagMarker
             set { if (value != _isEnabled) { _isEnabled = value; OnPropertyChangedWithValue(value, "IsEnabled"); } }
         }
 
-        public MBBindingList<MissionPeerMarkerTargetVM> PeerTargets
-        {
-            get => _peerTargets;
-            set { if (value != _peerTargets) { _peerTargets = value; OnPropertyChangedWithValue(value, "PeerTargets"); } }
-        }
+        public MBBindingList<MissionPeerMarkerTargetVM> PeerTargets { get; } = new MBBindingList<MissionPeerMarkerTargetVM>();
 
-        public MBBindingList<MissionSiegeEngineMarkerTargetVM> SiegeEngineTargets
-        {
-            get => _siegeEngineTargets;
-            set { if (value != _siegeEngineTargets) { _siegeEngineTargets = value; OnPropertyChangedWithValue(value, "SiegeEngineTargets"); } }
-        }
+        public MBBindingList<MissionSiegeEngineMarkerTargetVM> SiegeEngineTargets { get; } = new MBBindingList<MissionSiegeEngineMarkerTargetVM>();
     }
 }

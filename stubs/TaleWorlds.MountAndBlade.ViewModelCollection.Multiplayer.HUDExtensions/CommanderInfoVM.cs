@@ -6,38 +6,22 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.HUDExtensions
 {
     public class CommanderInfoVM : ViewModel
     {
-        private MBBindingList<CapturePointVM> _allyControlPoints;
         private int _allyMemberCount;
         private int _allyMoraleIncreaseLevel;
         private int _allyMoralePercentage;
         private string _allyTeamColor;
         private string _allyTeamColorSecondary;
         private bool _areMoralesIndependent;
-        private MBBindingList<CapturePointVM> _enemyControlPoints;
         private int _enemyMemberCount;
         private int _enemyMoraleIncreaseLevel;
         private int _enemyMoralePercentage;
         private string _enemyTeamColor;
         private string _enemyTeamColorSecondary;
-        private MBBindingList<CapturePointVM> _neutralControlPoints;
-        private PowerLevelComparer _powerLevelComparer;
         private bool _showControlPointStatus;
         private bool _showTacticalInfo;
         private bool _useMoraleComparer;
 
-        public CommanderInfoVM()
-        {
-            _allyControlPoints = new MBBindingList<CapturePointVM>();
-            _enemyControlPoints = new MBBindingList<CapturePointVM>();
-            _neutralControlPoints = new MBBindingList<CapturePointVM>();
-            _powerLevelComparer = new PowerLevelComparer();
-        }
-
-        public MBBindingList<CapturePointVM> AllyControlPoints
-        {
-            get => _allyControlPoints;
-            set { if (value != _allyControlPoints) { _allyControlPoints = value; OnPropertyChangedWithValue(value, "AllyControlPoints"); } }
-        }
+        public MBBindingList<CapturePointVM> AllyControlPoints { get; } = new MBBindingList<CapturePointVM>();
 
         public int AllyMemberCount
         {
@@ -75,11 +59,7 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.HUDExtensions
             set { if (value != _areMoralesIndependent) { _areMoralesIndependent = value; OnPropertyChangedWithValue(value, "AreMoralesIndependent"); } }
         }
 
-        public MBBindingList<CapturePointVM> EnemyControlPoints
-        {
-            get => _enemyControlPoints;
-            set { if (value != _enemyControlPoints) { _enemyControlPoints = value; OnPropertyChangedWithValue(value, "EnemyControlPoints"); } }
-        }
+        public MBBindingList<CapturePointVM> EnemyControlPoints { get; } = new MBBindingList<CapturePointVM>();
 
         public int EnemyMemberCount
         {
@@ -111,17 +91,9 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.HUDExtensions
             set { if (value != _enemyTeamColorSecondary) { _enemyTeamColorSecondary = value; OnPropertyChangedWithValue(value, "EnemyTeamColorSecondary"); } }
         }
 
-        public MBBindingList<CapturePointVM> NeutralControlPoints
-        {
-            get => _neutralControlPoints;
-            set { if (value != _neutralControlPoints) { _neutralControlPoints = value; OnPropertyChangedWithValue(value, "NeutralControlPoints"); } }
-        }
+        public MBBindingList<CapturePointVM> NeutralControlPoints { get; } = new MBBindingList<CapturePointVM>();
 
-        public PowerLevelComparer PowerLevelComparer
-        {
-            get => _powerLevelComparer;
-            set { if (value != _powerLevelComparer) { _powerLevelComparer = value; OnPropertyChangedWithValue(value, "PowerLevelComparer"); } }
-        }
+        public PowerLevelComparer PowerLevelComparer { get; } = new PowerLevelComparer();
 
         public bool ShowControlPointStatus
         {

@@ -8,19 +8,11 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.HUDExtensions
     {
         private int _arenaType;
         private string _countdownMessage;
-        private MPPlayerVM _firstPlayer;
         private int _firstPlayerScore;
         private bool _isEnabled;
         private bool _isPreparing;
         private string _score;
-        private MPPlayerVM _secondPlayer;
         private int _secondPlayerScore;
-
-        public DuelMatchVM()
-        {
-            _firstPlayer = new MPPlayerVM();
-            _secondPlayer = new MPPlayerVM();
-        }
 
         public int ArenaType
         {
@@ -34,11 +26,7 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.HUDExtensions
             set { if (value != _countdownMessage) { _countdownMessage = value; OnPropertyChangedWithValue(value, "CountdownMessage"); } }
         }
 
-        public MPPlayerVM FirstPlayer
-        {
-            get => _firstPlayer;
-            set { if (value != _firstPlayer) { _firstPlayer = value; OnPropertyChangedWithValue(value, "FirstPlayer"); } }
-        }
+        public MPPlayerVM FirstPlayer { get; } = new MPPlayerVM();
 
         public int FirstPlayerScore
         {
@@ -64,11 +52,7 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.HUDExtensions
             set { if (value != _score) { _score = value; OnPropertyChangedWithValue(value, "Score"); } }
         }
 
-        public MPPlayerVM SecondPlayer
-        {
-            get => _secondPlayer;
-            set { if (value != _secondPlayer) { _secondPlayer = value; OnPropertyChangedWithValue(value, "SecondPlayer"); } }
-        }
+        public MPPlayerVM SecondPlayer { get; } = new MPPlayerVM();
 
         public int SecondPlayerScore
         {

@@ -7,12 +7,7 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.HUDExtensions
 {
     public class MissionMultiplayerHUDExtensionVM : ViewModel
     {
-        private MBBindingList<MPVoicePlayerVM> _activeVoicePlayers;
-        private ImageIdentifierVM _allyBanner;
         private int _allyTeamScore;
-        private CommanderInfoVM _commanderInfo;
-        private MBBindingList<MPPlayerVM> _enemies;
-        private ImageIdentifierVM _enemyBanner;
         private int _enemyTeamScore;
         private int _generalWarningCountdown;
         private bool _isGeneralWarningCountdownActive;
@@ -25,33 +20,12 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.HUDExtensions
         private bool _showHud;
         private bool _showPowerLevels;
         private bool _showTeamScores;
-        private MissionMultiplayerSpectatorHUDVM _spectatorControls;
-        private MBBindingList<MPPlayerVM> _teammates;
         private string _warmupInfoText;
         private bool _warnRemainingTime;
 
-        public MissionMultiplayerHUDExtensionVM()
-        {
-            _activeVoicePlayers = new MBBindingList<MPVoicePlayerVM>();
-            _allyBanner = new ImageIdentifierVM();
-            _commanderInfo = new CommanderInfoVM();
-            _enemies = new MBBindingList<MPPlayerVM>();
-            _enemyBanner = new ImageIdentifierVM();
-            _spectatorControls = new MissionMultiplayerSpectatorHUDVM();
-            _teammates = new MBBindingList<MPPlayerVM>();
-        }
+        public MBBindingList<MPVoicePlayerVM> ActiveVoicePlayers { get; } = new MBBindingList<MPVoicePlayerVM>();
 
-        public MBBindingList<MPVoicePlayerVM> ActiveVoicePlayers
-        {
-            get => _activeVoicePlayers;
-            set { if (value != _activeVoicePlayers) { _activeVoicePlayers = value; OnPropertyChangedWithValue(value, "ActiveVoicePlayers"); } }
-        }
-
-        public ImageIdentifierVM AllyBanner
-        {
-            get => _allyBanner;
-            set { if (value != _allyBanner) { _allyBanner = value; OnPropertyChangedWithValue(value, "AllyBanner"); } }
-        }
+        public ImageIdentifierVM AllyBanner { get; } = new ImageIdentifierVM();
 
         public int AllyTeamScore
         {
@@ -59,23 +33,11 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.HUDExtensions
             set { if (value != _allyTeamScore) { _allyTeamScore = value; OnPropertyChangedWithValue(value, "AllyTeamScore"); } }
         }
 
-        public CommanderInfoVM CommanderInfo
-        {
-            get => _commanderInfo;
-            set { if (value != _commanderInfo) { _commanderInfo = value; OnPropertyChangedWithValue(value, "CommanderInfo"); } }
-        }
+        public CommanderInfoVM CommanderInfo { get; } = new CommanderInfoVM();
 
-        public MBBindingList<MPPlayerVM> Enemies
-        {
-            get => _enemies;
-            set { if (value != _enemies) { _enemies = value; OnPropertyChangedWithValue(value, "Enemies"); } }
-        }
+        public MBBindingList<MPPlayerVM> Enemies { get; } = new MBBindingList<MPPlayerVM>();
 
-        public ImageIdentifierVM EnemyBanner
-        {
-            get => _enemyBanner;
-            set { if (value != _enemyBanner) { _enemyBanner = value; OnPropertyChangedWithValue(value, "EnemyBanner"); } }
-        }
+        public ImageIdentifierVM EnemyBanner { get; } = new ImageIdentifierVM();
 
         public int EnemyTeamScore
         {
@@ -149,17 +111,9 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.HUDExtensions
             set { if (value != _showTeamScores) { _showTeamScores = value; OnPropertyChangedWithValue(value, "ShowTeamScores"); } }
         }
 
-        public MissionMultiplayerSpectatorHUDVM SpectatorControls
-        {
-            get => _spectatorControls;
-            set { if (value != _spectatorControls) { _spectatorControls = value; OnPropertyChangedWithValue(value, "SpectatorControls"); } }
-        }
+        public MissionMultiplayerSpectatorHUDVM SpectatorControls { get; } = new MissionMultiplayerSpectatorHUDVM();
 
-        public MBBindingList<MPPlayerVM> Teammates
-        {
-            get => _teammates;
-            set { if (value != _teammates) { _teammates = value; OnPropertyChangedWithValue(value, "Teammates"); } }
-        }
+        public MBBindingList<MPPlayerVM> Teammates { get; } = new MBBindingList<MPPlayerVM>();
 
         public string WarmupInfoText
         {

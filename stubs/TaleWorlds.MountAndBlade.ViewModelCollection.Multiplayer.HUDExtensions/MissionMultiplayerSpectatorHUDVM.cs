@@ -11,7 +11,6 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.HUDExtensions
         private bool _agentHasRangedWeapon;
         private bool _agentHasShield;
         private bool _canTakeControlOfSpectatedAgent;
-        private MPTeammateCompassTargetVM _compassElement;
         private bool _isSpectatingAgent;
         private bool _showAgentHealth;
         private int _spectatedPlayerAmmoAmount;
@@ -23,11 +22,6 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.HUDExtensions
         private float _spectatedPlayerShieldCurrentHealth;
         private float _spectatedPlayerShieldHealthLimit;
         private string _takeControlText;
-
-        public MissionMultiplayerSpectatorHUDVM()
-        {
-            _compassElement = new MPTeammateCompassTargetVM();
-        }
 
         public bool AgentHasCompassElement
         {
@@ -59,11 +53,7 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.HUDExtensions
             set { if (value != _canTakeControlOfSpectatedAgent) { _canTakeControlOfSpectatedAgent = value; OnPropertyChangedWithValue(value, "CanTakeControlOfSpectatedAgent"); } }
         }
 
-        public MPTeammateCompassTargetVM CompassElement
-        {
-            get => _compassElement;
-            set { if (value != _compassElement) { _compassElement = value; OnPropertyChangedWithValue(value, "CompassElement"); } }
-        }
+        public MPTeammateCompassTargetVM CompassElement { get; } = new MPTeammateCompassTargetVM();
 
         public bool IsSpectatingAgent
         {

@@ -1,5 +1,4 @@
 // Stand-in for the game's MPIntermissionCultureItemVM, a view model the generated screens bind: plain properties with change notification and the commands their buttons call.
-using System;
 using TaleWorlds.Library;
 
 namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.Intermission
@@ -9,12 +8,6 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.Intermission
         private string _cultureCode;
         private bool _isSelected;
         private int _votes;
-        private readonly Action<MPIntermissionCultureItemVM> _onVote;
-
-        public MPIntermissionCultureItemVM(Action<MPIntermissionCultureItemVM> onVote = null)
-        {
-            _onVote = onVote;
-        }
 
         public string CultureCode
         {
@@ -36,7 +29,6 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.Intermission
 
         public void ExecuteVote()
         {
-            _onVote?.Invoke(this);
         }
     }
 }

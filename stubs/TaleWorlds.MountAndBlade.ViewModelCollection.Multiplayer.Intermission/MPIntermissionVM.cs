@@ -6,8 +6,6 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.Intermission
 {
     public class MPIntermissionVM : ViewModel
     {
-        private MBBindingList<MPIntermissionCultureItemVM> _availableCultures;
-        private MBBindingList<MPIntermissionMapItemVM> _availableMaps;
         private string _connectedPlayersCountValueText;
         private string _cultureVoteText;
         private bool _isCultureVoteEnabled;
@@ -31,22 +29,12 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.Intermission
 
         public MPIntermissionVM(Action onQuitServer = null)
         {
-            _availableCultures = new MBBindingList<MPIntermissionCultureItemVM>();
-            _availableMaps = new MBBindingList<MPIntermissionMapItemVM>();
             _onQuitServer = onQuitServer;
         }
 
-        public MBBindingList<MPIntermissionCultureItemVM> AvailableCultures
-        {
-            get => _availableCultures;
-            set { if (value != _availableCultures) { _availableCultures = value; OnPropertyChangedWithValue(value, "AvailableCultures"); } }
-        }
+        public MBBindingList<MPIntermissionCultureItemVM> AvailableCultures { get; } = new MBBindingList<MPIntermissionCultureItemVM>();
 
-        public MBBindingList<MPIntermissionMapItemVM> AvailableMaps
-        {
-            get => _availableMaps;
-            set { if (value != _availableMaps) { _availableMaps = value; OnPropertyChangedWithValue(value, "AvailableMaps"); } }
-        }
+        public MBBindingList<MPIntermissionMapItemVM> AvailableMaps { get; } = new MBBindingList<MPIntermissionMapItemVM>();
 
         public string ConnectedPlayersCountValueText
         {

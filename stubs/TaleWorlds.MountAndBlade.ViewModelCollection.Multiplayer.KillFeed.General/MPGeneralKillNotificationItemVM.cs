@@ -11,16 +11,12 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.KillFeed.Gene
         private Color _color2;
         private bool _isFriendlyTroopDeath;
         private bool _isRelatedToFriendlyTroop;
-        private MPTeammateCompassTargetVM _murdererCompassElement;
         private string _murdererName;
-        private MPTeammateCompassTargetVM _victimCompassElement;
         private string _victimName;
         private readonly Action<MPGeneralKillNotificationItemVM> _onRemove;
 
         public MPGeneralKillNotificationItemVM(Action<MPGeneralKillNotificationItemVM> onRemove = null)
         {
-            _murdererCompassElement = new MPTeammateCompassTargetVM();
-            _victimCompassElement = new MPTeammateCompassTargetVM();
             _onRemove = onRemove;
         }
 
@@ -48,11 +44,7 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.KillFeed.Gene
             set { if (value != _isRelatedToFriendlyTroop) { _isRelatedToFriendlyTroop = value; OnPropertyChangedWithValue(value, "IsRelatedToFriendlyTroop"); } }
         }
 
-        public MPTeammateCompassTargetVM MurdererCompassElement
-        {
-            get => _murdererCompassElement;
-            set { if (value != _murdererCompassElement) { _murdererCompassElement = value; OnPropertyChangedWithValue(value, "MurdererCompassElement"); } }
-        }
+        public MPTeammateCompassTargetVM MurdererCompassElement { get; } = new MPTeammateCompassTargetVM();
 
         public string MurdererName
         {
@@ -60,11 +52,7 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.KillFeed.Gene
             set { if (value != _murdererName) { _murdererName = value; OnPropertyChangedWithValue(value, "MurdererName"); } }
         }
 
-        public MPTeammateCompassTargetVM VictimCompassElement
-        {
-            get => _victimCompassElement;
-            set { if (value != _victimCompassElement) { _victimCompassElement = value; OnPropertyChangedWithValue(value, "VictimCompassElement"); } }
-        }
+        public MPTeammateCompassTargetVM VictimCompassElement { get; } = new MPTeammateCompassTargetVM();
 
         public string VictimName
         {

@@ -5,17 +5,6 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.KillFeed.Gene
 {
     public class MPGeneralKillNotificationVM : ViewModel
     {
-        private MBBindingList<MPGeneralKillNotificationItemVM> _notificationList;
-
-        public MPGeneralKillNotificationVM()
-        {
-            _notificationList = new MBBindingList<MPGeneralKillNotificationItemVM>();
-        }
-
-        public MBBindingList<MPGeneralKillNotificationItemVM> NotificationList
-        {
-            get => _notificationList;
-            set { if (value != _notificationList) { _notificationList = value; OnPropertyChangedWithValue(value, "NotificationList"); } }
-        }
+        public MBBindingList<MPGeneralKillNotificationItemVM> NotificationList { get; } = new MBBindingList<MPGeneralKillNotificationItemVM>();
     }
 }

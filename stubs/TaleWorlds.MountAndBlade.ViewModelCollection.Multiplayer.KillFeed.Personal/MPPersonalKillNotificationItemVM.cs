@@ -1,5 +1,4 @@
 // Stand-in for the game's MPPersonalKillNotificationItemVM, a view model the generated screens bind: plain properties with change notification and the commands their buttons call.
-using System;
 using TaleWorlds.Library;
 
 namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.KillFeed.Personal
@@ -9,12 +8,6 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.KillFeed.Pers
         private int _amount;
         private int _itemType;
         private string _message;
-        private readonly Action<MPPersonalKillNotificationItemVM> _onRemove;
-
-        public MPPersonalKillNotificationItemVM(Action<MPPersonalKillNotificationItemVM> onRemove = null)
-        {
-            _onRemove = onRemove;
-        }
 
         public int Amount
         {
@@ -36,7 +29,6 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.KillFeed.Pers
 
         public void ExecuteRemove()
         {
-            _onRemove?.Invoke(this);
         }
     }
 }

@@ -5,17 +5,6 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.KillFeed.Pers
 {
     public class MPPersonalKillNotificationVM : ViewModel
     {
-        private MBBindingList<MPPersonalKillNotificationItemVM> _notificationList;
-
-        public MPPersonalKillNotificationVM()
-        {
-            _notificationList = new MBBindingList<MPPersonalKillNotificationItemVM>();
-        }
-
-        public MBBindingList<MPPersonalKillNotificationItemVM> NotificationList
-        {
-            get => _notificationList;
-            set { if (value != _notificationList) { _notificationList = value; OnPropertyChangedWithValue(value, "NotificationList"); } }
-        }
+        public MBBindingList<MPPersonalKillNotificationItemVM> NotificationList { get; } = new MBBindingList<MPPersonalKillNotificationItemVM>();
     }
 }

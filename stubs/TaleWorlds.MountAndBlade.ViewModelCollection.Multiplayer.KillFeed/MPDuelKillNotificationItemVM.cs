@@ -8,19 +8,15 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.KillFeed
     public class MPDuelKillNotificationItemVM : ViewModel
     {
         private int _arenaType;
-        private MPTeammateCompassTargetVM _firstPlayerCompassElement;
         private string _firstPlayerName;
         private int _firstPlayerScore;
         private bool _isEndOfDuel;
-        private MPTeammateCompassTargetVM _secondPlayerCompassElement;
         private string _secondPlayerName;
         private int _secondPlayerScore;
         private readonly Action<MPDuelKillNotificationItemVM> _onRemove;
 
         public MPDuelKillNotificationItemVM(Action<MPDuelKillNotificationItemVM> onRemove = null)
         {
-            _firstPlayerCompassElement = new MPTeammateCompassTargetVM();
-            _secondPlayerCompassElement = new MPTeammateCompassTargetVM();
             _onRemove = onRemove;
         }
 
@@ -30,11 +26,7 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.KillFeed
             set { if (value != _arenaType) { _arenaType = value; OnPropertyChangedWithValue(value, "ArenaType"); } }
         }
 
-        public MPTeammateCompassTargetVM FirstPlayerCompassElement
-        {
-            get => _firstPlayerCompassElement;
-            set { if (value != _firstPlayerCompassElement) { _firstPlayerCompassElement = value; OnPropertyChangedWithValue(value, "FirstPlayerCompassElement"); } }
-        }
+        public MPTeammateCompassTargetVM FirstPlayerCompassElement { get; } = new MPTeammateCompassTargetVM();
 
         public string FirstPlayerName
         {
@@ -54,11 +46,7 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.KillFeed
             set { if (value != _isEndOfDuel) { _isEndOfDuel = value; OnPropertyChangedWithValue(value, "IsEndOfDuel"); } }
         }
 
-        public MPTeammateCompassTargetVM SecondPlayerCompassElement
-        {
-            get => _secondPlayerCompassElement;
-            set { if (value != _secondPlayerCompassElement) { _secondPlayerCompassElement = value; OnPropertyChangedWithValue(value, "SecondPlayerCompassElement"); } }
-        }
+        public MPTeammateCompassTargetVM SecondPlayerCompassElement { get; } = new MPTeammateCompassTargetVM();
 
         public string SecondPlayerName
         {

@@ -7,25 +7,8 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.KillFeed
 {
     public class MPKillFeedVM : ViewModel
     {
-        private MPGeneralKillNotificationVM _generalCasualty;
-        private MPPersonalKillNotificationVM _personalCasualty;
+        public MPGeneralKillNotificationVM GeneralCasualty { get; } = new MPGeneralKillNotificationVM();
 
-        public MPKillFeedVM()
-        {
-            _generalCasualty = new MPGeneralKillNotificationVM();
-            _personalCasualty = new MPPersonalKillNotificationVM();
-        }
-
-        public MPGeneralKillNotificationVM GeneralCasualty
-        {
-            get => _generalCasualty;
-            set { if (value != _generalCasualty) { _generalCasualty = value; OnPropertyChangedWithValue(value, "GeneralCasualty"); } }
-        }
-
-        public MPPersonalKillNotificationVM PersonalCasualty
-        {
-            get => _personalCasualty;
-            set { if (value != _personalCasualty) { _personalCasualty = value; OnPropertyChangedWithValue(value, "PersonalCasualty"); } }
-        }
+        public MPPersonalKillNotificationVM PersonalCasualty { get; } = new MPPersonalKillNotificationVM();
     }
 }

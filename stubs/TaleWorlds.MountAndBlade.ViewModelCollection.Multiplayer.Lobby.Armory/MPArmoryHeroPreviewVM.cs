@@ -6,17 +6,6 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.Lobby.Armory
 {
     public class MPArmoryHeroPreviewVM : ViewModel
     {
-        private CharacterViewModel _heroVisual;
-
-        public MPArmoryHeroPreviewVM()
-        {
-            _heroVisual = new CharacterViewModel();
-        }
-
-        public CharacterViewModel HeroVisual
-        {
-            get => _heroVisual;
-            set { if (value != _heroVisual) { _heroVisual = value; OnPropertyChangedWithValue(value, "HeroVisual"); } }
-        }
+        public CharacterViewModel HeroVisual { get; } = new CharacterViewModel();
     }
 }

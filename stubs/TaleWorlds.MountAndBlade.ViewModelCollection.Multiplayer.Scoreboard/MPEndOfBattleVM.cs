@@ -5,24 +5,12 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.Scoreboard
 {
     public class MPEndOfBattleVM : ViewModel
     {
-        private MPEndOfBattleSideVM _allySide;
         private int _battleResult;
-        private MPEndOfBattleSideVM _enemySide;
         private string _header;
         private bool _isAvailable;
         private string _resultText;
 
-        public MPEndOfBattleVM()
-        {
-            _allySide = new MPEndOfBattleSideVM();
-            _enemySide = new MPEndOfBattleSideVM();
-        }
-
-        public MPEndOfBattleSideVM AllySide
-        {
-            get => _allySide;
-            set { if (value != _allySide) { _allySide = value; OnPropertyChangedWithValue(value, "AllySide"); } }
-        }
+        public MPEndOfBattleSideVM AllySide { get; } = new MPEndOfBattleSideVM();
 
         public int BattleResult
         {
@@ -30,11 +18,7 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.Scoreboard
             set { if (value != _battleResult) { _battleResult = value; OnPropertyChangedWithValue(value, "BattleResult"); } }
         }
 
-        public MPEndOfBattleSideVM EnemySide
-        {
-            get => _enemySide;
-            set { if (value != _enemySide) { _enemySide = value; OnPropertyChangedWithValue(value, "EnemySide"); } }
-        }
+        public MPEndOfBattleSideVM EnemySide { get; } = new MPEndOfBattleSideVM();
 
         public string Header
         {

@@ -9,12 +9,6 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.Scoreboard
         private bool _isAvatarStat;
         private bool _isIrregularStat;
         private string _item;
-        private MissionScoreboardPlayerSortControllerVM _playerSortController;
-
-        public MissionScoreboardHeaderItemVM()
-        {
-            _playerSortController = new MissionScoreboardPlayerSortControllerVM();
-        }
 
         public string HeaderID
         {
@@ -40,10 +34,6 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.Scoreboard
             set { if (value != _item) { _item = value; OnPropertyChangedWithValue(value, "Item"); } }
         }
 
-        public MissionScoreboardPlayerSortControllerVM PlayerSortController
-        {
-            get => _playerSortController;
-            set { if (value != _playerSortController) { _playerSortController = value; OnPropertyChangedWithValue(value, "PlayerSortController"); } }
-        }
+        public MissionScoreboardPlayerSortControllerVM PlayerSortController { get; } = new MissionScoreboardPlayerSortControllerVM();
     }
 }

@@ -6,7 +6,6 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.Scoreboard
     public class MissionScoreboardSideVM : ViewModel
     {
         private string _cultureId;
-        private MBBindingList<MissionScoreboardHeaderItemVM> _entryProperties;
         private bool _isAttacker;
         private bool _isSecondSide;
         private bool _isSingleSide;
@@ -16,22 +15,13 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.Scoreboard
         private bool _showAttackerOrDefenderIcons;
         private bool _useSecondary;
 
-        public MissionScoreboardSideVM()
-        {
-            _entryProperties = new MBBindingList<MissionScoreboardHeaderItemVM>();
-        }
-
         public string CultureId
         {
             get => _cultureId;
             set { if (value != _cultureId) { _cultureId = value; OnPropertyChangedWithValue(value, "CultureId"); } }
         }
 
-        public MBBindingList<MissionScoreboardHeaderItemVM> EntryProperties
-        {
-            get => _entryProperties;
-            set { if (value != _entryProperties) { _entryProperties = value; OnPropertyChangedWithValue(value, "EntryProperties"); } }
-        }
+        public MBBindingList<MissionScoreboardHeaderItemVM> EntryProperties { get; } = new MBBindingList<MissionScoreboardHeaderItemVM>();
 
         public bool IsAttacker
         {

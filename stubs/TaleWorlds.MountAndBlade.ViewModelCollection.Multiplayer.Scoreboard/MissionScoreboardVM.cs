@@ -8,33 +8,21 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.Scoreboard
 {
     public class MissionScoreboardVM : ViewModel
     {
-        private MPEndOfBattleVM _endOfBattle;
         private bool _isActive;
         private bool _isMouseEnabled;
         private bool _isPlayerActionsActive;
         private bool _isSingleSide;
         private string _mapName;
-        private MBBindingList<StringPairItemWithActionVM> _playerActionList;
         private string _serverName;
-        private InputKeyItemVM _showMouseKey;
-        private MBBindingList<MissionScoreboardSideVM> _sides;
         private string _toggleMuteText;
         private readonly Action _onToggleMute;
 
         public MissionScoreboardVM(Action onToggleMute = null)
         {
-            _endOfBattle = new MPEndOfBattleVM();
-            _playerActionList = new MBBindingList<StringPairItemWithActionVM>();
-            _showMouseKey = new InputKeyItemVM();
-            _sides = new MBBindingList<MissionScoreboardSideVM>();
             _onToggleMute = onToggleMute;
         }
 
-        public MPEndOfBattleVM EndOfBattle
-        {
-            get => _endOfBattle;
-            set { if (value != _endOfBattle) { _endOfBattle = value; OnPropertyChangedWithValue(value, "EndOfBattle"); } }
-        }
+        public MPEndOfBattleVM EndOfBattle { get; } = new MPEndOfBattleVM();
 
         public bool IsActive
         {
@@ -66,11 +54,7 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.Scoreboard
             set { if (value != _mapName) { _mapName = value; OnPropertyChangedWithValue(value, "MapName"); } }
         }
 
-        public MBBindingList<StringPairItemWithActionVM> PlayerActionList
-        {
-            get => _playerActionList;
-            set { if (value != _playerActionList) { _playerActionList = value; OnPropertyChangedWithValue(value, "PlayerActionList"); } }
-        }
+        public MBBindingList<StringPairItemWithActionVM> PlayerActionList { get; } = new MBBindingList<StringPairItemWithActionVM>();
 
         public string ServerName
         {
@@ -78,17 +62,9 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.Scoreboard
             set { if (value != _serverName) { _serverName = value; OnPropertyChangedWithValue(value, "ServerName"); } }
         }
 
-        public InputKeyItemVM ShowMouseKey
-        {
-            get => _showMouseKey;
-            set { if (value != _showMouseKey) { _showMouseKey = value; OnPropertyChangedWithValue(value, "ShowMouseKey"); } }
-        }
+        public InputKeyItemVM ShowMouseKey { get; } = new InputKeyItemVM();
 
-        public MBBindingList<MissionScoreboardSideVM> Sides
-        {
-            get => _sides;
-            set { if (value != _sides) { _sides = value; OnPropertyChangedWithValue(value, "Sides"); } }
-        }
+        public MBBindingList<MissionScoreboardSideVM> Sides { get; } = new MBBindingList<MissionScoreboardSideVM>();
 
         public string ToggleMuteText
         {

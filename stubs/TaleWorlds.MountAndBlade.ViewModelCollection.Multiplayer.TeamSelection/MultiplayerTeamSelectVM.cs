@@ -11,18 +11,12 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.TeamSelection
         private bool _isCancelDisabled;
         private bool _isRoundCountdownAvailable;
         private string _remainingRoundTime;
-        private TeamSelectTeamInstanceVM _team1;
-        private TeamSelectTeamInstanceVM _team2;
         private string _teamSelectTitle;
-        private TeamSelectTeamInstanceVM _teamSpectators;
         private readonly Action _onAutoAssign;
         private readonly Action _onCancel;
 
         public MultiplayerTeamSelectVM(Action onAutoAssign = null, Action onCancel = null)
         {
-            _team1 = new TeamSelectTeamInstanceVM();
-            _team2 = new TeamSelectTeamInstanceVM();
-            _teamSpectators = new TeamSelectTeamInstanceVM();
             _onAutoAssign = onAutoAssign;
             _onCancel = onCancel;
         }
@@ -57,17 +51,9 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.TeamSelection
             set { if (value != _remainingRoundTime) { _remainingRoundTime = value; OnPropertyChangedWithValue(value, "RemainingRoundTime"); } }
         }
 
-        public TeamSelectTeamInstanceVM Team1
-        {
-            get => _team1;
-            set { if (value != _team1) { _team1 = value; OnPropertyChangedWithValue(value, "Team1"); } }
-        }
+        public TeamSelectTeamInstanceVM Team1 { get; } = new TeamSelectTeamInstanceVM();
 
-        public TeamSelectTeamInstanceVM Team2
-        {
-            get => _team2;
-            set { if (value != _team2) { _team2 = value; OnPropertyChangedWithValue(value, "Team2"); } }
-        }
+        public TeamSelectTeamInstanceVM Team2 { get; } = new TeamSelectTeamInstanceVM();
 
         public string TeamSelectTitle
         {
@@ -75,11 +61,7 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.TeamSelection
             set { if (value != _teamSelectTitle) { _teamSelectTitle = value; OnPropertyChangedWithValue(value, "TeamSelectTitle"); } }
         }
 
-        public TeamSelectTeamInstanceVM TeamSpectators
-        {
-            get => _teamSpectators;
-            set { if (value != _teamSpectators) { _teamSpectators = value; OnPropertyChangedWithValue(value, "TeamSpectators"); } }
-        }
+        public TeamSelectTeamInstanceVM TeamSpectators { get; } = new TeamSelectTeamInstanceVM();
 
         public void ExecuteAutoAssign()
         {

@@ -12,8 +12,6 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.TeamSelection
         private string _displayedPrimary;
         private string _displayedSecondary;
         private string _displayedSecondarySub;
-        private MBBindingList<MPPlayerVM> _friendAvatars;
-        private HintViewModel _friendsExtraHint;
         private string _friendsExtraText;
         private bool _hasExtraFriends;
         private bool _isAttacker;
@@ -26,8 +24,6 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.TeamSelection
 
         public TeamSelectTeamInstanceVM(Action<TeamSelectTeamInstanceVM> onSelectTeam = null)
         {
-            _friendAvatars = new MBBindingList<MPPlayerVM>();
-            _friendsExtraHint = new HintViewModel();
             _onSelectTeam = onSelectTeam;
         }
 
@@ -55,17 +51,9 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.TeamSelection
             set { if (value != _displayedSecondarySub) { _displayedSecondarySub = value; OnPropertyChangedWithValue(value, "DisplayedSecondarySub"); } }
         }
 
-        public MBBindingList<MPPlayerVM> FriendAvatars
-        {
-            get => _friendAvatars;
-            set { if (value != _friendAvatars) { _friendAvatars = value; OnPropertyChangedWithValue(value, "FriendAvatars"); } }
-        }
+        public MBBindingList<MPPlayerVM> FriendAvatars { get; } = new MBBindingList<MPPlayerVM>();
 
-        public HintViewModel FriendsExtraHint
-        {
-            get => _friendsExtraHint;
-            set { if (value != _friendsExtraHint) { _friendsExtraHint = value; OnPropertyChangedWithValue(value, "FriendsExtraHint"); } }
-        }
+        public HintViewModel FriendsExtraHint { get; } = new HintViewModel();
 
         public string FriendsExtraText
         {

@@ -12,7 +12,6 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer
         private string _cancelSendingText;
         private float _chatBoxSizeX;
         private float _chatBoxSizeY;
-        private HintViewModel _combatLogHint;
         private string _cycleThroughChannelsText;
         private string _hideShowText;
         private bool _includeBark;
@@ -22,7 +21,6 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer
         private bool _isOptionsAvailable;
         private bool _isTypingText;
         private int _maxMessageLength;
-        private MBBindingList<MPChatLineVM> _messageHistory;
         private string _sendMessageText;
         private bool _showHideShowHint;
         private string _toggleBarkText;
@@ -32,8 +30,6 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer
 
         public MPChatVM(Action onSaveSizes = null)
         {
-            _combatLogHint = new HintViewModel();
-            _messageHistory = new MBBindingList<MPChatLineVM>();
             _onSaveSizes = onSaveSizes;
         }
 
@@ -67,11 +63,7 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer
             set { if (value != _chatBoxSizeY) { _chatBoxSizeY = value; OnPropertyChangedWithValue(value, "ChatBoxSizeY"); } }
         }
 
-        public HintViewModel CombatLogHint
-        {
-            get => _combatLogHint;
-            set { if (value != _combatLogHint) { _combatLogHint = value; OnPropertyChangedWithValue(value, "CombatLogHint"); } }
-        }
+        public HintViewModel CombatLogHint { get; } = new HintViewModel();
 
         public string CycleThroughChannelsText
         {
@@ -127,11 +119,7 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer
             set { if (value != _maxMessageLength) { _maxMessageLength = value; OnPropertyChangedWithValue(value, "MaxMessageLength"); } }
         }
 
-        public MBBindingList<MPChatLineVM> MessageHistory
-        {
-            get => _messageHistory;
-            set { if (value != _messageHistory) { _messageHistory = value; OnPropertyChangedWithValue(value, "MessageHistory"); } }
-        }
+        public MBBindingList<MPChatLineVM> MessageHistory { get; } = new MBBindingList<MPChatLineVM>();
 
         public string SendMessageText
         {

@@ -12,15 +12,9 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer
         private string _killerText;
         private int _numOfTimesPlayerGotKilled;
         private int _numOfTimesPlayerKilled;
-        private MPPlayerVM _playerProperties;
         private string _titleText;
         private string _usedWeaponName;
         private string _youText;
-
-        public MPDeathCardVM()
-        {
-            _playerProperties = new MPPlayerVM();
-        }
 
         public bool IsActive
         {
@@ -64,11 +58,7 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer
             set { if (value != _numOfTimesPlayerKilled) { _numOfTimesPlayerKilled = value; OnPropertyChangedWithValue(value, "NumOfTimesPlayerKilled"); } }
         }
 
-        public MPPlayerVM PlayerProperties
-        {
-            get => _playerProperties;
-            set { if (value != _playerProperties) { _playerProperties = value; OnPropertyChangedWithValue(value, "PlayerProperties"); } }
-        }
+        public MPPlayerVM PlayerProperties { get; } = new MPPlayerVM();
 
         public string TitleText
         {

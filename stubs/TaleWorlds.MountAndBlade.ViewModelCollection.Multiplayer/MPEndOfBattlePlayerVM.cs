@@ -8,31 +8,13 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer
 {
     public class MPEndOfBattlePlayerVM : ViewModel
     {
-        private ImageIdentifierVM _avatar;
-        private MPTeammateCompassTargetVM _compassElement;
         private string _name;
         private string _placementText;
-        private MPArmoryHeroPreviewVM _preview;
         private string _scoreText;
 
-        public MPEndOfBattlePlayerVM()
-        {
-            _avatar = new ImageIdentifierVM();
-            _compassElement = new MPTeammateCompassTargetVM();
-            _preview = new MPArmoryHeroPreviewVM();
-        }
+        public ImageIdentifierVM Avatar { get; } = new ImageIdentifierVM();
 
-        public ImageIdentifierVM Avatar
-        {
-            get => _avatar;
-            set { if (value != _avatar) { _avatar = value; OnPropertyChangedWithValue(value, "Avatar"); } }
-        }
-
-        public MPTeammateCompassTargetVM CompassElement
-        {
-            get => _compassElement;
-            set { if (value != _compassElement) { _compassElement = value; OnPropertyChangedWithValue(value, "CompassElement"); } }
-        }
+        public MPTeammateCompassTargetVM CompassElement { get; } = new MPTeammateCompassTargetVM();
 
         public string Name
         {
@@ -46,11 +28,7 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer
             set { if (value != _placementText) { _placementText = value; OnPropertyChangedWithValue(value, "PlacementText"); } }
         }
 
-        public MPArmoryHeroPreviewVM Preview
-        {
-            get => _preview;
-            set { if (value != _preview) { _preview = value; OnPropertyChangedWithValue(value, "Preview"); } }
-        }
+        public MPArmoryHeroPreviewVM Preview { get; } = new MPArmoryHeroPreviewVM();
 
         public string ScoreText
         {

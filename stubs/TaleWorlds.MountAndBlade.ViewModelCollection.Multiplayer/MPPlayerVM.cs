@@ -8,43 +8,19 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer
 {
     public class MPPlayerVM : ViewModel
     {
-        private MBBindingList<MPPerkVM> _activePerks;
-        private ImageIdentifierVM _avatar;
-        private MPTeammateCompassTargetVM _compassElement;
         private string _cultureID;
         private bool _isDead;
         private bool _isFocused;
         private bool _isSpawnActive;
         private bool _isValueEnabled;
         private string _name;
-        private MPArmoryHeroPreviewVM _preview;
         private int _valuePercent;
 
-        public MPPlayerVM()
-        {
-            _activePerks = new MBBindingList<MPPerkVM>();
-            _avatar = new ImageIdentifierVM();
-            _compassElement = new MPTeammateCompassTargetVM();
-            _preview = new MPArmoryHeroPreviewVM();
-        }
+        public MBBindingList<MPPerkVM> ActivePerks { get; } = new MBBindingList<MPPerkVM>();
 
-        public MBBindingList<MPPerkVM> ActivePerks
-        {
-            get => _activePerks;
-            set { if (value != _activePerks) { _activePerks = value; OnPropertyChangedWithValue(value, "ActivePerks"); } }
-        }
+        public ImageIdentifierVM Avatar { get; } = new ImageIdentifierVM();
 
-        public ImageIdentifierVM Avatar
-        {
-            get => _avatar;
-            set { if (value != _avatar) { _avatar = value; OnPropertyChangedWithValue(value, "Avatar"); } }
-        }
-
-        public MPTeammateCompassTargetVM CompassElement
-        {
-            get => _compassElement;
-            set { if (value != _compassElement) { _compassElement = value; OnPropertyChangedWithValue(value, "CompassElement"); } }
-        }
+        public MPTeammateCompassTargetVM CompassElement { get; } = new MPTeammateCompassTargetVM();
 
         public string CultureID
         {
@@ -82,11 +58,7 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer
             set { if (value != _name) { _name = value; OnPropertyChangedWithValue(value, "Name"); } }
         }
 
-        public MPArmoryHeroPreviewVM Preview
-        {
-            get => _preview;
-            set { if (value != _preview) { _preview = value; OnPropertyChangedWithValue(value, "Preview"); } }
-        }
+        public MPArmoryHeroPreviewVM Preview { get; } = new MPArmoryHeroPreviewVM();
 
         public int ValuePercent
         {

@@ -6,14 +6,6 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer
     public class MissionDuelMarkersVM : ViewModel
     {
         private bool _isEnabled;
-        private MBBindingList<MissionDuelLandmarkMarkerVM> _landmarks;
-        private MBBindingList<MissionDuelPeerMarkerVM> _targets;
-
-        public MissionDuelMarkersVM()
-        {
-            _landmarks = new MBBindingList<MissionDuelLandmarkMarkerVM>();
-            _targets = new MBBindingList<MissionDuelPeerMarkerVM>();
-        }
 
         public bool IsEnabled
         {
@@ -21,16 +13,8 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer
             set { if (value != _isEnabled) { _isEnabled = value; OnPropertyChangedWithValue(value, "IsEnabled"); } }
         }
 
-        public MBBindingList<MissionDuelLandmarkMarkerVM> Landmarks
-        {
-            get => _landmarks;
-            set { if (value != _landmarks) { _landmarks = value; OnPropertyChangedWithValue(value, "Landmarks"); } }
-        }
+        public MBBindingList<MissionDuelLandmarkMarkerVM> Landmarks { get; } = new MBBindingList<MissionDuelLandmarkMarkerVM>();
 
-        public MBBindingList<MissionDuelPeerMarkerVM> Targets
-        {
-            get => _targets;
-            set { if (value != _targets) { _targets = value; OnPropertyChangedWithValue(value, "Targets"); } }
-        }
+        public MBBindingList<MissionDuelPeerMarkerVM> Targets { get; } = new MBBindingList<MissionDuelPeerMarkerVM>();
     }
 }

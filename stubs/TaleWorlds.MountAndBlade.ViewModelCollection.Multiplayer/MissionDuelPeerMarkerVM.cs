@@ -8,7 +8,6 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer
     {
         private string _actionDescriptionText;
         private int _bounty;
-        private MPTeammateCompassTargetVM _compassElement;
         private bool _hasDuelRequestForPlayer;
         private bool _hasSentDuelRequest;
         private bool _isAgentInScreenBoundaries;
@@ -18,15 +17,8 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer
         private string _name;
         private int _preferredArenaType;
         private Vec2 _screenPosition;
-        private MBBindingList<MPPerkVM> _selectedPerks;
         private bool _shouldShowInformation;
         private int _wSign;
-
-        public MissionDuelPeerMarkerVM()
-        {
-            _compassElement = new MPTeammateCompassTargetVM();
-            _selectedPerks = new MBBindingList<MPPerkVM>();
-        }
 
         public string ActionDescriptionText
         {
@@ -40,11 +32,7 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer
             set { if (value != _bounty) { _bounty = value; OnPropertyChangedWithValue(value, "Bounty"); } }
         }
 
-        public MPTeammateCompassTargetVM CompassElement
-        {
-            get => _compassElement;
-            set { if (value != _compassElement) { _compassElement = value; OnPropertyChangedWithValue(value, "CompassElement"); } }
-        }
+        public MPTeammateCompassTargetVM CompassElement { get; } = new MPTeammateCompassTargetVM();
 
         public bool HasDuelRequestForPlayer
         {
@@ -100,11 +88,7 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer
             set { if (!Equals(value, _screenPosition)) { _screenPosition = value; OnPropertyChangedWithValue(value, "ScreenPosition"); } }
         }
 
-        public MBBindingList<MPPerkVM> SelectedPerks
-        {
-            get => _selectedPerks;
-            set { if (value != _selectedPerks) { _selectedPerks = value; OnPropertyChangedWithValue(value, "SelectedPerks"); } }
-        }
+        public MBBindingList<MPPerkVM> SelectedPerks { get; } = new MBBindingList<MPPerkVM>();
 
         public bool ShouldShowInformation
         {

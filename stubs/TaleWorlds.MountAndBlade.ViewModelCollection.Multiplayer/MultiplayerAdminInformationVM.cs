@@ -6,17 +6,6 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer
 {
     public class MultiplayerAdminInformationVM : ViewModel
     {
-        private MBBindingList<StringItemWithActionVM> _messageQueue;
-
-        public MultiplayerAdminInformationVM()
-        {
-            _messageQueue = new MBBindingList<StringItemWithActionVM>();
-        }
-
-        public MBBindingList<StringItemWithActionVM> MessageQueue
-        {
-            get => _messageQueue;
-            set { if (value != _messageQueue) { _messageQueue = value; OnPropertyChangedWithValue(value, "MessageQueue"); } }
-        }
+        public MBBindingList<StringItemWithActionVM> MessageQueue { get; } = new MBBindingList<StringItemWithActionVM>();
     }
 }

@@ -9,22 +9,10 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer
     {
         private bool _areOngoingDuelsActive;
         private bool _isEnabled;
-        private MBBindingList<MPDuelKillNotificationItemVM> _killNotifications;
-        private MissionDuelMarkersVM _markers;
-        private MBBindingList<DuelMatchVM> _ongoingDuels;
         private int _playerBounty;
-        private DuelMatchVM _playerDuelMatch;
         private int _playerPrefferedArenaType;
         private string _playerScoreText;
         private string _remainingRoundTime;
-
-        public MultiplayerDuelVM()
-        {
-            _killNotifications = new MBBindingList<MPDuelKillNotificationItemVM>();
-            _markers = new MissionDuelMarkersVM();
-            _ongoingDuels = new MBBindingList<DuelMatchVM>();
-            _playerDuelMatch = new DuelMatchVM();
-        }
 
         public bool AreOngoingDuelsActive
         {
@@ -38,23 +26,11 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer
             set { if (value != _isEnabled) { _isEnabled = value; OnPropertyChangedWithValue(value, "IsEnabled"); } }
         }
 
-        public MBBindingList<MPDuelKillNotificationItemVM> KillNotifications
-        {
-            get => _killNotifications;
-            set { if (value != _killNotifications) { _killNotifications = value; OnPropertyChangedWithValue(value, "KillNotifications"); } }
-        }
+        public MBBindingList<MPDuelKillNotificationItemVM> KillNotifications { get; } = new MBBindingList<MPDuelKillNotificationItemVM>();
 
-        public MissionDuelMarkersVM Markers
-        {
-            get => _markers;
-            set { if (value != _markers) { _markers = value; OnPropertyChangedWithValue(value, "Markers"); } }
-        }
+        public MissionDuelMarkersVM Markers { get; } = new MissionDuelMarkersVM();
 
-        public MBBindingList<DuelMatchVM> OngoingDuels
-        {
-            get => _ongoingDuels;
-            set { if (value != _ongoingDuels) { _ongoingDuels = value; OnPropertyChangedWithValue(value, "OngoingDuels"); } }
-        }
+        public MBBindingList<DuelMatchVM> OngoingDuels { get; } = new MBBindingList<DuelMatchVM>();
 
         public int PlayerBounty
         {
@@ -62,11 +38,7 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer
             set { if (value != _playerBounty) { _playerBounty = value; OnPropertyChangedWithValue(value, "PlayerBounty"); } }
         }
 
-        public DuelMatchVM PlayerDuelMatch
-        {
-            get => _playerDuelMatch;
-            set { if (value != _playerDuelMatch) { _playerDuelMatch = value; OnPropertyChangedWithValue(value, "PlayerDuelMatch"); } }
-        }
+        public DuelMatchVM PlayerDuelMatch { get; } = new DuelMatchVM();
 
         public int PlayerPrefferedArenaType
         {

@@ -8,18 +8,10 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer
     {
         private bool _areKeysEnabled;
         private bool _hasOngoingPoll;
-        private MBBindingList<InputKeyItemVM> _keys;
         private string _pollDescription;
         private string _pollInitiatorName;
-        private MPPlayerVM _targetPlayer;
         private int _votesAccepted;
         private int _votesRejected;
-
-        public MultiplayerPollProgressVM()
-        {
-            _keys = new MBBindingList<InputKeyItemVM>();
-            _targetPlayer = new MPPlayerVM();
-        }
 
         public bool AreKeysEnabled
         {
@@ -33,11 +25,7 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer
             set { if (value != _hasOngoingPoll) { _hasOngoingPoll = value; OnPropertyChangedWithValue(value, "HasOngoingPoll"); } }
         }
 
-        public MBBindingList<InputKeyItemVM> Keys
-        {
-            get => _keys;
-            set { if (value != _keys) { _keys = value; OnPropertyChangedWithValue(value, "Keys"); } }
-        }
+        public MBBindingList<InputKeyItemVM> Keys { get; } = new MBBindingList<InputKeyItemVM>();
 
         public string PollDescription
         {
@@ -51,11 +39,7 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer
             set { if (value != _pollInitiatorName) { _pollInitiatorName = value; OnPropertyChangedWithValue(value, "PollInitiatorName"); } }
         }
 
-        public MPPlayerVM TargetPlayer
-        {
-            get => _targetPlayer;
-            set { if (value != _targetPlayer) { _targetPlayer = value; OnPropertyChangedWithValue(value, "TargetPlayer"); } }
-        }
+        public MPPlayerVM TargetPlayer { get; } = new MPPlayerVM();
 
         public int VotesAccepted
         {

@@ -9,20 +9,16 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer
     public class MultiplayerReportPlayerVM : ViewModel
     {
         private bool _canSendReport;
-        private HintViewModel _disabledReasonHint;
         private string _doneText;
         private bool _isRequestedFromMission;
         private string _muteDescriptionText;
         private string _reportMessage;
         private string _reportReasonText;
-        private SelectorVM<SelectorItemVM> _reportReasons;
         private readonly Action _onCancel;
         private readonly Action _onDone;
 
         public MultiplayerReportPlayerVM(Action onCancel = null, Action onDone = null)
         {
-            _disabledReasonHint = new HintViewModel();
-            _reportReasons = new SelectorVM<SelectorItemVM>();
             _onCancel = onCancel;
             _onDone = onDone;
         }
@@ -33,11 +29,7 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer
             set { if (value != _canSendReport) { _canSendReport = value; OnPropertyChangedWithValue(value, "CanSendReport"); } }
         }
 
-        public HintViewModel DisabledReasonHint
-        {
-            get => _disabledReasonHint;
-            set { if (value != _disabledReasonHint) { _disabledReasonHint = value; OnPropertyChangedWithValue(value, "DisabledReasonHint"); } }
-        }
+        public HintViewModel DisabledReasonHint { get; } = new HintViewModel();
 
         public string DoneText
         {
@@ -69,11 +61,7 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer
             set { if (value != _reportReasonText) { _reportReasonText = value; OnPropertyChangedWithValue(value, "ReportReasonText"); } }
         }
 
-        public SelectorVM<SelectorItemVM> ReportReasons
-        {
-            get => _reportReasons;
-            set { if (value != _reportReasons) { _reportReasons = value; OnPropertyChangedWithValue(value, "ReportReasons"); } }
-        }
+        public SelectorVM<SelectorItemVM> ReportReasons { get; } = new SelectorVM<SelectorItemVM>();
 
         public void ExecuteCancel()
         {

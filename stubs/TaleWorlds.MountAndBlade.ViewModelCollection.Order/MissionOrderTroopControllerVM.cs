@@ -5,17 +5,6 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Order
 {
     public class MissionOrderTroopControllerVM : ViewModel
     {
-        private MBBindingList<OrderTroopItemVM> _troopList;
-
-        public MissionOrderTroopControllerVM()
-        {
-            _troopList = new MBBindingList<OrderTroopItemVM>();
-        }
-
-        public MBBindingList<OrderTroopItemVM> TroopList
-        {
-            get => _troopList;
-            set { if (value != _troopList) { _troopList = value; OnPropertyChangedWithValue(value, "TroopList"); } }
-        }
+        public MBBindingList<OrderTroopItemVM> TroopList { get; } = new MBBindingList<OrderTroopItemVM>();
     }
 }

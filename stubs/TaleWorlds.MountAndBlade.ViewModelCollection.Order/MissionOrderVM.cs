@@ -5,25 +5,11 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Order
 {
     public class MissionOrderVM : ViewModel
     {
-        private MissionOrderDeploymentControllerVM _deploymentController;
         private bool _isDeployment;
         private bool _isToggleOrderShown;
         private bool _isTroopListShown;
-        private MBBindingList<OrderSetVM> _orderSets;
-        private MissionOrderTroopControllerVM _troopController;
 
-        public MissionOrderVM()
-        {
-            _deploymentController = new MissionOrderDeploymentControllerVM();
-            _orderSets = new MBBindingList<OrderSetVM>();
-            _troopController = new MissionOrderTroopControllerVM();
-        }
-
-        public MissionOrderDeploymentControllerVM DeploymentController
-        {
-            get => _deploymentController;
-            set { if (value != _deploymentController) { _deploymentController = value; OnPropertyChangedWithValue(value, "DeploymentController"); } }
-        }
+        public MissionOrderDeploymentControllerVM DeploymentController { get; } = new MissionOrderDeploymentControllerVM();
 
         public bool IsDeployment
         {
@@ -43,16 +29,8 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Order
             set { if (value != _isTroopListShown) { _isTroopListShown = value; OnPropertyChangedWithValue(value, "IsTroopListShown"); } }
         }
 
-        public MBBindingList<OrderSetVM> OrderSets
-        {
-            get => _orderSets;
-            set { if (value != _orderSets) { _orderSets = value; OnPropertyChangedWithValue(value, "OrderSets"); } }
-        }
+        public MBBindingList<OrderSetVM> OrderSets { get; } = new MBBindingList<OrderSetVM>();
 
-        public MissionOrderTroopControllerVM TroopController
-        {
-            get => _troopController;
-            set { if (value != _troopController) { _troopController = value; OnPropertyChangedWithValue(value, "TroopController"); } }
-        }
+        public MissionOrderTroopControllerVM TroopController { get; } = new MissionOrderTroopControllerVM();
     }
 }

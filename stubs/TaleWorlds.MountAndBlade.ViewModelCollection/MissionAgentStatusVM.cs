@@ -16,15 +16,12 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection
         private int _goldAmount;
         private int _horseHealth;
         private int _horseHealthMax;
-        private AgentInteractionInterfaceVM _interactionInterface;
         private bool _isAgentStatusAvailable;
         private bool _isAmmoCountAlertEnabled;
         private bool _isCombatUIActive;
         private bool _isGoldActive;
         private bool _isInteractionAvailable;
         private bool _isTroopsActive;
-        private ImageIdentifierVM _offhandWeapon;
-        private ImageIdentifierVM _primaryWeapon;
         private int _shieldHealth;
         private int _shieldHealthMax;
         private bool _showAgentHealthBar;
@@ -32,20 +29,9 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection
         private bool _showMountHealthBar;
         private bool _showShieldHealthBar;
         private int _spearBraceState;
-        private MissionAgentTakenDamageVM _takenDamageController;
-        private MissionAgentDamageFeedVM _takenDamageFeed;
         private int _troopCount;
         private bool _troopsAmmoAvailable;
         private float _troopsAmmoPercentage;
-
-        public MissionAgentStatusVM()
-        {
-            _interactionInterface = new AgentInteractionInterfaceVM();
-            _offhandWeapon = new ImageIdentifierVM();
-            _primaryWeapon = new ImageIdentifierVM();
-            _takenDamageController = new MissionAgentTakenDamageVM();
-            _takenDamageFeed = new MissionAgentDamageFeedVM();
-        }
 
         public int AgentHealth
         {
@@ -101,11 +87,7 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection
             set { if (value != _horseHealthMax) { _horseHealthMax = value; OnPropertyChangedWithValue(value, "HorseHealthMax"); } }
         }
 
-        public AgentInteractionInterfaceVM InteractionInterface
-        {
-            get => _interactionInterface;
-            set { if (value != _interactionInterface) { _interactionInterface = value; OnPropertyChangedWithValue(value, "InteractionInterface"); } }
-        }
+        public AgentInteractionInterfaceVM InteractionInterface { get; } = new AgentInteractionInterfaceVM();
 
         public bool IsAgentStatusAvailable
         {
@@ -143,17 +125,9 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection
             set { if (value != _isTroopsActive) { _isTroopsActive = value; OnPropertyChangedWithValue(value, "IsTroopsActive"); } }
         }
 
-        public ImageIdentifierVM OffhandWeapon
-        {
-            get => _offhandWeapon;
-            set { if (value != _offhandWeapon) { _offhandWeapon = value; OnPropertyChangedWithValue(value, "OffhandWeapon"); } }
-        }
+        public ImageIdentifierVM OffhandWeapon { get; } = new ImageIdentifierVM();
 
-        public ImageIdentifierVM PrimaryWeapon
-        {
-            get => _primaryWeapon;
-            set { if (value != _primaryWeapon) { _primaryWeapon = value; OnPropertyChangedWithValue(value, "PrimaryWeapon"); } }
-        }
+        public ImageIdentifierVM PrimaryWeapon { get; } = new ImageIdentifierVM();
 
         public int ShieldHealth
         {
@@ -197,17 +171,9 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection
             set { if (value != _spearBraceState) { _spearBraceState = value; OnPropertyChangedWithValue(value, "SpearBraceState"); } }
         }
 
-        public MissionAgentTakenDamageVM TakenDamageController
-        {
-            get => _takenDamageController;
-            set { if (value != _takenDamageController) { _takenDamageController = value; OnPropertyChangedWithValue(value, "TakenDamageController"); } }
-        }
+        public MissionAgentTakenDamageVM TakenDamageController { get; } = new MissionAgentTakenDamageVM();
 
-        public MissionAgentDamageFeedVM TakenDamageFeed
-        {
-            get => _takenDamageFeed;
-            set { if (value != _takenDamageFeed) { _takenDamageFeed = value; OnPropertyChangedWithValue(value, "TakenDamageFeed"); } }
-        }
+        public MissionAgentDamageFeedVM TakenDamageFeed { get; } = new MissionAgentDamageFeedVM();
 
         public int TroopCount
         {

@@ -41,7 +41,6 @@ namespace TaleWorlds.TwoDimension
     public enum TextVerticalAlignment
     {
         Top,
-        Center,
-        Bottom
+        Center
     }
 }
