@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using TaleWorlds.GauntletUI;
 using TaleWorlds.GauntletUI.BaseTypes;
-using TaleWorlds.GauntletUI.Data;
 using TaleWorlds.Library;
 using TaleWorlds.MountAndBlade.ViewModelCollection.Inquiries;
 

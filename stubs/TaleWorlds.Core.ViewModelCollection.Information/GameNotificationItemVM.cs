@@ -1,5 +1,4 @@
 // Stand-in for the game's GameNotificationItemVM, a view model the generated screens bind: plain properties with change notification.
-using TaleWorlds.Core;
 using TaleWorlds.Library;
 
 namespace TaleWorlds.Core.ViewModelCollection.Information

@@ -1,4 +1,4 @@
-// Stand-in for the game's hint view model: the hint text of a screen element, shown while the pointer rests on it.
+// Stand-in for the game's hint view model: a screen element's hint, shown while the pointer rests on it.
 using TaleWorlds.Library;
 
 namespace TaleWorlds.Core.ViewModelCollection.Information

@@ -1,6 +1,5 @@
 // Stand-in for a widget drawn with a brush. The widget keeps its own copy of the brush it is
 // given, and a change on that copy is raised as "Brush.<property>".
-using TaleWorlds.GauntletUI;
 
 namespace TaleWorlds.GauntletUI.BaseTypes
 {

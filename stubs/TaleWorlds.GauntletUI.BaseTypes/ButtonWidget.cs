@@ -2,7 +2,6 @@
 // selects or flips it.
 using System;
 using System.Collections.Generic;
-using TaleWorlds.GauntletUI;
 
 namespace TaleWorlds.GauntletUI.BaseTypes
 {

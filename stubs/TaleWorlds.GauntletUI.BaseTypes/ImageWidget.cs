@@ -1,6 +1,4 @@
 // Stand-in for a widget that shows its brush's image.
-using TaleWorlds.GauntletUI;
-
 namespace TaleWorlds.GauntletUI.BaseTypes
 {
     public class ImageWidget : BrushWidget

@@ -1,7 +1,6 @@
 // Stand-in for a panel that stacks its children with a layout method.
 using System;
 using System.Collections.Generic;
-using TaleWorlds.GauntletUI;
 using TaleWorlds.GauntletUI.Layout;
 
 namespace TaleWorlds.GauntletUI.BaseTypes

@@ -1,6 +1,4 @@
 // Stand-in for a scrolling panel and its scrollbar.
-using TaleWorlds.GauntletUI;
-
 namespace TaleWorlds.GauntletUI.BaseTypes
 {
     public class ScrollablePanel : Widget

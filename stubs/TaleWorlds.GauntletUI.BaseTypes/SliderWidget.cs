@@ -1,6 +1,4 @@
 // Stand-in for a slider: a value between a minimum and a maximum.
-using TaleWorlds.GauntletUI;
-
 namespace TaleWorlds.GauntletUI.BaseTypes
 {
     public class SliderWidget : ImageWidget

@@ -1,6 +1,4 @@
 // Stand-in for the text widgets: plain, rich and editable text drawn with a brush.
-using TaleWorlds.GauntletUI;
-
 namespace TaleWorlds.GauntletUI.BaseTypes
 {
     public class TextWidget : BrushWidget

@@ -1,5 +1,4 @@
 // Stand-in for the widgets of TaleWorlds.GauntletUI.ExtraWidgets that the generated screens create (DelayedStateChanger, FillBar, FillBarVerticalClipWidget, FillBarWidget, ScrollingRichTextWidget, ScrollingTextWidget, TabControl, TabToggleWidget, ValueBasedVisibilityWidget): their properties, each set raising PropertyChanged.
-using TaleWorlds.GauntletUI;
 using TaleWorlds.GauntletUI.BaseTypes;
 using TaleWorlds.TwoDimension;
 

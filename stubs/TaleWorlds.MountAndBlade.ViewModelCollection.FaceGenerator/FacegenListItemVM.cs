@@ -1,5 +1,4 @@
 // Stand-in for the game's FacegenListItemVM, a view model the generated screens bind: plain properties with change notification and the commands their buttons call.
-using System;
 using TaleWorlds.Library;
 
 namespace TaleWorlds.MountAndBlade.ViewModelCollection.FaceGenerator

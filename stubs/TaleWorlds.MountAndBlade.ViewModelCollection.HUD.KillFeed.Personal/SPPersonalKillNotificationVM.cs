@@ -1,4 +1,4 @@
-// Stand-in for the game's SPPersonalKillNotificationVM, a view model the generated screens bind: plain properties with change notification.
+// Stand-in for the game's SPPersonalKillNotificationVM, a view model the generated screens bind: the child view models and lists they show.
 using TaleWorlds.Library;
 
 namespace TaleWorlds.MountAndBlade.ViewModelCollection.HUD.KillFeed.Personal

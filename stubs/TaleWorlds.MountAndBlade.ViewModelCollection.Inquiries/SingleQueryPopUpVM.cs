@@ -1,6 +1,5 @@
 // Stand-in for the game's SingleQueryPopUpVM, a view model the generated screens bind: plain properties with change notification.
 using System;
-using TaleWorlds.Library;
 
 namespace TaleWorlds.MountAndBlade.ViewModelCollection.Inquiries
 {

@@ -1,7 +1,6 @@
 // Stand-in for the game's TextQueryPopUpVM, a view model the generated screens bind: plain properties with change notification.
 using System;
 using TaleWorlds.Core.ViewModelCollection.Information;
-using TaleWorlds.Library;
 
 namespace TaleWorlds.MountAndBlade.ViewModelCollection.Inquiries
 {

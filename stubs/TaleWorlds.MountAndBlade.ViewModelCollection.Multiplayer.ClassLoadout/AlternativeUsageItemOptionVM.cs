@@ -1,6 +1,5 @@
-// Stand-in for the game's AlternativeUsageItemOptionVM, a view model the generated screens bind: plain properties with change notification.
+// Stand-in for the game's AlternativeUsageItemOptionVM, a view model the generated screens bind; they show none of its properties.
 using TaleWorlds.Core.ViewModelCollection.Selector;
-using TaleWorlds.Library;
 
 namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.ClassLoadout
 {

@@ -1,5 +1,4 @@
 // Stand-in for the game's CapturePointVM, a view model the generated screens bind: plain properties with change notification.
-using TaleWorlds.Library;
 using TaleWorlds.MountAndBlade.ViewModelCollection.HUD.Compass;
 
 namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.HUDExtensions

@@ -1,6 +1,5 @@
 // Stand-in for the game's DuelMatchVM, a view model the generated screens bind: plain properties with change notification.
 using TaleWorlds.Library;
-using TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer;
 
 namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.HUDExtensions
 {

@@ -1,7 +1,6 @@
 // Stand-in for the game's MissionMultiplayerHUDExtensionVM, a view model the generated screens bind: plain properties with change notification.
 using TaleWorlds.Core;
 using TaleWorlds.Library;
-using TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer;
 
 namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.HUDExtensions
 {

@@ -1,4 +1,4 @@
-// Stand-in for the game's MPArmoryHeroPreviewVM, a view model the generated screens bind: plain properties with change notification.
+// Stand-in for the game's MPArmoryHeroPreviewVM, a view model the generated screens bind: the child view models and lists they show.
 using TaleWorlds.Core.ViewModelCollection;
 using TaleWorlds.Library;
 

@@ -2,7 +2,6 @@
 using System;
 using TaleWorlds.Core.ViewModelCollection.Information;
 using TaleWorlds.Library;
-using TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer;
 
 namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.TeamSelection
 {

@@ -1,5 +1,4 @@
-// Stand-in for the game's MPEscapeMenuVM, a view model the generated screens bind: plain properties with change notification.
-using TaleWorlds.Library;
+// Stand-in for the game's MPEscapeMenuVM, the escape menu's view model as the multiplayer screen binds it.
 using TaleWorlds.MountAndBlade.ViewModelCollection.EscapeMenu;
 
 namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer
