@@ -1,5 +1,4 @@
 // Stand-in for the game's StringItemWithActionVM, a view model the generated screens bind: plain properties with change notification and the commands their buttons call.
-using System;
 using TaleWorlds.Library;
 
 namespace TaleWorlds.Core.ViewModelCollection.Generic
@@ -7,12 +6,6 @@ namespace TaleWorlds.Core.ViewModelCollection.Generic
     public class StringItemWithActionVM : ViewModel
     {
         private string _actionText;
-        private readonly Action<StringItemWithActionVM> _onAction;
-
-        public StringItemWithActionVM(Action<StringItemWithActionVM> onAction = null)
-        {
-            _onAction = onAction;
-        }
 
         public string ActionText
         {
@@ -22,7 +15,6 @@ namespace TaleWorlds.Core.ViewModelCollection.Generic
 
         public void ExecuteAction()
         {
-            _onAction?.Invoke(this);
         }
     }
 }

@@ -1,21 +1,13 @@
 // Stand-in for the game's selector view model: a list of items with one selected, stepped by the screen's arrows.
-using System;
 using TaleWorlds.Library;
 
 namespace TaleWorlds.Core.ViewModelCollection.Selector
 {
     public class SelectorVM<T> : ViewModel where T : SelectorItemVM
     {
-        private readonly Action<SelectorVM<T>> _onChange;
         private bool _hasSingleItem;
         private int _selectedIndex = -1;
         private T _selectedItem;
-
-        public SelectorVM(int selectedIndex = -1, Action<SelectorVM<T>> onChange = null)
-        {
-            _selectedIndex = selectedIndex;
-            _onChange = onChange;
-        }
 
         public bool HasSingleItem
         {
@@ -26,7 +18,7 @@ namespace TaleWorlds.Core.ViewModelCollection.Selector
         public MBBindingList<T> ItemList { get; } = new MBBindingList<T>();
 
         /// <summary>
-        /// Setting the index selects the item at it (none when out of range) and tells the owner.
+        /// Setting the index selects the item at it (none when out of range).
         /// </summary>
         public int SelectedIndex
         {
@@ -38,7 +30,6 @@ namespace TaleWorlds.Core.ViewModelCollection.Selector
                     _selectedIndex = value;
                     OnPropertyChangedWithValue(value, "SelectedIndex");
                     SelectedItem = value >= 0 && value < ItemList.Count ? ItemList[value] : null;
-                    _onChange?.Invoke(this);
                 }
             }
         }

@@ -6,11 +6,8 @@ namespace TaleWorlds.GauntletUI
     [AttributeUsage(AttributeTargets.Property)]
     public class EditorAttribute : Attribute
     {
-        public bool IsRelevant { get; private set; }
-
-        public EditorAttribute(bool isRelevant = true)
+        public EditorAttribute(bool isRelevant)
         {
-            IsRelevant = isRelevant;
         }
     }
 }

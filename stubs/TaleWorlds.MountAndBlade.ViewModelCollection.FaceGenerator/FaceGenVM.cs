@@ -26,27 +26,11 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.FaceGenerator
         private string _skinColorLbl;
         private int _tab;
         private string _title;
-        private readonly Action _onCancel;
         private readonly Action _onDone;
-        private readonly Action _onHearCurrentVoiceSample;
-        private readonly Action _onRandomize;
-        private readonly Action _onRandomizeAll;
-        private readonly Action _onRedo;
-        private readonly Action _onReset;
-        private readonly Action _onResetAll;
-        private readonly Action _onUndo;
 
-        public FaceGenVM(Action onCancel = null, Action onDone = null, Action onHearCurrentVoiceSample = null, Action onRandomize = null, Action onRandomizeAll = null, Action onRedo = null, Action onReset = null, Action onResetAll = null, Action onUndo = null)
+        public FaceGenVM(Action onDone = null)
         {
-            _onCancel = onCancel;
             _onDone = onDone;
-            _onHearCurrentVoiceSample = onHearCurrentVoiceSample;
-            _onRandomize = onRandomize;
-            _onRandomizeAll = onRandomizeAll;
-            _onRedo = onRedo;
-            _onReset = onReset;
-            _onResetAll = onResetAll;
-            _onUndo = onUndo;
         }
 
         public bool AreAllTabsEnabled { get; }
@@ -217,7 +201,6 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.FaceGenerator
 
         public void ExecuteCancel()
         {
-            _onCancel?.Invoke();
         }
 
         public void ExecuteChangeClothing()
@@ -232,37 +215,30 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.FaceGenerator
 
         public void ExecuteHearCurrentVoiceSample()
         {
-            _onHearCurrentVoiceSample?.Invoke();
         }
 
         public void ExecuteRandomize()
         {
-            _onRandomize?.Invoke();
         }
 
         public void ExecuteRandomizeAll()
         {
-            _onRandomizeAll?.Invoke();
         }
 
         public void ExecuteRedo()
         {
-            _onRedo?.Invoke();
         }
 
         public void ExecuteReset()
         {
-            _onReset?.Invoke();
         }
 
         public void ExecuteResetAll()
         {
-            _onResetAll?.Invoke();
         }
 
         public void ExecuteUndo()
         {
-            _onUndo?.Invoke();
         }
 
         public void OnTabClicked(int index)

@@ -1,5 +1,4 @@
 // Stand-in for the game's MissionAgentDamageFeedItemVM, a view model the generated screens bind: plain properties with change notification and the commands their buttons call.
-using System;
 using TaleWorlds.Library;
 
 namespace TaleWorlds.MountAndBlade.ViewModelCollection.HUD.DamageFeed
@@ -7,12 +6,6 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.HUD.DamageFeed
     public class MissionAgentDamageFeedItemVM : ViewModel
     {
         private string _feedText;
-        private readonly Action<MissionAgentDamageFeedItemVM> _onRemove;
-
-        public MissionAgentDamageFeedItemVM(Action<MissionAgentDamageFeedItemVM> onRemove = null)
-        {
-            _onRemove = onRemove;
-        }
 
         public string FeedText
         {
@@ -22,7 +15,6 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.HUD.DamageFeed
 
         public void ExecuteRemove()
         {
-            _onRemove?.Invoke(this);
         }
     }
 }

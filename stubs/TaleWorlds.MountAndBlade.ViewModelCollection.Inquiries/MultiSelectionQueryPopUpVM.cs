@@ -9,7 +9,7 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Inquiries
     {
         private int _maxSelectableOptionCount;
 
-        public MultiSelectionQueryPopUpVM(Action onAffirmativeAction = null, Action onNegativeAction = null) : base(onAffirmativeAction, onNegativeAction)
+        public MultiSelectionQueryPopUpVM(Action onAffirmativeAction = null) : base(onAffirmativeAction)
         {
         }
 

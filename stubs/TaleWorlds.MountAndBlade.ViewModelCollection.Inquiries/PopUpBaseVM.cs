@@ -15,12 +15,10 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Inquiries
         private string _popUpLabel;
         private string _titleText;
         private readonly Action _onAffirmativeAction;
-        private readonly Action _onNegativeAction;
 
-        public PopUpBaseVM(Action onAffirmativeAction = null, Action onNegativeAction = null)
+        public PopUpBaseVM(Action onAffirmativeAction = null)
         {
             _onAffirmativeAction = onAffirmativeAction;
-            _onNegativeAction = onNegativeAction;
         }
 
         public string ButtonCancelLabel
@@ -76,7 +74,6 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Inquiries
 
         public void ExecuteNegativeAction()
         {
-            _onNegativeAction?.Invoke();
         }
     }
 }

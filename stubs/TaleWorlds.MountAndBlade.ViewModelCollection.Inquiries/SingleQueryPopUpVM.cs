@@ -9,7 +9,7 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Inquiries
         private float _remainingQueryTime;
         private float _totalQueryTime;
 
-        public SingleQueryPopUpVM(Action onAffirmativeAction = null, Action onNegativeAction = null) : base(onAffirmativeAction, onNegativeAction)
+        public SingleQueryPopUpVM(Action onAffirmativeAction = null) : base(onAffirmativeAction)
         {
         }
 

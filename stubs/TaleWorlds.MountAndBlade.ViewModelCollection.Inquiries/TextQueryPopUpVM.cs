@@ -9,7 +9,7 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Inquiries
         private string _inputText;
         private bool _isInputObfuscated;
 
-        public TextQueryPopUpVM(Action onAffirmativeAction = null, Action onNegativeAction = null) : base(onAffirmativeAction, onNegativeAction)
+        public TextQueryPopUpVM(Action onAffirmativeAction = null) : base(onAffirmativeAction)
         {
         }
 

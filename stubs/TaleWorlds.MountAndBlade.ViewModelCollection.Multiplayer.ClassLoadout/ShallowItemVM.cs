@@ -1,5 +1,4 @@
 // Stand-in for the game's ShallowItemVM, a view model the generated screens bind: plain properties with change notification and the commands their buttons call.
-using System;
 using TaleWorlds.Core;
 using TaleWorlds.Core.ViewModelCollection.Selector;
 using TaleWorlds.Library;
@@ -13,12 +12,6 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.ClassLoadout
         private bool _isValid;
         private string _name;
         private string _typeAsString;
-        private readonly Action<ShallowItemVM> _onSelect;
-
-        public ShallowItemVM(Action<ShallowItemVM> onSelect = null)
-        {
-            _onSelect = onSelect;
-        }
 
         public SelectorVM<AlternativeUsageItemOptionVM> AlternativeUsageSelector { get; } = new SelectorVM<AlternativeUsageItemOptionVM>();
 
@@ -58,7 +51,6 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.ClassLoadout
 
         public void OnSelect()
         {
-            _onSelect?.Invoke(this);
         }
     }
 }

@@ -1,5 +1,4 @@
 // Stand-in for the game's MPIntermissionVM, a view model the generated screens bind: plain properties with change notification and the commands their buttons call.
-using System;
 using TaleWorlds.Library;
 
 namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.Intermission
@@ -25,12 +24,6 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.Intermission
         private string _nextMapName;
         private string _playersLabel;
         private string _quitText;
-        private readonly Action _onQuitServer;
-
-        public MPIntermissionVM(Action onQuitServer = null)
-        {
-            _onQuitServer = onQuitServer;
-        }
 
         public MBBindingList<MPIntermissionCultureItemVM> AvailableCultures { get; } = new MBBindingList<MPIntermissionCultureItemVM>();
 
@@ -152,7 +145,6 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.Intermission
 
         public void ExecuteQuitServer()
         {
-            _onQuitServer?.Invoke();
         }
     }
 }

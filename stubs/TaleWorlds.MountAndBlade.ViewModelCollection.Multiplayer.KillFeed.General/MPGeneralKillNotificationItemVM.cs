@@ -1,5 +1,4 @@
 // Stand-in for the game's MPGeneralKillNotificationItemVM, a view model the generated screens bind: plain properties with change notification and the commands their buttons call.
-using System;
 using TaleWorlds.Library;
 using TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.ClassLoadout;
 
@@ -13,12 +12,6 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.KillFeed.Gene
         private bool _isRelatedToFriendlyTroop;
         private string _murdererName;
         private string _victimName;
-        private readonly Action<MPGeneralKillNotificationItemVM> _onRemove;
-
-        public MPGeneralKillNotificationItemVM(Action<MPGeneralKillNotificationItemVM> onRemove = null)
-        {
-            _onRemove = onRemove;
-        }
 
         public Color Color1
         {
@@ -62,7 +55,6 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.KillFeed.Gene
 
         public void ExecuteRemove()
         {
-            _onRemove?.Invoke(this);
         }
     }
 }

@@ -1,5 +1,4 @@
 // Stand-in for the game's MPDuelKillNotificationItemVM, a view model the generated screens bind: plain properties with change notification and the commands their buttons call.
-using System;
 using TaleWorlds.Library;
 using TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.ClassLoadout;
 
@@ -13,12 +12,6 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.KillFeed
         private bool _isEndOfDuel;
         private string _secondPlayerName;
         private int _secondPlayerScore;
-        private readonly Action<MPDuelKillNotificationItemVM> _onRemove;
-
-        public MPDuelKillNotificationItemVM(Action<MPDuelKillNotificationItemVM> onRemove = null)
-        {
-            _onRemove = onRemove;
-        }
 
         public int ArenaType
         {
@@ -62,7 +55,6 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.KillFeed
 
         public void ExecuteRemove()
         {
-            _onRemove?.Invoke(this);
         }
     }
 }

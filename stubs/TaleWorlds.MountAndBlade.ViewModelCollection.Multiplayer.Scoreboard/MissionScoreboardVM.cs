@@ -1,5 +1,4 @@
 // Stand-in for the game's MissionScoreboardVM, a view model the generated screens bind: plain properties with change notification and the commands their buttons call.
-using System;
 using TaleWorlds.Core.ViewModelCollection.Generic;
 using TaleWorlds.Library;
 using TaleWorlds.MountAndBlade.ViewModelCollection.Input;
@@ -15,12 +14,6 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.Scoreboard
         private string _mapName;
         private string _serverName;
         private string _toggleMuteText;
-        private readonly Action _onToggleMute;
-
-        public MissionScoreboardVM(Action onToggleMute = null)
-        {
-            _onToggleMute = onToggleMute;
-        }
 
         public MPEndOfBattleVM EndOfBattle { get; } = new MPEndOfBattleVM();
 
@@ -74,7 +67,6 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.Scoreboard
 
         public void ExecuteToggleMute()
         {
-            _onToggleMute?.Invoke();
         }
     }
 }

@@ -13,12 +13,10 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.TeamSelection
         private string _secondCultureCode;
         private string _secondCultureName;
         private readonly Action _onClose;
-        private readonly Action<int> _onSelectCulture;
 
-        public MultiplayerCultureSelectVM(Action onClose = null, Action<int> onSelectCulture = null)
+        public MultiplayerCultureSelectVM(Action onClose = null)
         {
             _onClose = onClose;
-            _onSelectCulture = onSelectCulture;
         }
 
         public string CultureSelectionText
@@ -64,7 +62,6 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.TeamSelection
 
         public void ExecuteSelectCulture(int index)
         {
-            _onSelectCulture?.Invoke(index);
         }
     }
 }

@@ -13,12 +13,10 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.TeamSelection
         private string _remainingRoundTime;
         private string _teamSelectTitle;
         private readonly Action _onAutoAssign;
-        private readonly Action _onCancel;
 
-        public MultiplayerTeamSelectVM(Action onAutoAssign = null, Action onCancel = null)
+        public MultiplayerTeamSelectVM(Action onAutoAssign = null)
         {
             _onAutoAssign = onAutoAssign;
-            _onCancel = onCancel;
         }
 
         public string AutoassignLbl
@@ -70,7 +68,6 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.TeamSelection
 
         public void ExecuteCancel()
         {
-            _onCancel?.Invoke();
         }
     }
 }

@@ -1,5 +1,4 @@
 // Stand-in for the game's TeamSelectTeamInstanceVM, a view model the generated screens bind: plain properties with change notification and the commands their buttons call.
-using System;
 using TaleWorlds.Core.ViewModelCollection.Information;
 using TaleWorlds.Library;
 
@@ -19,12 +18,6 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.TeamSelection
         private string _lockText;
         private int _score;
         private bool _useSecondary;
-        private readonly Action<TeamSelectTeamInstanceVM> _onSelectTeam;
-
-        public TeamSelectTeamInstanceVM(Action<TeamSelectTeamInstanceVM> onSelectTeam = null)
-        {
-            _onSelectTeam = onSelectTeam;
-        }
 
         public string CultureId
         {
@@ -104,7 +97,6 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.TeamSelection
 
         public void ExecuteSelectTeam()
         {
-            _onSelectTeam?.Invoke(this);
         }
     }
 }

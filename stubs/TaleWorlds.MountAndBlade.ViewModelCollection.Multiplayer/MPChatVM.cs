@@ -1,5 +1,4 @@
 // Stand-in for the game's MPChatVM, a view model the generated screens bind: plain properties with change notification and the commands their buttons call.
-using System;
 using TaleWorlds.Core.ViewModelCollection.Information;
 using TaleWorlds.Library;
 
@@ -26,12 +25,6 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer
         private string _toggleBarkText;
         private string _toggleCombatLogText;
         private string _writtenText;
-        private readonly Action _onSaveSizes;
-
-        public MPChatVM(Action onSaveSizes = null)
-        {
-            _onSaveSizes = onSaveSizes;
-        }
 
         public Color ActiveChannelColor
         {
@@ -153,7 +146,6 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer
 
         public void ExecuteSaveSizes()
         {
-            _onSaveSizes?.Invoke();
         }
 
         public void ToggleIncludeCombatLog()

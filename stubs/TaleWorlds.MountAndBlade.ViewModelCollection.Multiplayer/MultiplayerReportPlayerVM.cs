@@ -14,12 +14,10 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer
         private string _muteDescriptionText;
         private string _reportMessage;
         private string _reportReasonText;
-        private readonly Action _onCancel;
         private readonly Action _onDone;
 
-        public MultiplayerReportPlayerVM(Action onCancel = null, Action onDone = null)
+        public MultiplayerReportPlayerVM(Action onDone = null)
         {
-            _onCancel = onCancel;
             _onDone = onDone;
         }
 
@@ -65,7 +63,6 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer
 
         public void ExecuteCancel()
         {
-            _onCancel?.Invoke();
         }
 
         public void ExecuteDone()
