@@ -3,12 +3,10 @@
 // come from <Children>; an attribute "@Property" follows that property of the view model,
 // DataSource="{Property}" hands the property's view model to the widget and its children, or, for a
 // bound list, builds the <ItemTemplate> once per item as the list changes; "Command.<Event>" runs
-// the view model's method of that name when the widget fires the event; other attributes are set
-// as written.
+// the view model's method of that name when the widget fires the event.
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using System.Xml;
@@ -73,15 +71,7 @@ namespace TaleWorlds.GauntletUI.Data
                     BindCommand(widget, attribute.Name.Substring("Command.".Length), dataSource, attribute.Value);
                     continue;
                 }
-                PropertyInfo target = widget.GetType().GetProperty(attribute.Name);
-                if (attribute.Value.StartsWith("@"))
-                {
-                    Bind(widget, target, dataSource, attribute.Value.Substring(1));
-                }
-                else
-                {
-                    target.SetValue(widget, Convert(attribute.Value, target.PropertyType));
-                }
+                Bind(widget, widget.GetType().GetProperty(attribute.Name), dataSource, attribute.Value.Substring(1));
             }
             foreach (XmlElement child in element["Children"]?.ChildNodes.OfType<XmlElement>() ?? Enumerable.Empty<XmlElement>())
             {
@@ -99,18 +89,16 @@ namespace TaleWorlds.GauntletUI.Data
         {
             PropertyInfo source = dataSource.GetType().GetProperty(propertyName);
             target.SetValue(widget, Convert(source.GetValue(dataSource), target.PropertyType));
-            if (dataSource is System.ComponentModel.INotifyPropertyChanged notifier)
+            ViewModel viewModel = (ViewModel)dataSource;
+            System.ComponentModel.PropertyChangedEventHandler handler = (sender, e) =>
             {
-                System.ComponentModel.PropertyChangedEventHandler handler = (sender, e) =>
+                if (e.PropertyName == propertyName)
                 {
-                    if (e.PropertyName == propertyName)
-                    {
-                        target.SetValue(widget, Convert(source.GetValue(dataSource), target.PropertyType));
-                    }
-                };
-                notifier.PropertyChanged += handler;
-                _unbinders.Add(() => notifier.PropertyChanged -= handler);
-            }
+                    target.SetValue(widget, Convert(source.GetValue(dataSource), target.PropertyType));
+                }
+            };
+            viewModel.PropertyChanged += handler;
+            _unbinders.Add(() => viewModel.PropertyChanged -= handler);
         }
 
         private void BindCommand(Widget widget, string eventName, object dataSource, string methodName)
@@ -134,10 +122,6 @@ namespace TaleWorlds.GauntletUI.Data
                 widget.AddChild(Build(itemTemplate, item));
             }
             EventInfo listChanged = list.GetType().GetEvent("ListChanged");
-            if (listChanged == null)
-            {
-                return;
-            }
             ListChangedEventHandler handler = (sender, e) =>
             {
                 if (e.ListChangedType == ListChangedType.ItemAdded)
@@ -164,22 +148,13 @@ namespace TaleWorlds.GauntletUI.Data
             _unbinders.Add(() => listChanged.RemoveEventHandler(list, handler));
         }
 
+        /// <summary>
+        /// The view model's value as the widget property takes it: a colour given as text ("#RRGGBBAA")
+        /// becomes the colour.
+        /// </summary>
         private static object Convert(object value, Type type)
         {
-            if (value == null || type.IsInstanceOfType(value))
-            {
-                return value;
-            }
-            string text = System.Convert.ToString(value, CultureInfo.InvariantCulture);
-            if (type == typeof(Color))
-            {
-                return Color.ConvertStringToColor(text);
-            }
-            if (type.IsEnum)
-            {
-                return Enum.Parse(type, text);
-            }
-            return System.Convert.ChangeType(text, type, CultureInfo.InvariantCulture);
+            return type == typeof(Color) && value is string text ? Color.ConvertStringToColor(text) : value;
         }
 
         /// <summary>
