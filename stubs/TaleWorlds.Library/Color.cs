@@ -48,10 +48,5 @@ namespace TaleWorlds.Library
         {
             return (byte)System.Math.Round(channel * 255f);
         }
-
-        public uint ToUnsignedInteger()
-        {
-            return ((uint)(Alpha * 255f) << 24) | ((uint)(Red * 255f) << 16) | ((uint)(Green * 255f) << 8) | (uint)(Blue * 255f);
-        }
     }
 }
