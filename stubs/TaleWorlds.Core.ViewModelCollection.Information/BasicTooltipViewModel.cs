@@ -1,26 +1,7 @@
-// Stand-in for the game's tooltip view model: a tooltip of a screen element, shown while the pointer rests on it.
-using TaleWorlds.Library;
-
+// Stand-in for the game's tooltip view model: a tooltip of a screen element, shown while the pointer rests on it, as a hint is.
 namespace TaleWorlds.Core.ViewModelCollection.Information
 {
-    public class BasicTooltipViewModel : ViewModel
+    public class BasicTooltipViewModel : HintViewModel
     {
-        private bool _isShown;
-
-        public bool IsShown
-        {
-            get => _isShown;
-            set { if (value != _isShown) { _isShown = value; OnPropertyChangedWithValue(value, "IsShown"); } }
-        }
-
-        public void ExecuteBeginHint()
-        {
-            IsShown = true;
-        }
-
-        public void ExecuteEndHint()
-        {
-            IsShown = false;
-        }
     }
 }

@@ -4,13 +4,10 @@ namespace TaleWorlds.Library
 {
     public class BindingPath
     {
-        public string Path { get; private set; }
-
-        public string[] Nodes { get; private set; }
+        public string[] Nodes { get; }
 
         public BindingPath(string path)
         {
-            Path = path;
             Nodes = path.Split('\\');
         }
     }
