@@ -14,7 +14,6 @@ using TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.KillFeed;
 using TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.KillFeed.General;
 using TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.Scoreboard;
 using TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.TeamSelection;
-using TaleWorlds.GauntletUI.BaseTypes;
 using Xunit;
 
 namespace Tests.UI
