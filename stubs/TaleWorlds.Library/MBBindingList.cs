@@ -24,17 +24,6 @@ namespace TaleWorlds.Library
             OnListChanged(ListChangedType.ItemDeleted, index);
         }
 
-        /// <summary>
-        /// A replaced item is told as the old one removed and the new one added at its index.
-        /// </summary>
-        protected override void SetItem(int index, T item)
-        {
-            OnListChanged(ListChangedType.ItemBeforeDeleted, index);
-            base.RemoveItem(index);
-            OnListChanged(ListChangedType.ItemDeleted, index);
-            InsertItem(index, item);
-        }
-
         protected override void ClearItems()
         {
             base.ClearItems();
