@@ -1,21 +1,10 @@
-// Stand-in for the game's CreditsVM, a view model the generated screens bind: plain properties with change notification.
+// Stand-in for the game's CreditsVM, a view model the generated screens bind: the child view models and lists they show.
 using TaleWorlds.Library;
 
 namespace TaleWorlds.MountAndBlade.ViewModelCollection.Credits
 {
     public class CreditsVM : ViewModel
     {
-        private CreditsItemVM _rootItem;
-
-        public CreditsVM()
-        {
-            _rootItem = new CreditsItemVM();
-        }
-
-        public CreditsItemVM RootItem
-        {
-            get => _rootItem;
-            set { if (value != _rootItem) { _rootItem = value; OnPropertyChangedWithValue(value, "RootItem"); } }
-        }
+        public CreditsItemVM RootItem { get; } = new CreditsItemVM();
     }
 }

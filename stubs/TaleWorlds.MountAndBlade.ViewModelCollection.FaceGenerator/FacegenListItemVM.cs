@@ -1,5 +1,4 @@
 // Stand-in for the game's FacegenListItemVM, a view model the generated screens bind: plain properties with change notification and the commands their buttons call.
-using System;
 using TaleWorlds.Library;
 
 namespace TaleWorlds.MountAndBlade.ViewModelCollection.FaceGenerator
@@ -8,12 +7,6 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.FaceGenerator
     {
         private string _imagePath;
         private bool _isSelected;
-        private readonly Action<FacegenListItemVM> _onAction;
-
-        public FacegenListItemVM(Action<FacegenListItemVM> onAction = null)
-        {
-            _onAction = onAction;
-        }
 
         public string ImagePath
         {
@@ -29,7 +22,6 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.FaceGenerator
 
         public void ExecuteAction()
         {
-            _onAction?.Invoke(this);
         }
     }
 }

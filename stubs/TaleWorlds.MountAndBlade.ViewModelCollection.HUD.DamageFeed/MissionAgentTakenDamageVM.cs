@@ -1,21 +1,10 @@
-// Stand-in for the game's MissionAgentTakenDamageVM, a view model the generated screens bind: plain properties with change notification.
+// Stand-in for the game's MissionAgentTakenDamageVM, a view model the generated screens bind: the child view models and lists they show.
 using TaleWorlds.Library;
 
 namespace TaleWorlds.MountAndBlade.ViewModelCollection.HUD.DamageFeed
 {
     public class MissionAgentTakenDamageVM : ViewModel
     {
-        private MBBindingList<MissionAgentTakenDamageItemVM> _takenDamageList;
-
-        public MissionAgentTakenDamageVM()
-        {
-            _takenDamageList = new MBBindingList<MissionAgentTakenDamageItemVM>();
-        }
-
-        public MBBindingList<MissionAgentTakenDamageItemVM> TakenDamageList
-        {
-            get => _takenDamageList;
-            set { if (value != _takenDamageList) { _takenDamageList = value; OnPropertyChangedWithValue(value, "TakenDamageList"); } }
-        }
+        public MBBindingList<MissionAgentTakenDamageItemVM> TakenDamageList { get; } = new MBBindingList<MissionAgentTakenDamageItemVM>();
     }
 }

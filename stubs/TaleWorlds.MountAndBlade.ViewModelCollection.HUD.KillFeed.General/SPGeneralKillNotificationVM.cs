@@ -1,21 +1,10 @@
-// Stand-in for the game's SPGeneralKillNotificationVM, a view model the generated screens bind: plain properties with change notification.
+// Stand-in for the game's SPGeneralKillNotificationVM, a view model the generated screens bind: the child view models and lists they show.
 using TaleWorlds.Library;
 
 namespace TaleWorlds.MountAndBlade.ViewModelCollection.HUD.KillFeed.General
 {
     public class SPGeneralKillNotificationVM : ViewModel
     {
-        private MBBindingList<SPGeneralKillNotificationItemVM> _notificationList;
-
-        public SPGeneralKillNotificationVM()
-        {
-            _notificationList = new MBBindingList<SPGeneralKillNotificationItemVM>();
-        }
-
-        public MBBindingList<SPGeneralKillNotificationItemVM> NotificationList
-        {
-            get => _notificationList;
-            set { if (value != _notificationList) { _notificationList = value; OnPropertyChangedWithValue(value, "NotificationList"); } }
-        }
+        public MBBindingList<SPGeneralKillNotificationItemVM> NotificationList { get; } = new MBBindingList<SPGeneralKillNotificationItemVM>();
     }
 }

@@ -1,21 +1,10 @@
-// Stand-in for the game's SPPersonalKillNotificationVM, a view model the generated screens bind: plain properties with change notification.
+// Stand-in for the game's SPPersonalKillNotificationVM, a view model the generated screens bind: the child view models and lists they show.
 using TaleWorlds.Library;
 
 namespace TaleWorlds.MountAndBlade.ViewModelCollection.HUD.KillFeed.Personal
 {
     public class SPPersonalKillNotificationVM : ViewModel
     {
-        private MBBindingList<SPPersonalKillNotificationItemVM> _notificationList;
-
-        public SPPersonalKillNotificationVM()
-        {
-            _notificationList = new MBBindingList<SPPersonalKillNotificationItemVM>();
-        }
-
-        public MBBindingList<SPPersonalKillNotificationItemVM> NotificationList
-        {
-            get => _notificationList;
-            set { if (value != _notificationList) { _notificationList = value; OnPropertyChangedWithValue(value, "NotificationList"); } }
-        }
+        public MBBindingList<SPPersonalKillNotificationItemVM> NotificationList { get; } = new MBBindingList<SPPersonalKillNotificationItemVM>();
     }
 }

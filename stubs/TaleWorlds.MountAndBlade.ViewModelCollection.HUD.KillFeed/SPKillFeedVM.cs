@@ -1,4 +1,4 @@
-// Stand-in for the game's SPKillFeedVM, a view model the generated screens bind: plain properties with change notification.
+// Stand-in for the game's SPKillFeedVM, a view model the generated screens bind: the child view models and lists they show.
 using TaleWorlds.Library;
 using TaleWorlds.MountAndBlade.ViewModelCollection.HUD.KillFeed.General;
 using TaleWorlds.MountAndBlade.ViewModelCollection.HUD.KillFeed.Personal;
@@ -7,25 +7,8 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.HUD.KillFeed
 {
     public class SPKillFeedVM : ViewModel
     {
-        private SPGeneralKillNotificationVM _generalCasualty;
-        private SPPersonalKillNotificationVM _personalFeed;
+        public SPGeneralKillNotificationVM GeneralCasualty { get; } = new SPGeneralKillNotificationVM();
 
-        public SPKillFeedVM()
-        {
-            _generalCasualty = new SPGeneralKillNotificationVM();
-            _personalFeed = new SPPersonalKillNotificationVM();
-        }
-
-        public SPGeneralKillNotificationVM GeneralCasualty
-        {
-            get => _generalCasualty;
-            set { if (value != _generalCasualty) { _generalCasualty = value; OnPropertyChangedWithValue(value, "GeneralCasualty"); } }
-        }
-
-        public SPPersonalKillNotificationVM PersonalFeed
-        {
-            get => _personalFeed;
-            set { if (value != _personalFeed) { _personalFeed = value; OnPropertyChangedWithValue(value, "PersonalFeed"); } }
-        }
+        public SPPersonalKillNotificationVM PersonalFeed { get; } = new SPPersonalKillNotificationVM();
     }
 }

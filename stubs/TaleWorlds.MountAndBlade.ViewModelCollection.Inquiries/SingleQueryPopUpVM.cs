@@ -1,6 +1,5 @@
 // Stand-in for the game's SingleQueryPopUpVM, a view model the generated screens bind: plain properties with change notification.
 using System;
-using TaleWorlds.Library;
 
 namespace TaleWorlds.MountAndBlade.ViewModelCollection.Inquiries
 {
@@ -10,7 +9,7 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Inquiries
         private float _remainingQueryTime;
         private float _totalQueryTime;
 
-        public SingleQueryPopUpVM(Action onAffirmativeAction = null, Action onNegativeAction = null) : base(onAffirmativeAction, onNegativeAction)
+        public SingleQueryPopUpVM(Action onAffirmativeAction = null) : base(onAffirmativeAction)
         {
         }
 

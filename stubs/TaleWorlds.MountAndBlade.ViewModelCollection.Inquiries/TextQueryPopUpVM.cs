@@ -1,26 +1,19 @@
 // Stand-in for the game's TextQueryPopUpVM, a view model the generated screens bind: plain properties with change notification.
 using System;
 using TaleWorlds.Core.ViewModelCollection.Information;
-using TaleWorlds.Library;
 
 namespace TaleWorlds.MountAndBlade.ViewModelCollection.Inquiries
 {
     public class TextQueryPopUpVM : PopUpBaseVM
     {
-        private HintViewModel _doneButtonDisabledReasonHint;
         private string _inputText;
         private bool _isInputObfuscated;
 
-        public TextQueryPopUpVM(Action onAffirmativeAction = null, Action onNegativeAction = null) : base(onAffirmativeAction, onNegativeAction)
+        public TextQueryPopUpVM(Action onAffirmativeAction = null) : base(onAffirmativeAction)
         {
-            _doneButtonDisabledReasonHint = new HintViewModel();
         }
 
-        public HintViewModel DoneButtonDisabledReasonHint
-        {
-            get => _doneButtonDisabledReasonHint;
-            set { if (value != _doneButtonDisabledReasonHint) { _doneButtonDisabledReasonHint = value; OnPropertyChangedWithValue(value, "DoneButtonDisabledReasonHint"); } }
-        }
+        public HintViewModel DoneButtonDisabledReasonHint { get; } = new HintViewModel();
 
         public string InputText
         {

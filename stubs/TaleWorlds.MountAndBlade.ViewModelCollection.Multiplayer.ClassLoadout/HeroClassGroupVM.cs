@@ -1,21 +1,10 @@
-// Stand-in for the game's HeroClassGroupVM, a view model the generated screens bind: plain properties with change notification.
+// Stand-in for the game's HeroClassGroupVM, a view model the generated screens bind: the child view models and lists they show.
 using TaleWorlds.Library;
 
 namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.ClassLoadout
 {
     public class HeroClassGroupVM : ViewModel
     {
-        private MBBindingList<HeroClassVM> _subClasses;
-
-        public HeroClassGroupVM()
-        {
-            _subClasses = new MBBindingList<HeroClassVM>();
-        }
-
-        public MBBindingList<HeroClassVM> SubClasses
-        {
-            get => _subClasses;
-            set { if (value != _subClasses) { _subClasses = value; OnPropertyChangedWithValue(value, "SubClasses"); } }
-        }
+        public MBBindingList<HeroClassVM> SubClasses { get; } = new MBBindingList<HeroClassVM>();
     }
 }

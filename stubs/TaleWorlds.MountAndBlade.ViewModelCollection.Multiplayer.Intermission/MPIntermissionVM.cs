@@ -1,13 +1,10 @@
 // Stand-in for the game's MPIntermissionVM, a view model the generated screens bind: plain properties with change notification and the commands their buttons call.
-using System;
 using TaleWorlds.Library;
 
 namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.Intermission
 {
     public class MPIntermissionVM : ViewModel
     {
-        private MBBindingList<MPIntermissionCultureItemVM> _availableCultures;
-        private MBBindingList<MPIntermissionMapItemVM> _availableMaps;
         private string _connectedPlayersCountValueText;
         private string _cultureVoteText;
         private bool _isCultureVoteEnabled;
@@ -27,26 +24,10 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.Intermission
         private string _nextMapName;
         private string _playersLabel;
         private string _quitText;
-        private readonly Action _onQuitServer;
 
-        public MPIntermissionVM(Action onQuitServer = null)
-        {
-            _availableCultures = new MBBindingList<MPIntermissionCultureItemVM>();
-            _availableMaps = new MBBindingList<MPIntermissionMapItemVM>();
-            _onQuitServer = onQuitServer;
-        }
+        public MBBindingList<MPIntermissionCultureItemVM> AvailableCultures { get; } = new MBBindingList<MPIntermissionCultureItemVM>();
 
-        public MBBindingList<MPIntermissionCultureItemVM> AvailableCultures
-        {
-            get => _availableCultures;
-            set { if (value != _availableCultures) { _availableCultures = value; OnPropertyChangedWithValue(value, "AvailableCultures"); } }
-        }
-
-        public MBBindingList<MPIntermissionMapItemVM> AvailableMaps
-        {
-            get => _availableMaps;
-            set { if (value != _availableMaps) { _availableMaps = value; OnPropertyChangedWithValue(value, "AvailableMaps"); } }
-        }
+        public MBBindingList<MPIntermissionMapItemVM> AvailableMaps { get; } = new MBBindingList<MPIntermissionMapItemVM>();
 
         public string ConnectedPlayersCountValueText
         {
@@ -164,7 +145,6 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.Intermission
 
         public void ExecuteQuitServer()
         {
-            _onQuitServer?.Invoke();
         }
     }
 }

@@ -1,5 +1,4 @@
 // Stand-in for the game's MPGeneralKillNotificationItemVM, a view model the generated screens bind: plain properties with change notification and the commands their buttons call.
-using System;
 using TaleWorlds.Library;
 using TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.ClassLoadout;
 
@@ -11,18 +10,8 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.KillFeed.Gene
         private Color _color2;
         private bool _isFriendlyTroopDeath;
         private bool _isRelatedToFriendlyTroop;
-        private MPTeammateCompassTargetVM _murdererCompassElement;
         private string _murdererName;
-        private MPTeammateCompassTargetVM _victimCompassElement;
         private string _victimName;
-        private readonly Action<MPGeneralKillNotificationItemVM> _onRemove;
-
-        public MPGeneralKillNotificationItemVM(Action<MPGeneralKillNotificationItemVM> onRemove = null)
-        {
-            _murdererCompassElement = new MPTeammateCompassTargetVM();
-            _victimCompassElement = new MPTeammateCompassTargetVM();
-            _onRemove = onRemove;
-        }
 
         public Color Color1
         {
@@ -48,11 +37,7 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.KillFeed.Gene
             set { if (value != _isRelatedToFriendlyTroop) { _isRelatedToFriendlyTroop = value; OnPropertyChangedWithValue(value, "IsRelatedToFriendlyTroop"); } }
         }
 
-        public MPTeammateCompassTargetVM MurdererCompassElement
-        {
-            get => _murdererCompassElement;
-            set { if (value != _murdererCompassElement) { _murdererCompassElement = value; OnPropertyChangedWithValue(value, "MurdererCompassElement"); } }
-        }
+        public MPTeammateCompassTargetVM MurdererCompassElement { get; } = new MPTeammateCompassTargetVM();
 
         public string MurdererName
         {
@@ -60,11 +45,7 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.KillFeed.Gene
             set { if (value != _murdererName) { _murdererName = value; OnPropertyChangedWithValue(value, "MurdererName"); } }
         }
 
-        public MPTeammateCompassTargetVM VictimCompassElement
-        {
-            get => _victimCompassElement;
-            set { if (value != _victimCompassElement) { _victimCompassElement = value; OnPropertyChangedWithValue(value, "VictimCompassElement"); } }
-        }
+        public MPTeammateCompassTargetVM VictimCompassElement { get; } = new MPTeammateCompassTargetVM();
 
         public string VictimName
         {
@@ -74,7 +55,6 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.KillFeed.Gene
 
         public void ExecuteRemove()
         {
-            _onRemove?.Invoke(this);
         }
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for the game's MPArmoryHeroPreviewVM, a view model the generated screens bind: plain properties with change notification.
+// Stand-in for the game's MPArmoryHeroPreviewVM, a view model the generated screens bind: the child view models and lists they show.
 using TaleWorlds.Core.ViewModelCollection;
 using TaleWorlds.Library;
 
@@ -6,17 +6,6 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.Lobby.Armory
 {
     public class MPArmoryHeroPreviewVM : ViewModel
     {
-        private CharacterViewModel _heroVisual;
-
-        public MPArmoryHeroPreviewVM()
-        {
-            _heroVisual = new CharacterViewModel();
-        }
-
-        public CharacterViewModel HeroVisual
-        {
-            get => _heroVisual;
-            set { if (value != _heroVisual) { _heroVisual = value; OnPropertyChangedWithValue(value, "HeroVisual"); } }
-        }
+        public CharacterViewModel HeroVisual { get; } = new CharacterViewModel();
     }
 }

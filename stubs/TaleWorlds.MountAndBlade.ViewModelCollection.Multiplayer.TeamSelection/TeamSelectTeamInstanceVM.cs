@@ -1,8 +1,6 @@
 // Stand-in for the game's TeamSelectTeamInstanceVM, a view model the generated screens bind: plain properties with change notification and the commands their buttons call.
-using System;
 using TaleWorlds.Core.ViewModelCollection.Information;
 using TaleWorlds.Library;
-using TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer;
 
 namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.TeamSelection
 {
@@ -12,8 +10,6 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.TeamSelection
         private string _displayedPrimary;
         private string _displayedSecondary;
         private string _displayedSecondarySub;
-        private MBBindingList<MPPlayerVM> _friendAvatars;
-        private HintViewModel _friendsExtraHint;
         private string _friendsExtraText;
         private bool _hasExtraFriends;
         private bool _isAttacker;
@@ -22,14 +18,6 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.TeamSelection
         private string _lockText;
         private int _score;
         private bool _useSecondary;
-        private readonly Action<TeamSelectTeamInstanceVM> _onSelectTeam;
-
-        public TeamSelectTeamInstanceVM(Action<TeamSelectTeamInstanceVM> onSelectTeam = null)
-        {
-            _friendAvatars = new MBBindingList<MPPlayerVM>();
-            _friendsExtraHint = new HintViewModel();
-            _onSelectTeam = onSelectTeam;
-        }
 
         public string CultureId
         {
@@ -55,17 +43,9 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.TeamSelection
             set { if (value != _displayedSecondarySub) { _displayedSecondarySub = value; OnPropertyChangedWithValue(value, "DisplayedSecondarySub"); } }
         }
 
-        public MBBindingList<MPPlayerVM> FriendAvatars
-        {
-            get => _friendAvatars;
-            set { if (value != _friendAvatars) { _friendAvatars = value; OnPropertyChangedWithValue(value, "FriendAvatars"); } }
-        }
+        public MBBindingList<MPPlayerVM> FriendAvatars { get; } = new MBBindingList<MPPlayerVM>();
 
-        public HintViewModel FriendsExtraHint
-        {
-            get => _friendsExtraHint;
-            set { if (value != _friendsExtraHint) { _friendsExtraHint = value; OnPropertyChangedWithValue(value, "FriendsExtraHint"); } }
-        }
+        public HintViewModel FriendsExtraHint { get; } = new HintViewModel();
 
         public string FriendsExtraText
         {
@@ -117,7 +97,6 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer.TeamSelection
 
         public void ExecuteSelectTeam()
         {
-            _onSelectTeam?.Invoke(this);
         }
     }
 }

@@ -1,5 +1,4 @@
 // Stand-in for the game's MPChatVM, a view model the generated screens bind: plain properties with change notification and the commands their buttons call.
-using System;
 using TaleWorlds.Core.ViewModelCollection.Information;
 using TaleWorlds.Library;
 
@@ -12,7 +11,6 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer
         private string _cancelSendingText;
         private float _chatBoxSizeX;
         private float _chatBoxSizeY;
-        private HintViewModel _combatLogHint;
         private string _cycleThroughChannelsText;
         private string _hideShowText;
         private bool _includeBark;
@@ -22,20 +20,11 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer
         private bool _isOptionsAvailable;
         private bool _isTypingText;
         private int _maxMessageLength;
-        private MBBindingList<MPChatLineVM> _messageHistory;
         private string _sendMessageText;
         private bool _showHideShowHint;
         private string _toggleBarkText;
         private string _toggleCombatLogText;
         private string _writtenText;
-        private readonly Action _onSaveSizes;
-
-        public MPChatVM(Action onSaveSizes = null)
-        {
-            _combatLogHint = new HintViewModel();
-            _messageHistory = new MBBindingList<MPChatLineVM>();
-            _onSaveSizes = onSaveSizes;
-        }
 
         public Color ActiveChannelColor
         {
@@ -67,11 +56,7 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer
             set { if (value != _chatBoxSizeY) { _chatBoxSizeY = value; OnPropertyChangedWithValue(value, "ChatBoxSizeY"); } }
         }
 
-        public HintViewModel CombatLogHint
-        {
-            get => _combatLogHint;
-            set { if (value != _combatLogHint) { _combatLogHint = value; OnPropertyChangedWithValue(value, "CombatLogHint"); } }
-        }
+        public HintViewModel CombatLogHint { get; } = new HintViewModel();
 
         public string CycleThroughChannelsText
         {
@@ -127,11 +112,7 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer
             set { if (value != _maxMessageLength) { _maxMessageLength = value; OnPropertyChangedWithValue(value, "MaxMessageLength"); } }
         }
 
-        public MBBindingList<MPChatLineVM> MessageHistory
-        {
-            get => _messageHistory;
-            set { if (value != _messageHistory) { _messageHistory = value; OnPropertyChangedWithValue(value, "MessageHistory"); } }
-        }
+        public MBBindingList<MPChatLineVM> MessageHistory { get; } = new MBBindingList<MPChatLineVM>();
 
         public string SendMessageText
         {
@@ -165,7 +146,6 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer
 
         public void ExecuteSaveSizes()
         {
-            _onSaveSizes?.Invoke();
         }
 
         public void ToggleIncludeCombatLog()

@@ -1,4 +1,4 @@
-// Stand-in for the game's MultiplayerAdminInformationVM, a view model the generated screens bind: plain properties with change notification.
+// Stand-in for the game's MultiplayerAdminInformationVM, a view model the generated screens bind: the child view models and lists they show.
 using TaleWorlds.Core.ViewModelCollection.Generic;
 using TaleWorlds.Library;
 
@@ -6,17 +6,6 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.Multiplayer
 {
     public class MultiplayerAdminInformationVM : ViewModel
     {
-        private MBBindingList<StringItemWithActionVM> _messageQueue;
-
-        public MultiplayerAdminInformationVM()
-        {
-            _messageQueue = new MBBindingList<StringItemWithActionVM>();
-        }
-
-        public MBBindingList<StringItemWithActionVM> MessageQueue
-        {
-            get => _messageQueue;
-            set { if (value != _messageQueue) { _messageQueue = value; OnPropertyChangedWithValue(value, "MessageQueue"); } }
-        }
+        public MBBindingList<StringItemWithActionVM> MessageQueue { get; } = new MBBindingList<StringItemWithActionVM>();
     }
 }
