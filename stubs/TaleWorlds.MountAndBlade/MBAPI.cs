@@ -11,6 +11,8 @@ namespace TaleWorlds.MountAndBlade
 
         internal static IMBMission IMBMission;
 
+        internal static IMBMultiplayerData IMBMultiplayerData;
+
         internal static IMBSoundManager IMBSoundManager;
 
         internal static void SetObjects(Dictionary<string, object> objects)
