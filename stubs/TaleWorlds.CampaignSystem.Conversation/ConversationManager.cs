@@ -19,6 +19,8 @@ namespace TaleWorlds.CampaignSystem.Conversation
 
         private readonly List<KeyValuePair<ConversationSentence, object>> _curOptions = new List<KeyValuePair<ConversationSentence, object>>();
 
+        private readonly HashSet<Hero> _metHeroes = new HashSet<Hero>();
+
         public CharacterObject OneToOneConversationCharacter { get; private set; }
 
         public Hero OneToOneConversationHero
@@ -75,7 +77,8 @@ namespace TaleWorlds.CampaignSystem.Conversation
         }
 
         /// <summary>
-        /// Opens a conversation with the partner: it begins in the "start" state.
+        /// Opens a conversation with the partner: it begins in the "start" state. The first one
+        /// with a hero in the campaign raises PlayerMetCharacter.
         /// </summary>
         public void OpenMapConversation(ConversationCharacterData player, ConversationCharacterData conversationPartner)
         {
@@ -83,6 +86,10 @@ namespace TaleWorlds.CampaignSystem.Conversation
             ConversationParty = conversationPartner.Party?.MobileParty;
             IsConversationInProgress = true;
             Console.WriteLine("Conversation with " + conversationPartner.Character.Name);
+            if (OneToOneConversationHero != null && _metHeroes.Add(OneToOneConversationHero))
+            {
+                CampaignEvents.PlayerMetCharacter.Invoke(OneToOneConversationHero);
+            }
             ContinueConversation("start");
         }
 

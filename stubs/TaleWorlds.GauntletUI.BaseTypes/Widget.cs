@@ -188,10 +188,15 @@ namespace TaleWorlds.GauntletUI.BaseTypes
         }
 
         /// <summary>
-        /// Raises EventFire; the host's input calls it for a click ("Click") on this widget.
+        /// Raises EventFire; the host's input calls it for a click ("Click") on this widget, which a
+        /// disabled widget does not take.
         /// </summary>
         public void EventFired(string eventName, params object[] args)
         {
+            if (eventName == "Click" && !IsEnabled)
+            {
+                return;
+            }
             EventFire?.Invoke(this, eventName, args);
         }
 

@@ -16,7 +16,11 @@ namespace Tests.CampaignSystem
             session.RunHours(3);
             ChangeGovernorAction.Apply(town.Town, CampaignSession.Get<Hero>("spouse"));
             CampaignEvents.OnClanDestroyedEvent.Invoke(CampaignSession.Get<Clan>("other_clan"));
-            CampaignEvents.PlayerMetCharacter.Invoke(CampaignSession.Get<Hero>("mira"));
+            for (int i = 0; i < 2; i++)
+            {
+                CampaignMapConversation.OpenConversation(new ConversationCharacterData(CharacterObject.PlayerCharacter, PartyBase.MainParty), new ConversationCharacterData(CampaignSession.Get<Hero>("mira").CharacterObject));
+                Campaign.Current.ConversationManager.EndConversation();
+            }
             MobileParty.MainParty.CurrentSettlement = town;
             new FightTournamentGame(town.Town).OpenMission(town, true);
 

@@ -82,6 +82,9 @@ namespace Tests.Missions
             Escape(session);
             Assert.Equal(time, battle.Mission.Time);
             Assert.False(_escapeMenu.IsActive);
+            // The disabled Done takes no click.
+            Screen.GetChild(5).EventFired("Click");
+            Assert.True(Screen.IsVisible);
 
             Rows[0].EventFired("Click");
             Assert.Equal("Arin", RowTexts[0].Split('|')[0]);

@@ -62,7 +62,7 @@ namespace Tests.UI
             MultiplayerClassLoadoutVM vm = new MultiplayerClassLoadoutVM { WarmupInfoText = "Warmup" };
             vm.Classes.Add(new HeroClassGroupVM());
             vm.Classes.Add(new HeroClassGroupVM());
-            vm.Classes[1].SubClasses.Add(new HeroClassVM(c => selected = c));
+            vm.Classes[1].SubClasses.Add(new HeroClassVM(c => selected = c) { IsEnabled = true });
 
             Movies.Check("MultiplayerClassLoadout", vm, vm, "WarmupInfoText", vm.Classes, () => new HeroClassGroupVM(), () => selected != null);
         }
@@ -180,7 +180,7 @@ namespace Tests.UI
         public void ReportPlayerShowsTheReasonsAndRunsDone()
         {
             bool done = false;
-            MultiplayerReportPlayerVM vm = new MultiplayerReportPlayerVM(onDone: () => done = true) { ReportMessage = "Report" };
+            MultiplayerReportPlayerVM vm = new MultiplayerReportPlayerVM(onDone: () => done = true) { ReportMessage = "Report", CanSendReport = true };
             vm.ReportReasons.ItemList.Add(new SelectorItemVM { StringItem = "Cheating" });
             vm.ReportReasons.ItemList.Add(new SelectorItemVM { StringItem = "Abuse" });
 

@@ -175,7 +175,7 @@ namespace Tests.UI
         public void TextQueryPopupShowsItsTextAndRunsOk()
         {
             bool affirmed = false;
-            TextQueryPopUpVM vm = new TextQueryPopUpVM(() => affirmed = true) { TitleText = "Name", InputText = "Calradia" };
+            TextQueryPopUpVM vm = new TextQueryPopUpVM(() => affirmed = true) { TitleText = "Name", InputText = "Calradia", IsButtonOkEnabled = true };
 
             Movies.Check("TextQueryPopup", vm, vm, "InputText", commandRan: () => affirmed);
         }
@@ -184,7 +184,7 @@ namespace Tests.UI
         public void SingleQueryPopupShowsItsTextAndRunsOk()
         {
             bool affirmed = false;
-            SingleQueryPopUpVM vm = new SingleQueryPopUpVM(() => affirmed = true) { TitleText = "Leave?" };
+            SingleQueryPopUpVM vm = new SingleQueryPopUpVM(() => affirmed = true) { TitleText = "Leave?", IsButtonOkEnabled = true };
 
             Movies.Check("SingleQueryPopup", vm, vm, "TitleText", commandRan: () => affirmed);
         }
@@ -193,7 +193,7 @@ namespace Tests.UI
         public void MultiSelectionQueryPopupShowsItsElementsAndRunsOk()
         {
             bool affirmed = false;
-            MultiSelectionQueryPopUpVM vm = new MultiSelectionQueryPopUpVM(() => affirmed = true) { TitleText = "Choose" };
+            MultiSelectionQueryPopUpVM vm = new MultiSelectionQueryPopUpVM(() => affirmed = true) { TitleText = "Choose", IsButtonOkEnabled = true };
             vm.InquiryElements.Add(new InquiryElementVM { Text = "One" });
             vm.InquiryElements.Add(new InquiryElementVM { Text = "Two" });
 
