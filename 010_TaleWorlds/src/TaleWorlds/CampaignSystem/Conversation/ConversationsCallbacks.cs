@@ -461,7 +461,11 @@ namespace TaleWorlds.CampaignSystem.Conversation
                             num = 2f;
                         }
                         // Uses the target's party position if it has one, and otherwise its
-                        // settlement. This needs one of the two to be non-null.
+                        // settlement. If the target has neither, this hero is not reported.
+                        if (hero.PartyBelongedTo == null && hero.CurrentSettlement == null)
+                        {
+                            continue;
+                        }
                         Vec2 vec = (hero.PartyBelongedTo != null) ? hero.PartyBelongedTo.Position2D : hero.CurrentSettlement.Position2D;
                         float num2 = hero2.PartyBelongedTo.Position2D.Distance(vec);
                         // Heroes within 1 unit of the target are never reported.
