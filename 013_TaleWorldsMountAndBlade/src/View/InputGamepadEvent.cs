@@ -9,9 +9,9 @@ namespace TaleWorlds.MountAndBlade.View
 
 		public static void Tick()
 		{
-			// Mouse activity equal to the stored flag means the flag is stale; nothing is
-			// re-evaluated while no controller is connected.
-			if (Input.IsControllerConnected && Input.IsMouseActive == _isGamepadActive)
+			// The stored flag is stale when it differs from the current controller and
+			// mouse state, including when the controller has been disconnected.
+			if (_isGamepadActive != (Input.IsControllerConnected && !Input.IsMouseActive))
 			{
 				_isGamepadActive = Input.IsControllerConnected && !Input.IsMouseActive;
 				// Without a running game the new state is stored but not announced.
