@@ -9,6 +9,7 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.HUD
         private string _cheerNameText;
         private bool _hasSubNodes;
         private bool _isSelected;
+        private string _selectedCheerText;
 
         public string CheerNameText
         {
@@ -26,6 +27,12 @@ namespace TaleWorlds.MountAndBlade.ViewModelCollection.HUD
         {
             get => _isSelected;
             set { if (value != _isSelected) { _isSelected = value; OnPropertyChangedWithValue(value, "IsSelected"); } }
+        }
+
+        public string SelectedCheerText
+        {
+            get => _selectedCheerText;
+            set { if (value != _selectedCheerText) { _selectedCheerText = value; OnPropertyChangedWithValue(value, "SelectedCheerText"); } }
         }
 
         public InputKeyItemVM ShortcutKey { get; } = new InputKeyItemVM();

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using TaleWorlds.Engine.GauntletUI;
 using TaleWorlds.GauntletUI;
 using TaleWorlds.GauntletUI.Data;
 using TaleWorlds.GauntletUI.PrefabSystem;
@@ -154,9 +155,14 @@ namespace Tests.UI
         public void CheerBarkControllerShowsItsNodes()
         {
             MissionMainAgentCheerBarkControllerVM vm = new MissionMainAgentCheerBarkControllerVM();
-            vm.Nodes.Add(new CheerBarkNodeItemVM { CheerNameText = "Cheer" });
+            vm.Nodes.Add(new CheerBarkNodeItemVM { CheerNameText = "Cheer", SelectedCheerText = "Hurrah" });
             vm.Nodes.Add(new CheerBarkNodeItemVM { CheerNameText = "Bark" });
 
+            (GauntletLayer layer, IGauntletMovie movie) = Movies.Load("MainAgentCheerBarkController", vm);
+            Movies.AssertShown(movie.RootWidget, "Hurrah");
+            vm.Nodes[0].SelectedCheerText = "Huzzah";
+            Movies.AssertShown(movie.RootWidget, "Huzzah");
+            layer.ReleaseMovie(movie);
             Movies.Check("MainAgentCheerBarkController", vm, vm.Nodes[0], "CheerNameText", vm.Nodes, () => new CheerBarkNodeItemVM());
         }
 
