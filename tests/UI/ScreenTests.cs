@@ -105,8 +105,11 @@ namespace Tests.UI
             MissionOrderVM vm = new MissionOrderVM();
             vm.DeploymentController.DeploymentTargets.Add(new DeploymentSiegeMachineVM(m => chosen = m) { MachineClass = "Ram" });
             vm.DeploymentController.DeploymentTargets.Add(new DeploymentSiegeMachineVM(m => chosen = m) { MachineClass = "Tower" });
+            // A machine of the siege deployment list is chosen by its own click.
+            DeploymentSiegeMachineVM ballista = new DeploymentSiegeMachineVM(m => chosen = m) { MachineClass = "Ballista" };
+            vm.DeploymentController.SiegeDeploymentList.Add(ballista);
 
-            Movies.Check(movieName, vm, vm.DeploymentController.DeploymentTargets[0], "MachineClass", vm.DeploymentController.DeploymentTargets, () => new DeploymentSiegeMachineVM(), () => chosen != null);
+            Movies.Check(movieName, vm, vm.DeploymentController.DeploymentTargets[0], "MachineClass", vm.DeploymentController.DeploymentTargets, () => new DeploymentSiegeMachineVM(), () => chosen == ballista);
         }
 
         [Fact]
