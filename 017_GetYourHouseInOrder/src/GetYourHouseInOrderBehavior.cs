@@ -105,6 +105,7 @@ namespace GetYourHouseInOrder
 
                 var unassignedHeroes = clan.Heroes
                     .Where(h => h.IsAlive && !h.IsChild && h != clan.Leader &&
+                               !h.IsPrisoner && h.GovernorOf == null &&
                                (h.PartyBelongedTo == null || !h.PartyBelongedTo.IsActive))
                     .OrderByDescending(h => h.IsFemale)
                     .ThenByDescending(h => h.Age)

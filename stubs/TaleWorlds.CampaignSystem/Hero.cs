@@ -171,6 +171,14 @@ namespace TaleWorlds.CampaignSystem
             get { return PartyBelongedToAsPrisoner != null; }
         }
 
+        /// <summary>
+        /// The town or castle the hero governs, or null.
+        /// </summary>
+        public Town GovernorOf
+        {
+            get { return Settlement.All.Select(settlement => settlement.Town).FirstOrDefault(town => town != null && town.Governor == this); }
+        }
+
         public bool IsWounded { get; internal set; }
 
         public bool Noncombatant { get; internal set; }

@@ -37,5 +37,21 @@ namespace Tests.CampaignSystem
             Assert.Equal(7500, castle.BoostBuildingProcess);
             Assert.Equal(15000, town.BoostBuildingProcess);
         }
+
+        [Fact]
+        public void AHeroGoverningElsewhereOrHeldPrisonerIsNotAppointed()
+        {
+            using CampaignSession session = new CampaignSession("GetYourHouseInOrder");
+            Town town = CampaignSession.Settlement("town_easthaven").Town;
+            Hero spouse = CampaignSession.Get<Hero>("spouse");
+            ChangeGovernorAction.Apply(town, spouse);
+            CampaignSession.Get<Hero>("mira").PartyBelongedToAsPrisoner = PartyBase.MainParty;
+
+            session.RunHours(1);
+
+            Assert.Equal(spouse, town.Governor);
+            Assert.Null(CampaignSession.Settlement("castle_greyhold").Town.Governor);
+            Assert.Null(CampaignSession.Settlement("town_westmarch").Town.Governor);
+        }
     }
 }
