@@ -69,7 +69,7 @@ namespace ContextualTournaments
             args.optionLeaveType = GameMenuOption.LeaveType.Continue;
             // week is 0 only right after a paid tournament, so this limits hosting to once per
             // weekly tick.
-            return !Settlement.CurrentSettlement.HasTournament && Settlement.CurrentSettlement.IsTown && Settlement.CurrentSettlement.OwnerClan.Leader.IsHumanPlayerCharacter && !(week < 1);
+            return !Settlement.CurrentSettlement.HasTournament && Settlement.CurrentSettlement.IsTown && Settlement.CurrentSettlement.OwnerClan.Leader.IsHumanPlayerCharacter && !(week < 1) && Settlement.CurrentSettlement.OwnerClan.Leader.Gold >= 2000;
         }
 
         private static void game_menu_town_arena_host_tournament_consequence(MenuCallbackArgs args)

@@ -20,6 +20,11 @@ namespace Tests.CampaignSystem
             GameMenu.ActivateGameMenu("town_arena");
             Assert.Null(menus.ShowOption("host_tournament"));
             MobileParty.MainParty.CurrentSettlement = town;
+            // Short of the price, the option is not offered.
+            Hero.MainHero.ChangeHeroGold(1999 - 30000);
+            GameMenu.ActivateGameMenu("town_arena");
+            Assert.Null(menus.ShowOption("host_tournament"));
+            Hero.MainHero.ChangeHeroGold(30000 - 1999);
             GameMenu.ActivateGameMenu("town_arena");
             Assert.True(menus.SelectOption("host_tournament"));
 
