@@ -77,7 +77,7 @@ namespace DailySkillProgression
                             c.SkillsPerDay = int.Parse(node.InnerText);
                             break;
                         case "DaysToLevelUp":
-                            c.DaysToLevelUp = float.Parse(node.InnerText);
+                            c.DaysToLevelUp = float.Parse(node.InnerText, System.Globalization.CultureInfo.InvariantCulture);
                             break;
                     }
                 }

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using TaleWorlds.CampaignSystem;
@@ -22,12 +23,22 @@ namespace Tests.CampaignSystem
         [Fact]
         public void EachDayTheMainHeroGainsXpInTheConfiguredNumberOfSkills()
         {
-            // The shipped config: 3 skills a day, a level in 2 days.
-            using CampaignSession session = new CampaignSession("DailySkillProgression");
+            // The shipped config: 3 skills a day, a level in 2 days, read alike where the decimal
+            // separator is a comma.
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                using CampaignSession session = new CampaignSession("DailySkillProgression");
 
-            Assert.Empty(SkillsLevelledAfter(session, 1));
-            Assert.Equal(new[] { "Leadership", "OneHanded", "Riding" }, SkillsLevelledAfter(session, 1));
-            Assert.DoesNotContain("Daily Skill", session.Output);
+                Assert.Empty(SkillsLevelledAfter(session, 1));
+                Assert.Equal(new[] { "Leadership", "OneHanded", "Riding" }, SkillsLevelledAfter(session, 1));
+                Assert.DoesNotContain("Daily Skill", session.Output);
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
         }
 
         [Fact]
