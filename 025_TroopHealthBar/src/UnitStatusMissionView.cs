@@ -34,7 +34,7 @@ namespace TroopHealthBar
                 // The key only counts while the pause menu is open, so the same key pressed during
                 // play does nothing here.
                 if (ScreenManager.FocusedLayer.Input.IsKeyReleased(ConfigReader.Instance.Config.ToggleKey)
-                    && Mission.Current.GetMissionBehaviour<GauntletMissionSingleplayerEscapeMenu>().IsActive)
+                    && Mission.Current.GetMissionBehaviour<GauntletMissionSingleplayerEscapeMenu>()?.IsActive == true)
                 {
                     InformationManager.DisplayMessage(new InformationMessage("Reloading Config"));
                     // Reloading tears down the view model and layer and builds them again, and

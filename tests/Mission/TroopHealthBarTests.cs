@@ -56,6 +56,11 @@ namespace Tests.Missions
             Assert.Equal(new[] { 100f, 70f, 100f }, Bars.Select(bar => bar.InitialAmountAsFloat));
             battle.Mission.HitAgent(battle.Allies[0], battle.Enemies[0], 200);
             Assert.Equal(new[] { 70f, 100f }, Bars.Select(bar => bar.InitialAmountAsFloat));
+
+            // With no pause menu in the mission the toggle key reloads nothing.
+            Input.ReleaseKey(InputKey.H);
+            Battle.Run(session, 0.5f);
+            Assert.Equal(0, session.Count("Reloading Config"));
         }
 
         [Fact]
