@@ -33,34 +33,13 @@ public class Main : MBSubModuleBase
             
             // This is for groundwork
             prisonBehavior.AddBehavior(new SoonRecruitPrisonersCampaignBehavior());
-            
-            // A second starter builds its own behavior list, kept apart from the one passed in.
-            var campaignGameStarter = new CampaignGameStarter(current.GameMenuManager, current.ConversationManager,
-                current.CurrentGame.GameTextManager, current.CampaignGameLoadingType ==
-                                                     Campaign.GameLoadingType.Tutorial);
-            // For a loaded save the behavior is set up on the existing manager and the method
-            // returns early, so no new manager is made.
-            if (current.CampaignGameLoadingType == Campaign.GameLoadingType.SavedCampaign)
-            {
-                campaignGameStarter.AddBehavior(new SoonRecruitPrisonersCampaignBehavior());
-                current.CampaignBehaviorManager.InitializeCampaignBehaviors(campaignGameStarter.CampaignBehaviors);
-                return;
-            }
-
-            // Adds the behavior only if the list lacks it, so the new manager never holds two
-            // copies.
-            if (!campaignGameStarter.CampaignBehaviors.OfType<SoonRecruitPrisonersCampaignBehavior>().Any())
-            {
-                campaignGameStarter.CampaignBehaviors.Add(new SoonRecruitPrisonersCampaignBehavior());
-            }
-
-            current.AddCampaignBehaviorManager(new CampaignBehaviorManager(campaignGameStarter.CampaignBehaviors));
         }
     }
     
     public override void OnCampaignStart(Game game, object starterObject)
     {
-        if (starterObject is CampaignGameStarter campaignGameStarter)
+        if (starterObject is CampaignGameStarter campaignGameStarter &&
+            !campaignGameStarter.CampaignBehaviors.OfType<SoonRecruitPrisonersCampaignBehavior>().Any())
         {
             campaignGameStarter.AddBehavior(new SoonRecruitPrisonersCampaignBehavior());
         }

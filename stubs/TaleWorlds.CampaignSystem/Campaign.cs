@@ -132,11 +132,6 @@ namespace TaleWorlds.CampaignSystem
             CampaignBehaviorManager.InitializeCampaignBehaviors(starter.CampaignBehaviors);
         }
 
-        public void AddCampaignBehaviorManager(CampaignBehaviorManager manager)
-        {
-            CampaignBehaviorManager = manager;
-        }
-
         public T GetCampaignBehavior<T>()
         {
             return CampaignBehaviorManager.GetBehavior<T>();

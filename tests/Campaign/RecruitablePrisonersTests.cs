@@ -27,7 +27,7 @@ namespace Tests.CampaignSystem
         public void DailyTallyOfRecruitablePrisonersIsBoundedByTheRoster()
         {
             using CampaignSession session = new CampaignSession("RecruitablePrisonersMods");
-            SoonRecruitPrisonersCampaignBehavior behavior = Campaign.Current.GetCampaignBehavior<SoonRecruitPrisonersCampaignBehavior>();
+            SoonRecruitPrisonersCampaignBehavior behavior = Assert.Single(Campaign.Current.CampaignBehaviorManager.Behaviors.OfType<SoonRecruitPrisonersCampaignBehavior>());
             CharacterObject looter = CampaignSession.Get<CharacterObject>("looter");
             CharacterObject chief = CampaignSession.Get<CharacterObject>("bandit_chief");
 
