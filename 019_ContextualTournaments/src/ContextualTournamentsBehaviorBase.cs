@@ -14,6 +14,11 @@ namespace ContextualTournaments
     /// </summary>
     internal class ContextualTournamentsBehaviorBase : TaleWorlds.CampaignSystem.SandBox.CampaignBehaviors.EncounterGameMenuBehavior
     {
+        public ContextualTournamentsBehaviorBase()
+        {
+            week = 1;
+        }
+
         public override void RegisterEvents()
         {
             CampaignEvents.OnSessionLaunchedEvent.AddNonSerializedListener(this, new Action<CampaignGameStarter>(OnSessionLaunched));
@@ -27,8 +32,8 @@ namespace ContextualTournaments
         }
 
         /// <summary>
-        /// Static, so the value is shared by every instance and never saved; each session starts at
-        /// 1, which makes the option available at once.
+        /// Static, so the value is shared by every instance and never saved; each new behaviour sets
+        /// it to 1, which makes the option available at once in each campaign.
         /// </summary>
         private static int week = 1;
         private void WeeklyTick()

@@ -14,6 +14,11 @@ namespace RegimentOfRenown
 {
     class RegimentOfRenownBehavior : CampaignBehaviorBase
     {
+        public RegimentOfRenownBehavior()
+        {
+            alreadyCreated = new List<UpgradedCharacter>();
+        }
+
         public override void RegisterEvents()
         {
             CampaignEvents.OnSessionLaunchedEvent.AddNonSerializedListener(this, MenuItems);
