@@ -44,15 +44,15 @@ namespace AdoptIntoFamily
         protected override void OnApplicationTick(float dt)
         {
             base.OnApplicationTick(dt);
-            // Actions queued while this loop runs would change the list being enumerated and
-            // throw.
-            foreach (Action action in ActionsToExecuteNextTick)
+            // A copy is run so an action that queues another does not change the list during
+            // enumeration; the newly queued one runs on the next tick.
+            List<Action> actions = new List<Action>(ActionsToExecuteNextTick);
+            // Cleared before running so each queued action runs exactly once.
+            ActionsToExecuteNextTick.Clear();
+            foreach (Action action in actions)
             {
                 action();
             }
-
-            // Cleared only after every action runs, so each queued action runs exactly once.
-            ActionsToExecuteNextTick.Clear();
         }
 
         protected override void OnSubModuleLoad()

@@ -41,12 +41,13 @@ namespace RegimentOfRenown
         protected override void OnApplicationTick(float dt)
         {
             base.OnApplicationTick(dt);
-            // An action that queues another while this loop runs would change the list during
-            // enumeration and throw.
-            foreach (var action in ActionsToExecuteNextTick)
-                action();
-            // Cleared after running so each action runs once.
+            // A copy is run so an action that queues another does not change the list during
+            // enumeration; the newly queued one runs on the next tick.
+            var actions = new List<Action>(ActionsToExecuteNextTick);
+            // Cleared before running so each action runs once.
             ActionsToExecuteNextTick.Clear();
+            foreach (var action in actions)
+                action();
         }
 
         // This runs after sub module is loaded.
