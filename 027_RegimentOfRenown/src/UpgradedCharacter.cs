@@ -120,11 +120,11 @@ namespace RegimentOfRenown
                 };
             foreach (var allSlot in allSlots)
             {
-                // Covers only the first three battle equipment sets, so the character needs at
-                // least three of them or the indexing throws.
-                for (int j = 0; j <= 2; j++)
+                // Covers at most the first three battle equipment sets, limited to the ones the
+                // character has.
+                for (int j = 0; j < Math.Min(3, this._new_unit.AllEquipments.Count(x => !x.IsCivilian)); j++)
                 {
-                    // Each call rebuilds the whole equipment roster, so this runs 11 slots × 3
+                    // Each call rebuilds the whole equipment roster, so this runs up to 11 slots × 3
                     // sets = 33 rebuilds. An empty stored slot gives a null item, which clears
                     // that slot.
                     this.ChangeUnitEquipment((int)allSlot, this._new_unit, this._equimpent.GetEquipmentFromSlot(allSlot).Item, j, false);
