@@ -169,6 +169,12 @@ namespace Tests.ChatSystem
             await sessions.SetUserRequestedToRemoveOnChatRooms("bob");
             await Run(manager, node.Client);
             Assert.Equal(ChatRoomUserState.RequestedNodeToRemove, Assert.Single(await sessions.GetChatRoomUsers(room.Id)).State);
+
+            // A node that has lost the room fails the add, and the user is not marked added.
+            node.Handler.Rooms.Remove(room.Id);
+            await sessions.AddChatRoomUser(room.Id, "carol", "Carol");
+            await Run(manager, node.Client);
+            Assert.Equal(ChatRoomUserState.RequestedNodeToAdd, (await sessions.GetChatRoomUsers(room.Id)).Single(user => user.UserName == "carol").State);
         }
 
         [Theory]

@@ -39,7 +39,10 @@ namespace TaleWorlds.Diamond.ChatSystem
             // The session is cast to a chat node session. Only nodes send these replies, and the
             // node's key records where the room lives.
             IChatNodeSession chatNodeSession = (IChatNodeSession)session;
-            await SessionManager.SetChatRoomCreatedOnNode(chatNodeSession.GetSessionKey(), message.Id);
+            if (message.Result)
+            {
+                await SessionManager.SetChatRoomCreatedOnNode(chatNodeSession.GetSessionKey(), message.Id);
+            }
             return HandlerResult.CreateSuccessful();
         }
 
@@ -53,9 +56,11 @@ namespace TaleWorlds.Diamond.ChatSystem
         private async Task<HandlerResult> OnAddChatRoomUserResponseMessage(ISession session, AddChatRoomUserResponseMessage message)
         {
             IChatNodeSession chatNodeSession = (IChatNodeSession)session;
-            // The user is marked added even when the node reports failure, because Result is not
-            // checked here.
-            await SessionManager.SetChatRoomUserState(message.RoomId, message.UserName, ChatRoomUserState.AddedOnNode);
+            // The user is marked added only when the node reports success.
+            if (message.Result)
+            {
+                await SessionManager.SetChatRoomUserState(message.RoomId, message.UserName, ChatRoomUserState.AddedOnNode);
+            }
             return HandlerResult.CreateSuccessful();
         }
 
