@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using TaleWorlds.Engine;
 using TaleWorlds.Library;
 using TaleWorlds.MountAndBlade;
@@ -231,6 +232,21 @@ namespace Tests.Engine
             Assert.Equal(1f, first.Length, 4);
             Assert.Equal(0f, Vec3.DotProduct(first, second), 4);
             Assert.False(ai.IsDestinationReached());
+        }
+
+        [Fact]
+        public void BasicCritterAIWithOnePointKeepsIt()
+        {
+            Scene scene = Scene.CreateNewScene(true);
+            BasicCritterAI ai = AddScript<BasicCritterAI>(GameEntity.CreateEmpty(scene));
+            GameEntity movePoint = GameEntity.CreateEmpty(scene);
+            movePoint.AddTag("critter_move_point");
+            movePoint.SetLocalPosition(new Vec3(3f, 0f, 0f));
+
+            ai.ReadTags();
+            ai.DecideNextTarget();
+            Assert.True(Task.Run(ai.DecideNextTarget).Wait(5000));
+            Assert.Equal(1f, ai.DirectionToGo().x, 4);
         }
     }
 }

@@ -112,10 +112,10 @@ namespace TaleWorlds.MountAndBlade
 
         public void DecideNextTarget()
         {
-            // RandomFloat times Count gives an index from 0 to Count - 1; with a single point this
-            // loop never ends because it keeps choosing the current index.
+            // RandomFloat times Count gives an index from 0 to Count - 1; with a single point the
+            // current index is kept.
             var index = (int)(MBRandom.RandomFloat * _positionsToCircle.Count);
-            while (index == _nextPositionToGo)
+            while (index == _nextPositionToGo && _positionsToCircle.Count > 1)
             {
                 index = (int)(MBRandom.RandomFloat * _positionsToCircle.Count);
             }
