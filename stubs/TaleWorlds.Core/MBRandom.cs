@@ -12,7 +12,7 @@ namespace TaleWorlds.Core
         /// </summary>
         public static float RandomFloat
         {
-            get { return (float)Random.NextDouble(); }
+            get { return Random.NextSingle(); }
         }
 
         /// <summary>
