@@ -14,6 +14,11 @@ namespace ContextualTournaments
     /// </summary>
     internal class ContextualTournamentsBehaviorBase : TaleWorlds.CampaignSystem.SandBox.CampaignBehaviors.EncounterGameMenuBehavior
     {
+        public ContextualTournamentsBehaviorBase()
+        {
+            week = 1;
+        }
+
         public override void RegisterEvents()
         {
             CampaignEvents.OnSessionLaunchedEvent.AddNonSerializedListener(this, new Action<CampaignGameStarter>(OnSessionLaunched));
@@ -27,8 +32,8 @@ namespace ContextualTournaments
         }
 
         /// <summary>
-        /// Static, so the value is shared by every instance and never saved; each session starts at
-        /// 1, which makes the option available at once.
+        /// Static, so the value is shared by every instance and never saved; each new behaviour sets
+        /// it to 1, which makes the option available at once in each campaign.
         /// </summary>
         private static int week = 1;
         private void WeeklyTick()
@@ -69,7 +74,7 @@ namespace ContextualTournaments
             args.optionLeaveType = GameMenuOption.LeaveType.Continue;
             // week is 0 only right after a paid tournament, so this limits hosting to once per
             // weekly tick.
-            return !Settlement.CurrentSettlement.HasTournament && Settlement.CurrentSettlement.IsTown && Settlement.CurrentSettlement.OwnerClan.Leader.IsHumanPlayerCharacter && !(week < 1);
+            return !Settlement.CurrentSettlement.HasTournament && Settlement.CurrentSettlement.IsTown && Settlement.CurrentSettlement.OwnerClan.Leader.IsHumanPlayerCharacter && !(week < 1) && Settlement.CurrentSettlement.OwnerClan.Leader.Gold >= 2000;
         }
 
         private static void game_menu_town_arena_host_tournament_consequence(MenuCallbackArgs args)

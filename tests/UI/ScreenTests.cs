@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using TaleWorlds.Engine.GauntletUI;
 using TaleWorlds.GauntletUI;
 using TaleWorlds.GauntletUI.Data;
 using TaleWorlds.GauntletUI.PrefabSystem;
@@ -104,8 +105,11 @@ namespace Tests.UI
             MissionOrderVM vm = new MissionOrderVM();
             vm.DeploymentController.DeploymentTargets.Add(new DeploymentSiegeMachineVM(m => chosen = m) { MachineClass = "Ram" });
             vm.DeploymentController.DeploymentTargets.Add(new DeploymentSiegeMachineVM(m => chosen = m) { MachineClass = "Tower" });
+            // A machine of the siege deployment list is chosen by its own click.
+            DeploymentSiegeMachineVM ballista = new DeploymentSiegeMachineVM(m => chosen = m) { MachineClass = "Ballista" };
+            vm.DeploymentController.SiegeDeploymentList.Add(ballista);
 
-            Movies.Check(movieName, vm, vm.DeploymentController.DeploymentTargets[0], "MachineClass", vm.DeploymentController.DeploymentTargets, () => new DeploymentSiegeMachineVM(), () => chosen != null);
+            Movies.Check(movieName, vm, vm.DeploymentController.DeploymentTargets[0], "MachineClass", vm.DeploymentController.DeploymentTargets, () => new DeploymentSiegeMachineVM(), () => chosen == ballista);
         }
 
         [Fact]
@@ -154,9 +158,14 @@ namespace Tests.UI
         public void CheerBarkControllerShowsItsNodes()
         {
             MissionMainAgentCheerBarkControllerVM vm = new MissionMainAgentCheerBarkControllerVM();
-            vm.Nodes.Add(new CheerBarkNodeItemVM { CheerNameText = "Cheer" });
+            vm.Nodes.Add(new CheerBarkNodeItemVM { CheerNameText = "Cheer", SelectedCheerText = "Hurrah" });
             vm.Nodes.Add(new CheerBarkNodeItemVM { CheerNameText = "Bark" });
 
+            (GauntletLayer layer, IGauntletMovie movie) = Movies.Load("MainAgentCheerBarkController", vm);
+            Movies.AssertShown(movie.RootWidget, "Hurrah");
+            vm.Nodes[0].SelectedCheerText = "Huzzah";
+            Movies.AssertShown(movie.RootWidget, "Huzzah");
+            layer.ReleaseMovie(movie);
             Movies.Check("MainAgentCheerBarkController", vm, vm.Nodes[0], "CheerNameText", vm.Nodes, () => new CheerBarkNodeItemVM());
         }
 
