@@ -32,17 +32,17 @@ namespace AdoptIntoFamily
             campaignGameStarter.AddGameMenuOption("town_backstreet", "adapt_into_family", "Adapot a companion member into your family", delegate (MenuCallbackArgs args)
             {
                 args.optionLeaveType = GameMenuOption.LeaveType.Recruit;
-                int num = 0;
+                int wandererCount = 0;
                 for (int i = 0; i < PartyBase.MainParty.MemberRoster.Count; i++)
                 {
                     if (PartyBase.MainParty.MemberRoster.GetCharacterAtIndex(i).IsHero && PartyBase.MainParty.MemberRoster.GetCharacterAtIndex(i).HeroObject.IsWanderer)
                     {
-                        num++;
+                        wandererCount++;
                     }
                 }
                 // Only wanderer heroes count; other heroes in the party, such as clan members,
                 // never enable the option.
-                if (num == 0)
+                if (wandererCount == 0)
                 {
                     args.IsEnabled = false;
                     args.Tooltip = new TextObject("You do not have any companions in your party");
@@ -56,22 +56,21 @@ namespace AdoptIntoFamily
 
         private void ShowPartyCompanions()
         {
-            List<InquiryElement> list = new List<InquiryElement>();
+            List<InquiryElement> companionElements = new List<InquiryElement>();
             for (int i = 0; i < PartyBase.MainParty.MemberRoster.Count; i++)
             {
                 CharacterObject characterAtIndex = PartyBase.MainParty.MemberRoster.GetCharacterAtIndex(i);
                 if (characterAtIndex.IsHero && characterAtIndex.HeroObject.IsWanderer)
                 {
-                    list.Add(new InquiryElement(characterAtIndex.HeroObject, characterAtIndex.HeroObject.Name.ToString(), new ImageIdentifier(CharacterCode.CreateFrom(characterAtIndex.HeroObject.CharacterObject))));
+                    companionElements.Add(new InquiryElement(characterAtIndex.HeroObject, characterAtIndex.HeroObject.Name.ToString(), new ImageIdentifier(CharacterCode.CreateFrom(characterAtIndex.HeroObject.CharacterObject))));
                 }
             }
             // The inquiry allows at most one selection, which is why the handlers below read only
             // the first hero.
-            InformationManager.ShowMultiSelectionInquiry(new MultiSelectionInquiryData("Adopt Companion in Family", "Select Companion", list, isExitShown: true, 1, "Continue", null, delegate (List<InquiryElement> selectedHeroElements)
+            InformationManager.ShowMultiSelectionInquiry(new MultiSelectionInquiryData("Adopt Companion in Family", "Select Companion", companionElements, isExitShown: true, 1, "Continue", null, delegate (List<InquiryElement> selectedHeroElements)
             {
-                List<InquiryElement> list2 = selectedHeroElements;
                 // An empty selection closes quietly; a null list passes this check.
-                if (list2 != null && !list2.Any())
+                if (selectedHeroElements != null && !selectedHeroElements.Any())
                     return;
                 InformationManager.HideInquiry();
                 // The confirmation is deferred one tick because the multi-selection inquiry is
@@ -100,7 +99,7 @@ namespace AdoptIntoFamily
             RemoveCompanionAction.ApplyByFire(Hero.MainHero.Clan, companion);
             // Reflection lets origin data be rewritten where it is not publicly settable; each
             // step is skipped if the member does not exist.
-            System.Reflection.FieldInfo fieldInfo = companion.CharacterObject.GetType().GetField("_originCharacter", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public);
+            System.Reflection.FieldInfo originCharacterField = companion.CharacterObject.GetType().GetField("_originCharacter", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public);
             var occupationProperty = typeof(CharacterObject).GetProperty("Occupation");
             if (null != occupationProperty && null != occupationProperty.DeclaringType)
             {
@@ -112,16 +111,16 @@ namespace AdoptIntoFamily
             }
             // Prefers the origin character field and falls back to the string-id field, so only
             // one of them is written.
-            if (null != fieldInfo)
+            if (null != originCharacterField)
             {
-                fieldInfo.SetValue(companion.CharacterObject, CharacterObject.PlayerCharacter);
+                originCharacterField.SetValue(companion.CharacterObject, CharacterObject.PlayerCharacter);
             }
             else
             {
-                System.Reflection.FieldInfo fieldInfo2 = companion.CharacterObject.GetType().GetField("_originCharacterStringId", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public);
-                if (null != fieldInfo2)
+                System.Reflection.FieldInfo originCharacterStringIdField = companion.CharacterObject.GetType().GetField("_originCharacterStringId", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public);
+                if (null != originCharacterStringIdField)
                 {
-                    fieldInfo2.SetValue(companion.CharacterObject, CharacterObject.PlayerCharacter.StringId);
+                    originCharacterStringIdField.SetValue(companion.CharacterObject, CharacterObject.PlayerCharacter.StringId);
                 }
             }
             // Clan is set before the hero is activated and re-added to the party so they return as
