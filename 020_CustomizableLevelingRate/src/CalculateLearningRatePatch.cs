@@ -36,13 +36,13 @@ namespace CustomizableLevelingRate
                 ex.AddFactor((float)focusValue * 1f, new TextObject("Skill Focus", null));
                 // The limit comes from the instance, so it goes through the learning limit patch
                 // as well.
-                int num = __instance.CalculateLearningLimit(attributeValue, focusValue, null, null);
-                if (skillValue > num)
+                int learningLimit = __instance.CalculateLearningLimit(attributeValue, focusValue, null, null);
+                if (skillValue > learningLimit)
                 {
-                    int num2 = skillValue - num;
+                    int pointsOverLimit = skillValue - learningLimit;
                     // Beyond the limit each extra skill point removes another 0.1, starting at -1.
                     // Example: 5 points over gives -1.5.
-                    ex.AddFactor((float)(-1.0 - 0.1 * (double)num2), new TextObject("Learning Limit Exceeded", null));
+                    ex.AddFactor((float)(-1.0 - 0.1 * (double)pointsOverLimit), new TextObject("Learning Limit Exceeded", null));
                 }
                 // Clamped so a skill far past its limit learns at zero rather than a negative
                 // rate.
@@ -62,11 +62,11 @@ namespace CustomizableLevelingRate
                 // Only the customized branch adds a character level term; at 0 per level it
                 // matches the vanilla rate.
                 ex.AddFactor((float)characterLevel * settings.LearningRatePerLevel, new TextObject("Character Level", null));
-                int num = __instance.CalculateLearningLimit(attributeValue, focusValue, null, null);
-                if (skillValue > num)
+                int learningLimit = __instance.CalculateLearningLimit(attributeValue, focusValue, null, null);
+                if (skillValue > learningLimit)
                 {
-                    int num2 = skillValue - num;
-                    ex.AddFactor((float)(-1.0 - 0.1 * (double)num2), new TextObject("Learning Limit Exceeded", null));
+                    int pointsOverLimit = skillValue - learningLimit;
+                    ex.AddFactor((float)(-1.0 - 0.1 * (double)pointsOverLimit), new TextObject("Learning Limit Exceeded", null));
                 }
                 ex.LimitMin(0f);
 

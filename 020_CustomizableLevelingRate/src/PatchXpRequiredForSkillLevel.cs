@@ -18,15 +18,15 @@ namespace CustomizableLevelingRate
         {
             var array = new int[1024];
 
-            const int größterNenner = 500;
-            var zählerZuNenner = größterNenner;
+            const int firstStepCost = 500;
+            var stepCost = firstStepCost;
 
-            array[0] = zählerZuNenner;
+            array[0] = stepCost;
             // Each step costs 10 more than the last: 500, 1010, 1530, and so on up to index 1023.
             for (int i = 1; i < 1024; i++)
             {
-                zählerZuNenner += 10;
-                array[i] = array[i - 1] + zählerZuNenner;
+                stepCost += 10;
+                array[i] = array[i - 1] + stepCost;
             }
 
             ____xpRequiredForSkillLevel = array;
