@@ -118,8 +118,7 @@ namespace FlankCommanders
             // Integer division truncates: 83 steward adds 20.
             totalAbility += hero.GetSkillValue(DefaultSkills.Steward) / 4; // +1 for every 4 steward
 
-            Tuple<Hero, int> tuple = new Tuple<Hero, int>(hero, totalAbility);
-            return tuple;
+            return new Tuple<Hero, int>(hero, totalAbility);
         }
 
         private static int CountHeroesOtherThanLeader(MobileParty party)
