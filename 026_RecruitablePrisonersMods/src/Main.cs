@@ -28,11 +28,11 @@ public class Main : MBSubModuleBase
             
             // The as-cast gives null if the starter is not a CampaignGameStarter, and the next
             // line would then throw.
-            var prisonBehavior =
+            var campaignGameStarter =
                 gameStarterObject as CampaignGameStarter;
             
             // This is for groundwork
-            prisonBehavior.AddBehavior(new SoonRecruitPrisonersCampaignBehavior());
+            campaignGameStarter.AddBehavior(new SoonRecruitPrisonersCampaignBehavior());
         }
     }
     

@@ -19,14 +19,14 @@ namespace RecruitablePrisonersMods.RecruitMods.Models
 			float[] dailyRecruitedPrisoners = Campaign.Current.Models.PrisonerRecruitmentCalculationModel.GetDailyRecruitedPrisoners(MobileParty.MainParty);
 			// Starts at a random roster slot and wraps around, so the same type is not always
 			// tried first against the shared daily budget.
-			int randomInt = MBRandom.RandomInt(prisonRoster.Count);
+			int startIndex = MBRandom.RandomInt(prisonRoster.Count);
 			for (int i = 0; i < prisonRoster.Count; i++)
 			{
-				int num = (i + randomInt) % prisonRoster.Count;
-				CharacterObject characterAtIndex = prisonRoster.GetCharacterAtIndex(num);
+				int rosterIndex = (i + startIndex) % prisonRoster.Count;
+				CharacterObject characterAtIndex = prisonRoster.GetCharacterAtIndex(rosterIndex);
 				if (IsPrisonerRecruitable(characterAtIndex))
 				{
-					int elementNumber = prisonRoster.GetElementNumber(num);
+					int elementNumber = prisonRoster.GetElementNumber(rosterIndex);
 					int recruitableNumberInternal = GetRecruitableNumberInternal(characterAtIndex);
 					if (recruitableNumberInternal < elementNumber)
 					{
@@ -93,19 +93,19 @@ namespace RecruitablePrisonersMods.RecruitMods.Models
 			{
 				return;
 			}
-			Dictionary<CharacterObject, int> dictionary = new Dictionary<CharacterObject, int>();
+			Dictionary<CharacterObject, int> trimmedRecruitables = new Dictionary<CharacterObject, int>();
 			for (int i = 0; i < roster.Count; i++)
 			{
 				CharacterObject characterAtIndex = roster.GetCharacterAtIndex(i);
-				int num;
-				this._recruitables.TryGetValue(characterAtIndex, out num);
-				int num2 = Math.Min(num, roster.GetElementNumber(i));
-				if (num2 > 0)
+				int recruitableNumber;
+				this._recruitables.TryGetValue(characterAtIndex, out recruitableNumber);
+				int cappedNumber = Math.Min(recruitableNumber, roster.GetElementNumber(i));
+				if (cappedNumber > 0)
 				{
-					dictionary[characterAtIndex] = num2;
+					trimmedRecruitables[characterAtIndex] = cappedNumber;
 				}
 			}
-			this._recruitables = dictionary;
+			this._recruitables = trimmedRecruitables;
 		}
 
 		public void SetRecruitableNumber(CharacterObject character, int number)
