@@ -134,8 +134,7 @@ namespace RegimentOfRenown
             }
             InformationManager.ShowMultiSelectionInquiry(new MultiSelectionInquiryData("Select Unit To Rename", "", inquiryElements, true, 1, "Continue", null, delegate (List<InquiryElement> args)
             {
-                List<InquiryElement> list = args;
-                if (list == null || list.Any())
+                if (args == null || args.Any())
                 {
                     InformationManager.HideInquiry();
                     // The next prompt is opened on the following tick, after the current inquiry
@@ -175,8 +174,7 @@ namespace RegimentOfRenown
             }
             InformationManager.ShowMultiSelectionInquiry(new MultiSelectionInquiryData("Select Unit To Change Gear Of", "", inquiryElements, true, 1, "Continue", null, delegate (List<InquiryElement> args)
             {
-                List<InquiryElement> list = args;
-                if (list == null || list.Any())
+                if (args == null || args.Any())
                 {
                     InformationManager.HideInquiry();
                     SubModule.ExecuteActionOnNextTick(delegate ()
@@ -205,8 +203,7 @@ namespace RegimentOfRenown
             inquiryElements.Add(new InquiryElement("Harness", "Harness (" + ((upgradedCharacter.UpgradedUnit.Equipment.GetEquipmentFromSlot(EquipmentIndex.HorseHarness).Item == null) ? "empty" : upgradedCharacter.UpgradedUnit.Equipment.GetEquipmentFromSlot(EquipmentIndex.HorseHarness).Item.Name.ToString()) + ")", (upgradedCharacter.UpgradedUnit.Equipment.GetEquipmentFromSlot(EquipmentIndex.HorseHarness).Item == null) ? new ImageIdentifier() : new ImageIdentifier(upgradedCharacter.UpgradedUnit.Equipment.GetEquipmentFromSlot(EquipmentIndex.HorseHarness).Item)));
             InformationManager.ShowMultiSelectionInquiry(new MultiSelectionInquiryData("Select Equipment slot to change", "", inquiryElements, true, 1, "Continue", null, delegate (List<InquiryElement> args)
             {
-                List<InquiryElement> list = args;
-                if (list == null || list.Any())
+                if (args == null || args.Any())
                 {
                     InformationManager.HideInquiry();
                     SubModule.ExecuteActionOnNextTick(delegate ()
@@ -235,16 +232,15 @@ namespace RegimentOfRenown
             inquiryElements.Sort(Compare);
             InformationManager.ShowMultiSelectionInquiry(new MultiSelectionInquiryData("Select new equipment", "", inquiryElements, true, 1, "Continue", null, delegate (List<InquiryElement> args)
             {
-                List<InquiryElement> list = args;
-                if (list == null || list.Any())
+                if (args == null || args.Any())
                 {
                     InformationManager.HideInquiry();
                     // The chosen item is read before the deferred call, so the delegate does not
                     // read args again later.
-                    ItemObject item2 = args.Select((InquiryElement element) => element.Identifier as ItemObject).First<ItemObject>();
+                    ItemObject selectedItem = args.Select((InquiryElement element) => element.Identifier as ItemObject).First<ItemObject>();
                     SubModule.ExecuteActionOnNextTick(delegate ()
                     {
-                        UpgradeUnitSelect4(upgradedCharacter, ToEquipmentSlot(equipment), item2);
+                        UpgradeUnitSelect4(upgradedCharacter, ToEquipmentSlot(equipment), selectedItem);
                     });
                 }
             }, null), false);
@@ -327,34 +323,31 @@ namespace RegimentOfRenown
         /// </summary>
         private void ChangeUnitEquipment(int slot, CharacterObject character, ItemObject item, int set, bool isCivilian = false)
         {
-            List<Equipment> list = character.AllEquipments.Where((Equipment x) => x.IsCivilian).ToList<Equipment>();
-            List<Equipment> list2 = character.AllEquipments.Where((Equipment x) => !x.IsCivilian).ToList<Equipment>();
+            List<Equipment> civilianSets = character.AllEquipments.Where((Equipment x) => x.IsCivilian).ToList<Equipment>();
+            List<Equipment> battleSets = character.AllEquipments.Where((Equipment x) => !x.IsCivilian).ToList<Equipment>();
             EquipmentElement equipmentElement;
             // A null item gives a default EquipmentElement, which leaves the slot empty. This is
             // how the "Empty" choice clears a slot.
             if (item != null)
             {
-                EquipmentElement equipmentElement2 = new EquipmentElement(item, null);
-                equipmentElement = equipmentElement2;
+                equipmentElement = new EquipmentElement(item, null);
             }
             else
             {
-                EquipmentElement equipmentElement2 = default(EquipmentElement);
-                equipmentElement = equipmentElement2;
+                equipmentElement = default(EquipmentElement);
             }
-            EquipmentElement value = equipmentElement;
             if (isCivilian)
             {
-                list[set][slot] = value;
+                civilianSets[set][slot] = equipmentElement;
             }
             else
             {
-                list2[set][slot] = value;
+                battleSets[set][slot] = equipmentElement;
             }
             // The rebuilt roster lists every battle set first and every civilian set after them.
             // Sets of each kind keep their original order.
-            list2.AddRange(list);
-            UpdateSelectedUnitEquipment(character, list2);
+            battleSets.AddRange(civilianSets);
+            UpdateSelectedUnitEquipment(character, battleSets);
         }
 
         /// <summary>
@@ -406,64 +399,64 @@ namespace RegimentOfRenown
         /// </summary>
         private List<ItemObject.ItemTypeEnum> getRequiredItemType(EquipmentIndex equipmentIndex)
         {
-            List<ItemObject.ItemTypeEnum> list = new List<ItemObject.ItemTypeEnum>();
+            List<ItemObject.ItemTypeEnum> itemTypes = new List<ItemObject.ItemTypeEnum>();
             if (equipmentIndex == EquipmentIndex.WeaponItemBeginSlot || equipmentIndex == (EquipmentIndex.WeaponItemBeginSlot + 1) || equipmentIndex == (EquipmentIndex.WeaponItemBeginSlot + 2) || equipmentIndex == (EquipmentIndex.WeaponItemBeginSlot + 3))
             {
-                list.Add(ItemObject.ItemTypeEnum.Thrown);
-                list.Add(ItemObject.ItemTypeEnum.OneHandedWeapon);
-                list.Add(ItemObject.ItemTypeEnum.TwoHandedWeapon);
-                list.Add(ItemObject.ItemTypeEnum.Shield);
-                list.Add(ItemObject.ItemTypeEnum.Bullets);
-                list.Add(ItemObject.ItemTypeEnum.Bolts);
-                list.Add(ItemObject.ItemTypeEnum.Arrows);
-                list.Add(ItemObject.ItemTypeEnum.Pistol);
-                list.Add(ItemObject.ItemTypeEnum.Musket);
-                list.Add(ItemObject.ItemTypeEnum.Bow);
-                list.Add(ItemObject.ItemTypeEnum.Crossbow);
-                list.Add(ItemObject.ItemTypeEnum.Polearm);
-                return list;
+                itemTypes.Add(ItemObject.ItemTypeEnum.Thrown);
+                itemTypes.Add(ItemObject.ItemTypeEnum.OneHandedWeapon);
+                itemTypes.Add(ItemObject.ItemTypeEnum.TwoHandedWeapon);
+                itemTypes.Add(ItemObject.ItemTypeEnum.Shield);
+                itemTypes.Add(ItemObject.ItemTypeEnum.Bullets);
+                itemTypes.Add(ItemObject.ItemTypeEnum.Bolts);
+                itemTypes.Add(ItemObject.ItemTypeEnum.Arrows);
+                itemTypes.Add(ItemObject.ItemTypeEnum.Pistol);
+                itemTypes.Add(ItemObject.ItemTypeEnum.Musket);
+                itemTypes.Add(ItemObject.ItemTypeEnum.Bow);
+                itemTypes.Add(ItemObject.ItemTypeEnum.Crossbow);
+                itemTypes.Add(ItemObject.ItemTypeEnum.Polearm);
+                return itemTypes;
             }
             if (equipmentIndex == EquipmentIndex.Head)
             {
-                list.Add(ItemObject.ItemTypeEnum.HeadArmor);
-                return list;
+                itemTypes.Add(ItemObject.ItemTypeEnum.HeadArmor);
+                return itemTypes;
             }
             if (equipmentIndex == EquipmentIndex.Cape)
             {
-                list.Add(ItemObject.ItemTypeEnum.Cape);
-                return list;
+                itemTypes.Add(ItemObject.ItemTypeEnum.Cape);
+                return itemTypes;
             }
             if (equipmentIndex == EquipmentIndex.Body)
             {
-                list.Add(ItemObject.ItemTypeEnum.BodyArmor);
-                return list;
+                itemTypes.Add(ItemObject.ItemTypeEnum.BodyArmor);
+                return itemTypes;
             }
             if (equipmentIndex == EquipmentIndex.Gloves)
             {
-                list.Add(ItemObject.ItemTypeEnum.HandArmor);
-                return list;
+                itemTypes.Add(ItemObject.ItemTypeEnum.HandArmor);
+                return itemTypes;
             }
             if (equipmentIndex == EquipmentIndex.Leg)
             {
-                list.Add(ItemObject.ItemTypeEnum.LegArmor);
-                return list;
+                itemTypes.Add(ItemObject.ItemTypeEnum.LegArmor);
+                return itemTypes;
             }
             if (equipmentIndex == EquipmentIndex.Horse)
             {
-                list.Add(ItemObject.ItemTypeEnum.Horse);
-                return list;
+                itemTypes.Add(ItemObject.ItemTypeEnum.Horse);
+                return itemTypes;
             }
             if (equipmentIndex == EquipmentIndex.HorseHarness)
             {
-                list.Add(ItemObject.ItemTypeEnum.HorseHarness);
-                return list;
+                itemTypes.Add(ItemObject.ItemTypeEnum.HorseHarness);
+                return itemTypes;
             }
-            return list;
+            return itemTypes;
         }
 
         private void SelectUnit()
         {
-            List<InquiryElement> list = new List<InquiryElement>();
+            List<InquiryElement> baseUnitElements = new List<InquiryElement>();
             foreach (CharacterObject characterObject in Campaign.Current.Characters)
             {
                 // A base must be a non-hero troop of the player's culture at tier 5 or 6 with no
@@ -471,13 +464,12 @@ namespace RegimentOfRenown
                 // troops, and must not already have a regiment.
                 if (!characterObject.IsHero && characterObject.Culture == Hero.MainHero.Culture && ((characterObject.UpgradeTargets == null || characterObject.UpgradeTargets.Length == 0) && (characterObject.Tier == 5 || characterObject.Tier == 6) && this.IsMainLineUnit(characterObject, Hero.MainHero.Culture) && !this.AlreadyCreated(characterObject)))
                 {
-                    list.Add(new InquiryElement(characterObject, characterObject.Name.ToString(), new ImageIdentifier(CharacterCode.CreateFrom(characterObject))));
+                    baseUnitElements.Add(new InquiryElement(characterObject, characterObject.Name.ToString(), new ImageIdentifier(CharacterCode.CreateFrom(characterObject))));
                 }
             }
-            InformationManager.ShowMultiSelectionInquiry(new MultiSelectionInquiryData("Select Base Unit", "Select the you want to create an elite regiment of", list, true, 1, "Continue", null, delegate (List<InquiryElement> args)
+            InformationManager.ShowMultiSelectionInquiry(new MultiSelectionInquiryData("Select Base Unit", "Select the you want to create an elite regiment of", baseUnitElements, true, 1, "Continue", null, delegate (List<InquiryElement> args)
             {
-                List<InquiryElement> list2 = args;
-                if (list2 == null || list2.Any())
+                if (args == null || args.Any())
                 {
                     InformationManager.HideInquiry();
                     // The confirmation is deferred one tick like the other follow-up prompts.
@@ -502,24 +494,21 @@ namespace RegimentOfRenown
         /// </summary>
         private void CreateSpecialUnit(CharacterObject characterObject)
         {
-            List<InquiryElement> list = new List<InquiryElement>();
-            SkillObject BonusSkill = null;
-            list.Add(new InquiryElement(DefaultSkills.OneHanded, "One Handed", new ImageIdentifier(MBObjectManager.Instance.GetObject<ItemObject>("vlandia_sword_1_t2"))));
-            list.Add(new InquiryElement(DefaultSkills.TwoHanded, "Two Handed", new ImageIdentifier(MBObjectManager.Instance.GetObject<ItemObject>("aserai_2haxe_2_t4"))));
-            list.Add(new InquiryElement(DefaultSkills.Polearm, "Polearm", new ImageIdentifier(MBObjectManager.Instance.GetObject<ItemObject>("vlandia_lance_1_t3"))));
-            list.Add(new InquiryElement(DefaultSkills.Athletics, "Athletics", new ImageIdentifier(MBObjectManager.Instance.GetObject<ItemObject>("battania_leather_boots"))));
-            list.Add(new InquiryElement(DefaultSkills.Riding, "Riding", new ImageIdentifier(MBObjectManager.Instance.GetObject<ItemObject>("aserai_horse_tournament"))));
-            list.Add(new InquiryElement(DefaultSkills.Bow, "Bow", new ImageIdentifier(MBObjectManager.Instance.GetObject<ItemObject>("hunting_bow"))));
-            list.Add(new InquiryElement(DefaultSkills.Crossbow, "Crossbow", new ImageIdentifier(MBObjectManager.Instance.GetObject<ItemObject>("crossbow_a"))));
-            list.Add(new InquiryElement(DefaultSkills.Throwing, "Throwing", new ImageIdentifier(MBObjectManager.Instance.GetObject<ItemObject>("western_javelin_1_t2"))));
-            InformationManager.ShowMultiSelectionInquiry(new MultiSelectionInquiryData("Select Special Skill", "Unit will recieve extra bonuses in this skill", list, true, 1, "Continue", null, delegate (List<InquiryElement> args)
+            List<InquiryElement> skillElements = new List<InquiryElement>();
+            skillElements.Add(new InquiryElement(DefaultSkills.OneHanded, "One Handed", new ImageIdentifier(MBObjectManager.Instance.GetObject<ItemObject>("vlandia_sword_1_t2"))));
+            skillElements.Add(new InquiryElement(DefaultSkills.TwoHanded, "Two Handed", new ImageIdentifier(MBObjectManager.Instance.GetObject<ItemObject>("aserai_2haxe_2_t4"))));
+            skillElements.Add(new InquiryElement(DefaultSkills.Polearm, "Polearm", new ImageIdentifier(MBObjectManager.Instance.GetObject<ItemObject>("vlandia_lance_1_t3"))));
+            skillElements.Add(new InquiryElement(DefaultSkills.Athletics, "Athletics", new ImageIdentifier(MBObjectManager.Instance.GetObject<ItemObject>("battania_leather_boots"))));
+            skillElements.Add(new InquiryElement(DefaultSkills.Riding, "Riding", new ImageIdentifier(MBObjectManager.Instance.GetObject<ItemObject>("aserai_horse_tournament"))));
+            skillElements.Add(new InquiryElement(DefaultSkills.Bow, "Bow", new ImageIdentifier(MBObjectManager.Instance.GetObject<ItemObject>("hunting_bow"))));
+            skillElements.Add(new InquiryElement(DefaultSkills.Crossbow, "Crossbow", new ImageIdentifier(MBObjectManager.Instance.GetObject<ItemObject>("crossbow_a"))));
+            skillElements.Add(new InquiryElement(DefaultSkills.Throwing, "Throwing", new ImageIdentifier(MBObjectManager.Instance.GetObject<ItemObject>("western_javelin_1_t2"))));
+            InformationManager.ShowMultiSelectionInquiry(new MultiSelectionInquiryData("Select Special Skill", "Unit will recieve extra bonuses in this skill", skillElements, true, 1, "Continue", null, delegate (List<InquiryElement> args)
             {
-                List<InquiryElement> list2 = args;
-                if (list2 == null || list2.Any())
+                if (args == null || args.Any())
                 {
                     InformationManager.HideInquiry();
-                    BonusSkill = args.Select((InquiryElement element) => element.Identifier as SkillObject).First<SkillObject>();
-                    this.CreateSpecialUnit(characterObject, BonusSkill);
+                    this.CreateSpecialUnit(characterObject, args.Select((InquiryElement element) => element.Identifier as SkillObject).First<SkillObject>());
                 }
             }, null), false);
         }
@@ -531,7 +520,7 @@ namespace RegimentOfRenown
         private void CreateSpecialUnit(CharacterObject characterObject, SkillObject bonusSkill)
         {
             CharacterObject newCharacter = getNewCharacter();
-            EquipmentIndex[] array = new EquipmentIndex[]
+            EquipmentIndex[] equipmentSlots = new EquipmentIndex[]
             {
                 EquipmentIndex.WeaponItemBeginSlot,
                 EquipmentIndex.WeaponItemBeginSlot + 1,
@@ -547,7 +536,7 @@ namespace RegimentOfRenown
             };
             // The base troop's main equipment is copied into battle sets 0 to 2 of the copy, slot
             // by slot. Civilian sets are left as they were.
-            foreach (EquipmentIndex equipmentIndex in array)
+            foreach (EquipmentIndex equipmentIndex in equipmentSlots)
             {
                 for (int i = 0; i <= 2; i++)
                 {
@@ -608,18 +597,18 @@ namespace RegimentOfRenown
         /// </summary>
         private CharacterObject getNewCharacter()
         {
-            int num = 0;
+            int cultureRegimentCount = 0;
             foreach (UpgradedCharacter upgradedCharacter in alreadyCreated)
             {
                 if (upgradedCharacter.BaseUnit.Culture == Hero.MainHero.Culture)
                 {
-                    num++;
+                    cultureRegimentCount++;
                 }
             }
             // The new character is looked up by id, not created. The number is how many regiments
             // of the player's culture already exist, e.g. two existing gives
             // "<culture>_placeholder_2". A first regiment uses suffix 0.
-            return Game.Current.ObjectManager.GetObject<CharacterObject>(Hero.MainHero.Culture.StringId + "_placeholder_" + num.ToString());
+            return Game.Current.ObjectManager.GetObject<CharacterObject>(Hero.MainHero.Culture.StringId + "_placeholder_" + cultureRegimentCount.ToString());
         }
 
         /// <summary>
@@ -639,14 +628,14 @@ namespace RegimentOfRenown
 
         public bool IsMainLineUnit(CharacterObject troop, CultureObject culture)
         {
-            List<CharacterObject> list = new List<CharacterObject>();
+            List<CharacterObject> visited = new List<CharacterObject>();
             Stack<CharacterObject> stack = new Stack<CharacterObject>();
-            List<CharacterObject> list2 = new List<CharacterObject>();
+            List<CharacterObject> createdUnits = new List<CharacterObject>();
             stack.Push(culture.BasicTroop);
             stack.Push(culture.EliteBasicTroop);
             foreach (UpgradedCharacter upgradedCharacter in alreadyCreated)
             {
-                list2.Add(upgradedCharacter.UpgradedUnit);
+                createdUnits.Add(upgradedCharacter.UpgradedUnit);
             }
             while (!stack.IsEmpty<CharacterObject>())
             {
@@ -658,15 +647,15 @@ namespace RegimentOfRenown
                         // The visited list stops a troop reachable by two paths from being pushed
                         // twice. Units in alreadyCreated are never entered, so the regiments hung
                         // onto a tree are not themselves offered as bases.
-                        if (!list.Contains(characterObject.UpgradeTargets[j]) && !list2.Contains(characterObject.UpgradeTargets[j]))
+                        if (!visited.Contains(characterObject.UpgradeTargets[j]) && !createdUnits.Contains(characterObject.UpgradeTargets[j]))
                         {
-                            list.Add(characterObject.UpgradeTargets[j]);
+                            visited.Add(characterObject.UpgradeTargets[j]);
                             stack.Push(characterObject.UpgradeTargets[j]);
                         }
                     }
                 }
             }
-            return list.Contains(troop);
+            return visited.Contains(troop);
         }
 
         public override void SyncData(IDataStore dataStore)

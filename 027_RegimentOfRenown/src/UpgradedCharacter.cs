@@ -118,7 +118,7 @@ namespace RegimentOfRenown
                 EquipmentIndex.Horse,
                 EquipmentIndex.HorseHarness
                 };
-            foreach (var allSlot in allSlots)
+            foreach (var slot in allSlots)
             {
                 // Covers at most the first three battle equipment sets, limited to the ones the
                 // character has.
@@ -127,13 +127,13 @@ namespace RegimentOfRenown
                     // Each call rebuilds the whole equipment roster, so this runs up to 11 slots × 3
                     // sets = 33 rebuilds. An empty stored slot gives a null item, which clears
                     // that slot.
-                    this.ChangeUnitEquipment((int)allSlot, this._new_unit, this._equimpent.GetEquipmentFromSlot(allSlot).Item, j, false);
+                    this.ChangeUnitEquipment((int)slot, this._new_unit, this._equimpent.GetEquipmentFromSlot(slot).Item, j, false);
                 }
             }
             // Replaces every existing upgrade target, leaving the new unit as the base unit's only
             // upgrade path.
-            CharacterObject[] _upgradeTargets = {this._new_unit };
-            typeof(CharacterObject).GetProperty("UpgradeTargets").SetValue(this._base_unit, _upgradeTargets, null);
+            CharacterObject[] upgradeTargets = {this._new_unit };
+            typeof(CharacterObject).GetProperty("UpgradeTargets").SetValue(this._base_unit, upgradeTargets, null);
         }
     
 
