@@ -30,7 +30,7 @@ namespace TaleWorlds.BattlEye.Client
 		{
 			if (!_initialized)
 			{
-				bool flag = false;
+				bool initSucceeded = false;
 				_gameDataInternal = default(GameDataInternal);
 				_battlEyeDataInternal = default(BattlEyeDataInternal);
 				_gameDataInternal.GameVersion = gameVersion;
@@ -43,10 +43,9 @@ namespace TaleWorlds.BattlEye.Client
 				_battlEyeClientCallbackManager = battlEyeClientCallbackManager;
 				if (System.Runtime.InteropServices.RuntimeInformation.IsOSPlatform(OSPlatform.Windows))
 				{
-					// The literal 4 matches IntegrationVersion.
-					flag = InitializeInternalAsWindows(4, ref _gameDataInternal, out _battlEyeDataInternal);
+					initSucceeded = InitializeInternalAsWindows(IntegrationVersion, ref _gameDataInternal, out _battlEyeDataInternal);
 				}
-				if (flag)
+				if (initSucceeded)
 				{
 					_initialized = true;
 					return true;
@@ -72,9 +71,9 @@ namespace TaleWorlds.BattlEye.Client
 		/// </summary>
 		private static void SendPacketInternal(IntPtr packet, int length)
 		{
-			byte[] array = new byte[length];
-			Marshal.Copy(packet, array, 0, length);
-			_battlEyeClientCallbackManager.SendPacket(array);
+			byte[] packetData = new byte[length];
+			Marshal.Copy(packet, packetData, 0, length);
+			_battlEyeClientCallbackManager.SendPacket(packetData);
 		}
 
 		public static void Exit()
