@@ -35,13 +35,13 @@ namespace TaleWorlds.Core
                     XmlAttributeCollection attributes = childNode.Attributes;
                     var objectName = attributes["id"].Value;
                     var propertyValue = attributes["value"]?.Value;
-                    var gameEntity = Game.Current.ObjectManager.GetObject<SkillObject>(objectName);
-                    if (gameEntity != null)
+                    var skillObject = Game.Current.ObjectManager.GetObject<SkillObject>(objectName);
+                    if (skillObject != null)
                     {
                         // A value that is not an integer makes Convert.ToInt32 throw and aborts
                         // the whole load.
                         var value = propertyValue != null ? Convert.ToInt32(propertyValue) : 1;
-                        SetPropertyValue(gameEntity, value);
+                        SetPropertyValue(skillObject, value);
                     }
                 }
             }
@@ -49,25 +49,25 @@ namespace TaleWorlds.Core
             {
                 if (xmlNode.NodeType != XmlNodeType.Comment)
                 {
-                    string text = xmlNode.Name;
+                    string skillId = xmlNode.Name;
                     int skillValue = 1;
                     // A "skill" element names its skill in the "id" attribute; any other element
                     // names the skill by its own tag.
-                    if (text == "skill")
+                    if (skillId == "skill")
                     {
-                        text = null;
+                        skillId = null;
                         if (xmlNode.Attributes != null)
                         {
-                            XmlAttribute xmlAttribute = xmlNode.Attributes["id"];
-                            if (xmlAttribute != null)
+                            XmlAttribute idAttribute = xmlNode.Attributes["id"];
+                            if (idAttribute != null)
                             {
-                                text = xmlAttribute.InnerText;
+                                skillId = idAttribute.InnerText;
                             }
                         }
                     }
-                    if (text != null)
+                    if (skillId != null)
                     {
-                        SkillObject skill = Game.Current.ObjectManager.GetObject<SkillObject>(text);
+                        SkillObject skill = Game.Current.ObjectManager.GetObject<SkillObject>(skillId);
                         if (skill != null)
                         {
                             // A skill entry without a "value" attribute keeps the level of 1.
