@@ -11,8 +11,7 @@ public class OldFileDriver : ISaveDriver
 	{
 		get
 		{
-			string text = "Game Saves/";
-			return new PlatformDirectoryPath(PlatformFileType.User, text);
+			return new PlatformDirectoryPath(PlatformFileType.User, "Game Saves/");
 		}
 	}
 
@@ -62,10 +61,10 @@ public class OldFileDriver : ISaveDriver
 			MemoryStream memoryStream = new MemoryStream(FileHelper.GetFileContent(saveFilePath));
 			MetaData metaData = MetaData.Deserialize(memoryStream);
 			// After the header is deserialized, the stream position marks where game data begins.
-			byte[] array = new byte[memoryStream.Length - memoryStream.Position];
-			memoryStream.Read(array, 0, array.Length);
+			byte[] gameDataBytes = new byte[memoryStream.Length - memoryStream.Position];
+			memoryStream.Read(gameDataBytes, 0, gameDataBytes.Length);
 			memoryStream.Dispose();
-			GameData gameData = GameData.CreateFrom(array);
+			GameData gameData = GameData.CreateFrom(gameDataBytes);
 			return new LoadData(metaData, gameData);
 		}
 		Debug.Print("No save files exist.");
