@@ -22,25 +22,25 @@ namespace TaleWorlds.CampaignSystem.GameComponents
     {
         public override float GetDailyVolunteerProductionProbability(Hero hero, int index, Settlement settlement)
         {
-            float num = 0.7f;
-            int num2 = 0;
+            float productionBase = 0.7f;
+            int fiefScore = 0;
             // A hero in no settlement has no fiefs to score.
             foreach (Town town in hero.CurrentSettlement?.MapFaction.Fiefs ?? new Town[0])
             {
                 // A town scores 1, 2 or 3 for prosperity (below 3000, below 6000, otherwise) plus
                 // its village count. Any other fief scores only its village count.
-                num2 += (town.IsTown ? (((town.Settlement.Prosperity < 3000f) ? 1 : ((town.Settlement.Prosperity < 6000f) ? 2 : 3)) + town.Villages.Count<Village>()) : town.Villages.Count<Village>());
+                fiefScore += (town.IsTown ? (((town.Settlement.Prosperity < 3000f) ? 1 : ((town.Settlement.Prosperity < 6000f) ? 2 : 3)) + town.Villages.Count<Village>()) : town.Villages.Count<Village>());
             }
             // Scales with the faction's fief score up to 46, squared, then stays at 1. At a score
             // of 23 it is 0.25; at 46 or more it is 1.
-            float num3 = (num2 < 46) ? ((float)num2 / 46f * ((float)num2 / 46f)) : 1f;
+            float fiefScoreFactor = (fiefScore < 46) ? ((float)fiefScore / 46f * ((float)fiefScore / 46f)) : 1f;
             // Smaller factions get a boost of up to +0.2. A score of 23 adds (1 - 0.25) * 0.2 =
             // 0.15, so the base becomes 0.85. A score of 0 gives a base of 0.9.
-            num += ((hero.CurrentSettlement != null && num3 < 1f) ? ((1f - num3) * 0.2f) : 0f);
+            productionBase += ((hero.CurrentSettlement != null && fiefScoreFactor < 1f) ? ((1f - fiefScoreFactor) * 0.2f) : 0f);
             // Each later slot raises the base to a higher power, so higher indices are less
             // likely. With a base of 0.85, slot 0 gives 0.75 * 0.85 = 0.6375 and slot 1 gives 0.75
             // * 0.7225 ≈ 0.542.
-            float numberValue = 0.75f * MathF.Clamp(MathF.Pow(num, (float)(index + 1)), 0f, 1f);
+            float numberValue = 0.75f * MathF.Clamp(MathF.Pow(productionBase, (float)(index + 1)), 0f, 1f);
             ExplainedNumber explainedNumber = new ExplainedNumber(numberValue, false, null);
             if (hero.Clan != null && hero.Clan.Kingdom != null && hero.Clan.Kingdom.ActivePolicies.Contains(DefaultPolicies.Cantons))
             {
