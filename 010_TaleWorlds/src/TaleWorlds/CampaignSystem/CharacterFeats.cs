@@ -26,14 +26,14 @@ namespace TaleWorlds.CampaignSystem
 				if (xmlNode.NodeType != XmlNodeType.Comment && xmlNode.Attributes["id"] != null)
 				{
 					XmlAttributeCollection attributes = xmlNode.Attributes;
-					string value = attributes["id"].Value;
-					string value2 = attributes["value"]?.Value;
+					string featId = attributes["id"].Value;
+					string valueText = attributes["value"]?.Value;
 					// Feat ids the object manager does not know are skipped without error.
-					FeatObject @object = Game.Current.ObjectManager.GetObject<FeatObject>(value);
-					if (@object != null)
+					FeatObject feat = Game.Current.ObjectManager.GetObject<FeatObject>(featId);
+					if (feat != null)
 					{
-						int num = ((value2 != null) ? Convert.ToInt32(value2) : 0);
-						SetPropertyValue(@object, num);
+						int featValue = ((valueText != null) ? Convert.ToInt32(valueText) : 0);
+						SetPropertyValue(feat, featValue);
 					}
 				}
 			}

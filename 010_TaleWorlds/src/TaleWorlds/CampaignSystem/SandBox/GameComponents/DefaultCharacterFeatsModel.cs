@@ -19,8 +19,7 @@ namespace TaleWorlds.CampaignSystem.SandBox.GameComponents
 
 		public override List<FeatObject> GetCulturalFeats(CultureObject culture, bool positiveFeats = true)
 		{
-			List<FeatObject> list = (positiveFeats ? GetPositiveCulturalEffects(culture) : GetNegativeCulturalEffects(culture));
-			return list ?? new List<FeatObject>();
+			return (positiveFeats ? GetPositiveCulturalEffects(culture) : GetNegativeCulturalEffects(culture)) ?? new List<FeatObject>();
 		}
 
 		private List<FeatObject> GetPositiveCulturalEffects(CultureObject culture)
