@@ -46,10 +46,9 @@ namespace TaleWorlds.CampaignSystem.CampaignBehaviors
 			campaignGameStarter.AddDialogLine("child_dialogue_rhyme_child_answer_2", "child_dialogue_rhyme_answer_2", "child_dialogue_rhyme_ended_player", "{=4iJku8oc}\"{CHILD.NAME} wants to play!\"", null, null);
 			campaignGameStarter.AddPlayerLine("child_dialogue_rhyme_ended_player", "child_dialogue_rhyme_ended_player", "child_dialogue_rhyme_ended", "{=stmJi5s0}That's right!", null, null);
 			campaignGameStarter.AddDialogLine("child_dialogue_rhyme_child_ended", "child_dialogue_rhyme_ended", "close_window", "{=HC6Bodg5}Yay, {STR_SALUTATION}!", null, null);
-			// The loop bound matches RelocatableSettlementCount and the Take(3) in
-			// UpdateBestClanSettlementsToRelocateChild; changing one without the others leaves
-			// options that never show or towns that are never offered.
-			for (int i = 0; i < 3; i++)
+			// The loop bound is RelocatableSettlementCount, as is the Take in
+			// UpdateBestClanSettlementsToRelocateChild, so there is one option per offered town.
+			for (int i = 0; i < RelocatableSettlementCount; i++)
 			{
 				// Copies the loop variable so each lambda keeps its own index rather than sharing
 				// i.
@@ -121,7 +120,7 @@ namespace TaleWorlds.CampaignSystem.CampaignBehaviors
 			_bestClanSettlementsToRelocateChild.Clear();
 			_bestClanSettlementsToRelocateChild.AddRange((from t in Clan.PlayerClan.Settlements.Where((Settlement t) => t.IsTown)
 				orderby t.GetValue() descending
-				select t).Take(3));
+				select t).Take(RelocatableSettlementCount));
 		}
 
 		/// <summary>
