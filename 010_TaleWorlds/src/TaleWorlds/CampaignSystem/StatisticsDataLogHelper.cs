@@ -162,8 +162,7 @@ namespace TaleWorlds.CampaignSystem
 			if (StatisticsDataLogHelper._isCapturingLogs)
 			{
 				StatisticsDataLogHelper._lastSaved += dt;
-				// This literal must stay equal to _saveInterval.
-				if (StatisticsDataLogHelper._lastSaved > 15f)
+				if (StatisticsDataLogHelper._lastSaved > StatisticsDataLogHelper._saveInterval)
 				{
 					StatisticsDataLogHelper._lastSaved = 0f;
 					StatisticsDataLogHelper.Save();
