@@ -258,18 +258,18 @@ namespace TaleWorlds.CampaignSystem.SandBox.CampaignBehaviors
         {
             if (ChallengeMissionResult == ChallengeMissionResultEnum.None)
             {
-                List<Hero> list = new List<Hero> { };
-                List<Hero> list2 = new List<Hero> { };
-                list.Add(_playersChar.HeroObject);
+                List<Hero> playerSideHeroes = new List<Hero> { };
+                List<Hero> opponentSideHeroes = new List<Hero> { };
+                playerSideHeroes.Add(_playersChar.HeroObject);
                 // The player's champion goes into the attacker list when the main party attacks
                 // and into the defender list otherwise.
-                bool flag = PartyBase.MainParty.Side == BattleSideEnum.Attacker;
-                List<Hero> list3 = flag ? list : list2;
-                List<Hero> item = flag ? list2 : list;
-                // Adding to list2 after the swap still fills whichever side list3 or item refers
-                // to, since both are references.
-                list2.Add(_opponentChar.HeroObject);
-                SandBoxMission.OpenBattleChallengeMission(PlayerEncounter.GetBattleSceneForMapPosition(MobileParty.MainParty.Position2D), list3, item);
+                bool isPlayerAttacker = PartyBase.MainParty.Side == BattleSideEnum.Attacker;
+                List<Hero> attackerHeroes = isPlayerAttacker ? playerSideHeroes : opponentSideHeroes;
+                List<Hero> defenderHeroes = isPlayerAttacker ? opponentSideHeroes : playerSideHeroes;
+                // Adding to opponentSideHeroes after the swap still fills whichever side
+                // attackerHeroes or defenderHeroes refers to, since both are references.
+                opponentSideHeroes.Add(_opponentChar.HeroObject);
+                SandBoxMission.OpenBattleChallengeMission(PlayerEncounter.GetBattleSceneForMapPosition(MobileParty.MainParty.Position2D), attackerHeroes, defenderHeroes);
             }
             else
             {
