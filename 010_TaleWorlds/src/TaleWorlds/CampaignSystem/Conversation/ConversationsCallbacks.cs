@@ -28,8 +28,8 @@ namespace TaleWorlds.CampaignSystem.Conversation
                 return false;
             }
             // Picks one of two text variants, with ids "0" and "1".
-            int num = MBRandom.RandomInt(2);
-            MBTextManager.SetTextVariable("BANDIT_ENCOUNTER", GameTexts.FindText("str_bandit_encounter", num.ToString()), false);
+            int variant = MBRandom.RandomInt(2);
+            MBTextManager.SetTextVariable("BANDIT_ENCOUNTER", GameTexts.FindText("str_bandit_encounter", variant.ToString()), false);
             return true;
         }
 
@@ -65,21 +65,21 @@ namespace TaleWorlds.CampaignSystem.Conversation
 
         public static void conversation_bandit_encounter_talk_join_yes_on_consequence()
         {
-            PartyBase partyBase = null;
+            PartyBase banditParty = null;
             // Takes the last involved party other than the main party. If there is none, the
             // roster loop below dereferences null.
-            foreach (PartyBase partyBase2 in MapEvent.PlayerMapEvent.InvolvedParties)
+            foreach (PartyBase involvedParty in MapEvent.PlayerMapEvent.InvolvedParties)
             {
-                if (partyBase2 != PartyBase.MainParty)
+                if (involvedParty != PartyBase.MainParty)
                 {
-                    partyBase = partyBase2;
+                    banditParty = involvedParty;
                 }
             }
             // All troops are copied into the player's party before the bandit party is destroyed,
             // so nothing is lost.
-            for (int i = 0; i < partyBase.MemberRoster.Count; i++)
+            for (int i = 0; i < banditParty.MemberRoster.Count; i++)
             {
-                MobileParty.MainParty.AddElementToMemberRoster(partyBase.MemberRoster.GetElementCopyAtIndex(i).Character, partyBase.MemberRoster.GetElementNumber(i), false);
+                MobileParty.MainParty.AddElementToMemberRoster(banditParty.MemberRoster.GetElementCopyAtIndex(i).Character, banditParty.MemberRoster.GetElementNumber(i), false);
             }
             // Pops the conversation state only when a map state with a menu lies beneath it.
             MapState mapState = Game.Current.GameStateManager.ActiveState.Predecessor as MapState;
@@ -87,7 +87,7 @@ namespace TaleWorlds.CampaignSystem.Conversation
             {
                 Game.Current.GameStateManager.PopState(0);
             }
-            DestroyPartyAction.Apply(null, partyBase.MobileParty);
+            DestroyPartyAction.Apply(null, banditParty.MobileParty);
             PlayerEncounter.LeaveEncounter = true;
         }
 
@@ -146,8 +146,7 @@ namespace TaleWorlds.CampaignSystem.Conversation
 
         public static bool conversation_talk_common_to_arena_master_on_condition()
         {
-            CharacterObject @object = Game.Current.ObjectManager.GetObject<CharacterObject>("tournament_master");
-            return @object == CharacterObject.OneToOneConversationCharacter;
+            return Game.Current.ObjectManager.GetObject<CharacterObject>("tournament_master") == CharacterObject.OneToOneConversationCharacter;
         }
 
         public static bool conversation_talk_common_to_main_on_condition()
@@ -441,24 +440,24 @@ namespace TaleWorlds.CampaignSystem.Conversation
         /// </summary>
         public static List<Hero> GetLastKnownLocations(Hero hero)
         {
-            List<Hero> list = new List<Hero>();
-            foreach (Hero hero2 in Hero.AllAliveHeroes)
+            List<Hero> knowingHeroes = new List<Hero>();
+            foreach (Hero otherHero in Hero.AllAliveHeroes)
             {
-                if (hero2.PartyBelongedTo != null)
+                if (otherHero.PartyBelongedTo != null)
                 {
                     // Close family members are always reported, and their last seen location is
                     // updated.
-                    if (hero2.Spouse == hero || hero2.Father == hero || hero2.Mother == hero || (hero2.Children != null && hero2.Children.Contains(hero)))
+                    if (otherHero.Spouse == hero || otherHero.Father == hero || otherHero.Mother == hero || (otherHero.Children != null && otherHero.Children.Contains(hero)))
                     {
-                        HeroHelper.SetLastSeenLocation(hero2, true);
-                        list.Add(hero2);
+                        HeroHelper.SetLastSeenLocation(otherHero, true);
+                        knowingHeroes.Add(otherHero);
                     }
                     else
                     {
-                        float num = 0f;
-                        if (hero2.MapFaction == hero.MapFaction || FactionManager.IsAlliedWithFaction(hero2.MapFaction, hero.MapFaction))
+                        float weight = 0f;
+                        if (otherHero.MapFaction == hero.MapFaction || FactionManager.IsAlliedWithFaction(otherHero.MapFaction, hero.MapFaction))
                         {
-                            num = 2f;
+                            weight = 2f;
                         }
                         // Uses the target's party position if it has one, and otherwise its
                         // settlement. If the target has neither, this hero is not reported.
@@ -466,27 +465,28 @@ namespace TaleWorlds.CampaignSystem.Conversation
                         {
                             continue;
                         }
-                        Vec2 vec = (hero.PartyBelongedTo != null) ? hero.PartyBelongedTo.Position2D : hero.CurrentSettlement.Position2D;
-                        float num2 = hero2.PartyBelongedTo.Position2D.Distance(vec);
+                        Vec2 targetPosition = (hero.PartyBelongedTo != null) ? hero.PartyBelongedTo.Position2D : hero.CurrentSettlement.Position2D;
+                        float distance = otherHero.PartyBelongedTo.Position2D.Distance(targetPosition);
                         // Heroes within 1 unit of the target are never reported.
-                        if (num2 > 1f)
+                        if (distance > 1f)
                         {
-                            // Within 36 units, num3 is 0, so 1 / num3 is infinity. A same-faction
-                            // or allied hero then always passes, and a hero with a weight of 0
-                            // never passes (the product is NaN). At a distance of 76, num3 = 10,
-                            // so an allied hero has a 0.2 chance.
-                            float num3 = (num2 <= 36f) ? 0f : ((num2 - 36f) / 4f);
-                            float num4 = 1f / num3 * num;
-                            if (MBRandom.RandomFloat < num4)
+                            // Within 36 units, distanceFactor is 0, so 1 / distanceFactor is
+                            // infinity. A same-faction or allied hero then always passes, and a
+                            // hero with a weight of 0 never passes (the product is NaN). At a
+                            // distance of 76, distanceFactor = 10, so an allied hero has a 0.2
+                            // chance.
+                            float distanceFactor = (distance <= 36f) ? 0f : ((distance - 36f) / 4f);
+                            float chance = 1f / distanceFactor * weight;
+                            if (MBRandom.RandomFloat < chance)
                             {
-                                HeroHelper.SetLastSeenLocation(hero2, true);
-                                list.Add(hero2);
+                                HeroHelper.SetLastSeenLocation(otherHero, true);
+                                knowingHeroes.Add(otherHero);
                             }
                         }
                     }
                 }
             }
-            return list;
+            return knowingHeroes;
         }
 
         public static bool conversation_special_character_provoke_on_condition()
