@@ -131,8 +131,7 @@ namespace TaleWorlds.CampaignSystem.GameMenus
 
 		public static void game_menu_camp_cheat_give_town_to_faction_select_town_on_consequence(MenuCallbackArgs args)
 		{
-			List<Settlement> list = Campaign.Current.Settlements.Where((Settlement settlement) => settlement.IsTown).ToList<Settlement>();
-			args.MenuContext.SetRepeatObjectList(list);
+			args.MenuContext.SetRepeatObjectList(Campaign.Current.Settlements.Where((Settlement settlement) => settlement.IsTown).ToList<Settlement>());
 		}
 
 		public static void game_menu_menu_camp_cheat_create_faction_army_item_on_consequence(MenuCallbackArgs args)
@@ -178,7 +177,7 @@ namespace TaleWorlds.CampaignSystem.GameMenus
 
 		public static bool game_menu_encounter_join_siege_party_on_condition(MenuCallbackArgs args)
 		{
-			bool flag = false;
+			bool armyAllowsJoining = false;
 			if (MapEvent.PlayerMapEvent != null && MapEvent.PlayerMapEvent.GetLeaderParty(PartyBase.MainParty.OpponentSide).IsMobile)
 			{
 				MobileParty mobileParty = MapEvent.PlayerMapEvent.GetLeaderParty(PartyBase.MainParty.OpponentSide).MobileParty;
@@ -187,13 +186,13 @@ namespace TaleWorlds.CampaignSystem.GameMenus
 					// Joining is offered only when the opposing leader is in an army the main hero
 					// owns that is besieging, and that army is not the one the main party already
 					// belongs to.
-					flag = (mobileParty.Army != null && mobileParty.Army.ArmyOwner == Hero.MainHero && mobileParty.Army.AIBehavior == Army.AIBehaviorFlags.Besieging) && mobileParty.Army != MobileParty.MainParty.Army;
+					armyAllowsJoining = (mobileParty.Army != null && mobileParty.Army.ArmyOwner == Hero.MainHero && mobileParty.Army.AIBehavior == Army.AIBehaviorFlags.Besieging) && mobileParty.Army != MobileParty.MainParty.Army;
 				}
 			}
 			// Beyond the army check, the opposing leader must either be at peace with the main
 			// hero's faction while the hero is unwounded, or the current encounter must count as
 			// hostile.
-			return MapEvent.PlayerMapEvent != null && flag && MapEvent.PlayerMapEvent.GetLeaderParty(PartyBase.MainParty.OpponentSide) != null && ((!FactionManager.IsAtWarAgainstFaction(Hero.MainHero.MapFaction, MapEvent.PlayerMapEvent.GetLeaderParty(PartyBase.MainParty.OpponentSide).MapFaction) && !Hero.MainHero.IsWounded) || PlayerEncounter.Current.IsEnemy);
+			return MapEvent.PlayerMapEvent != null && armyAllowsJoining && MapEvent.PlayerMapEvent.GetLeaderParty(PartyBase.MainParty.OpponentSide) != null && ((!FactionManager.IsAtWarAgainstFaction(Hero.MainHero.MapFaction, MapEvent.PlayerMapEvent.GetLeaderParty(PartyBase.MainParty.OpponentSide).MapFaction) && !Hero.MainHero.IsWounded) || PlayerEncounter.Current.IsEnemy);
 		}
 
 		public static bool game_menu_encounter_talk_with_lord_on_condition(MenuCallbackArgs args)
@@ -210,8 +209,7 @@ namespace TaleWorlds.CampaignSystem.GameMenus
 
 		public static void game_menu_encounter_talk_with_lord_on_consequence(MenuCallbackArgs args)
 		{
-			PartyBase partyBase = null;
-			partyBase = MapEvent.PlayerMapEvent.GetLeaderParty(PartyBase.MainParty.OpponentSide);
+			PartyBase partyBase = MapEvent.PlayerMapEvent.GetLeaderParty(PartyBase.MainParty.OpponentSide);
 			Campaign.Current.CurrentConversationContext = ConversationContext.PartyEncounter;
 			CharacterObject characterObject = partyBase.LeaderHero.CharacterObject;
 			CampaignMapConversation.OpenConversation(new ConversationCharacterData(CharacterObject.PlayerCharacter, PartyBase.MainParty, false, false, false, false, false), new ConversationCharacterData(characterObject, partyBase, false, false, false, false, false));
@@ -410,11 +408,11 @@ namespace TaleWorlds.CampaignSystem.GameMenus
 		{
 			args.optionLeaveType = GameMenuOption.LeaveType.Mission;
 			LocationEncounter locationEncounter = PlayerEncounter.LocationEncounter;
-			Location locationWithId = LocationComplex.Current.GetLocationWithId("center");
+			Location centerLocation = LocationComplex.Current.GetLocationWithId("center");
 			// The same wall level picks the scene and is passed to the mission, so scene and
 			// mission agree. Throws for settlements with no Town component.
 			int wallLevel = Settlement.CurrentSettlement.GetComponent<Town>().GetWallLevel();
-			CampaignMission.OpenSneakIntoTownFightMission(locationWithId.GetSceneName(wallLevel), locationWithId, wallLevel);
+			CampaignMission.OpenSneakIntoTownFightMission(centerLocation.GetSceneName(wallLevel), centerLocation, wallLevel);
 		}
 
 		public static void mno_continue_sneak_into_town_caught_dispersed_guards_on_consequence(MenuCallbackArgs args)
@@ -685,70 +683,70 @@ namespace TaleWorlds.CampaignSystem.GameMenus
 
 		public static void menu_requested_castle_granted_to_player_on_init(MenuCallbackArgs args)
 		{
-			Town component = Settlement.CurrentSettlement.GetComponent<Town>();
+			Town town = Settlement.CurrentSettlement.GetComponent<Town>();
 			Kingdom kingdom = Hero.MainHero.MapFaction as Kingdom;
-			int num = 0;
+			int villageCount = 0;
 			foreach (Settlement settlement in Campaign.Current.Settlements)
 			{
-				if (settlement.IsVillage && settlement.Village.Bound == component.Owner.Settlement)
+				if (settlement.IsVillage && settlement.Village.Bound == town.Owner.Settlement)
 				{
 					// The first bound village goes into LEFT; each later one goes into RIGHT and
 					// LEFT is rebuilt as "LEFT and RIGHT", so with villages A, B, C the text reads
 					// A and B and C.
-					if (num == 0)
+					if (villageCount == 0)
 					{
 						MBTextManager.SetTextVariable("LEFT", settlement.Name, false);
-						num++;
+						villageCount++;
 					}
 					else
 					{
 						MBTextManager.SetTextVariable("RIGHT", settlement.Name, false);
 						MBTextManager.SetTextVariable("LEFT", GameTexts.FindText("str_LEFT_and_RIGHT", null), false);
-						num++;
+						villageCount++;
 					}
 				}
 			}
-			if (num > 0)
+			if (villageCount > 0)
 			{
 				// VILLAGE_COUNT is a plural flag rather than a count: 1 when two or more villages
 				// were found, 0 for exactly one. This block is skipped when none are found, so the
 				// village variables stay as last set elsewhere.
-				MBTextManager.SetTextVariable("VILLAGE_COUNT", (num > 1) ? 1 : 0);
+				MBTextManager.SetTextVariable("VILLAGE_COUNT", (villageCount > 1) ? 1 : 0);
 				MBTextManager.SetTextVariable("VILLAGE_NAMES", GameTexts.FindText("str_LEFT_ONLY", null), false);
 				MBTextManager.SetTextVariable("VILLAGES", GameTexts.FindText("str_nearby_villages", null), false);
 			}
-			MBTextManager.SetTextVariable("TOWN_NAME", component.Owner.Name, false);
+			MBTextManager.SetTextVariable("TOWN_NAME", town.Owner.Name, false);
 			StringHelpers.SetCharacterProperties("KING", kingdom.Ruler.CharacterObject, null, false);
 		}
 
 		public static void menu_requested_castle_granted_to_player_husband_on_init(MenuCallbackArgs args)
 		{
-			Town component = Settlement.CurrentSettlement.GetComponent<Town>();
+			Town town = Settlement.CurrentSettlement.GetComponent<Town>();
 			Kingdom kingdom = Hero.MainHero.MapFaction as Kingdom;
-			int num = 0;
+			int villageCount = 0;
 			foreach (Settlement settlement in Campaign.Current.Settlements)
 			{
-				if (settlement.IsVillage && settlement.Village.Bound == component.Owner.Settlement)
+				if (settlement.IsVillage && settlement.Village.Bound == town.Owner.Settlement)
 				{
-					if (num == 0)
+					if (villageCount == 0)
 					{
 						MBTextManager.SetTextVariable("LEFT", settlement.Name, false);
-						num++;
+						villageCount++;
 					}
 					else
 					{
 						MBTextManager.SetTextVariable("RIGHT", settlement.Name, false);
 						MBTextManager.SetTextVariable("LEFT", GameTexts.FindText("str_LEFT_and_RIGHT", null), false);
-						num++;
+						villageCount++;
 					}
 				}
 			}
-			// Unlike the plain grant menu, the village variables are set even when num is 0, and
-			// VILLAGE_COUNT is then 0 as with a single village.
-			MBTextManager.SetTextVariable("VILLAGE_COUNT", (num > 1) ? 1 : 0);
+			// Unlike the plain grant menu, the village variables are set even when villageCount is
+			// 0, and VILLAGE_COUNT is then 0 as with a single village.
+			MBTextManager.SetTextVariable("VILLAGE_COUNT", (villageCount > 1) ? 1 : 0);
 			MBTextManager.SetTextVariable("VILLAGE_NAMES", GameTexts.FindText("str_LEFT_ONLY", null), false);
 			MBTextManager.SetTextVariable("VILLAGES", GameTexts.FindText("str_nearby_villages", null), false);
-			MBTextManager.SetTextVariable("TOWN_NAME", component.Owner.Name, false);
+			MBTextManager.SetTextVariable("TOWN_NAME", town.Owner.Name, false);
 			StringHelpers.SetCharacterProperties("KING", kingdom.Ruler.CharacterObject, null, false);
 			// Requires the main hero to have a spouse; a null Spouse throws here.
 			StringHelpers.SetCharacterProperties("HUSBAND", Hero.MainHero.Spouse.CharacterObject, null, false);
@@ -761,9 +759,9 @@ namespace TaleWorlds.CampaignSystem.GameMenus
 
 		public static void menu_give_center_to_player_on_init(MenuCallbackArgs args)
 		{
-			Town component = Settlement.CurrentSettlement.GetComponent<Town>();
+			Town town = Settlement.CurrentSettlement.GetComponent<Town>();
 			Kingdom kingdom = Hero.MainHero.MapFaction as Kingdom;
-			MBTextManager.SetTextVariable("TOWN_NAME", component.Owner.Name, false);
+			MBTextManager.SetTextVariable("TOWN_NAME", town.Owner.Name, false);
 			StringHelpers.SetCharacterProperties("KING", kingdom.Ruler.CharacterObject, null, false);
 		}
 
@@ -824,19 +822,19 @@ namespace TaleWorlds.CampaignSystem.GameMenus
 			// Troop count starts at 2, adds 3 per town and 1 per other settlement whose owner clan
 			// is led by the main hero, then is multiplied by 4 and capped at 60. One town and two
 			// villages give (2 + 3 + 2) * 4 = 28; at 15 or more points the cap applies.
-			int num = 2;
+			int troopCount = 2;
 			foreach (Settlement settlement in Campaign.Current.Settlements)
 			{
 				if (settlement.OwnerClan.Leader == Hero.MainHero)
 				{
-					num += (settlement.IsTown ? 3 : 1);
+					troopCount += (settlement.IsTown ? 3 : 1);
 				}
 			}
-			num *= 4;
-			num = MathF.Min(num, 60);
+			troopCount *= 4;
+			troopCount = MathF.Min(troopCount, 60);
 			MBTextManager.SetTextVariable("ARMY_LEADER", army.ArmyOwner.Name, false);
 			MBTextManager.SetTextVariable("LEADER_GENDER", army.ArmyOwner.IsFemale ? 1 : 0);
-			MBTextManager.SetTextVariable("TROOP_COUNT", num);
+			MBTextManager.SetTextVariable("TROOP_COUNT", troopCount);
 		}
 
 		public static void game_menu_menu_oath_fulfilled_on_init(MenuCallbackArgs args)
