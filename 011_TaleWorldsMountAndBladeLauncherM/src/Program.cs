@@ -24,37 +24,37 @@ namespace TaleWorlds.MountAndBlade.Launcher.Multiplayer
         private static int Main(string[] args)
         {
             var result = 0;
-            var list = new List<string>();
+            var starterArguments = new List<string>();
             // One element holding both switches; the library receives it as a single argument
             // string.
-            list.Add("/multiplayer _MODULES_*Native*_MODULES_");
+            starterArguments.Add("/multiplayer _MODULES_*Native*_MODULES_");
             var executablePath = Path.Combine(Directory.GetCurrentDirectory(), AntiCheatExecutable);
             if (File.Exists(executablePath))
             {
-                var commandLine = GetCommandLine(list.ToArray());
+                var commandLine = GetCommandLine(starterArguments.ToArray());
                 // The started process is not awaited, so Main returns 0 whatever it does.
                 Process.Start(new ProcessStartInfo(executablePath, commandLine));
             }
             else
             {
-                result = Starter.Library.Program.Main(list.ToArray());
+                result = Starter.Library.Program.Main(starterArguments.ToArray());
             }
             return result;
         }
 
         private static string GetCommandLine(string[] arguments)
         {
-            var text = "";
+            var commandLine = "";
             for (var i = 0; i < arguments.Length; i++)
             {
-                var value = arguments[i];
-                text += value;
+                var argument = arguments[i];
+                commandLine += argument;
                 if (i + 1 < arguments.Length)
                 {
-                    text += " ";
+                    commandLine += " ";
                 }
             }
-            return text;
+            return commandLine;
         }
 
         private static Assembly OnAssemblyResolve(object sender, ResolveEventArgs args)
