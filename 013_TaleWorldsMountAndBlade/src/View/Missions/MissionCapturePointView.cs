@@ -15,23 +15,23 @@ namespace TaleWorlds.MountAndBlade.View.Missions
 		{
 			base.OnMissionScreenInitialize();
 			this._views = new Dictionary<CapturePoint, CapturePointView>(ReferenceEqualityComparer.Instance);
-			List<GameEntity> list = new List<GameEntity>();
-			base.Mission.Scene.GetEntities(ref list);
-			foreach (GameEntity gameEntity in list)
+			List<GameEntity> entities = new List<GameEntity>();
+			base.Mission.Scene.GetEntities(ref entities);
+			foreach (GameEntity gameEntity in entities)
 			{
 				if (gameEntity.HasScriptComponent("CapturePoint"))
 				{
-					CapturePoint firstScriptOfType = gameEntity.GetFirstScriptOfType<CapturePoint>();
-					firstScriptOfType.Refresh += this.OnRefresh;
+					CapturePoint capturePoint = gameEntity.GetFirstScriptOfType<CapturePoint>();
+					capturePoint.Refresh += this.OnRefresh;
 					CapturePointView capturePointView = new CapturePointView();
-					capturePointView.CapturePoint = firstScriptOfType;
+					capturePointView.CapturePoint = capturePoint;
 					// Both the mesh and its material are copied, so setting the banner texture
 					// leaves the shared scene material unchanged.
-					Mesh meshCopy = firstScriptOfType.GameEntity.GetFirstMesh().CreateCopy();
+					Mesh meshCopy = capturePoint.GameEntity.GetFirstMesh().CreateCopy();
 					capturePointView.TableauMaterial = meshCopy.GetMaterial().CreateCopy();
 					// A second CapturePoint script on the same entity set would throw here, since
 					// Add rejects duplicate keys.
-					this._views.Add(firstScriptOfType, capturePointView);
+					this._views.Add(capturePoint, capturePointView);
 				}
 			}
 		}
