@@ -78,8 +78,8 @@ namespace TaleWorlds.ObjectSystem
             // the exact instance stored under its Id there.
             if (ObsoleteObjectManager.Instance != null)
             {
-                MBObjectBase mbobjectBase = ObsoleteObjectManager.Instance.GetObject(Id);
-                IsRegistered = ((object)mbobjectBase == (object)this);
+                MBObjectBase storedObject = ObsoleteObjectManager.Instance.GetObject(Id);
+                IsRegistered = (storedObject == this);
             }
             if (IsRegistered)
             {
