@@ -9,7 +9,7 @@ using TaleWorlds.MountAndBlade.Network.Messages;
 namespace TaleWorlds.MountAndBlade
 {
     /// <summary>
-    /// Capture flag: troops standing within InteractionDistance push Progress toward 1, and at 1
+    /// Capture flag: opponents standing within InteractionDistance push Progress toward 1, and at 1
     /// the flag changes sides.
     /// </summary>
     public class CapturePoint : SynchedMissionObject, IOrderable, IOrderableWithInteractionArea
@@ -53,21 +53,23 @@ namespace TaleWorlds.MountAndBlade
             if (Mission.Current == null || Mission.Current.AttackerTeam == null || Mission.Current.DefenderTeam == null)
                 return;
 
-            int attackerAgents = Mission.Current.GetNearbyEnemyAgentCount(Mission.Current.AttackerTeam, initialFrame.origin.AsVec2, InteractionDistance);
-            int defenderAgents = Mission.Current.GetNearbyEnemyAgentCount(Mission.Current.DefenderTeam, initialFrame.origin.AsVec2, InteractionDistance);
-            int playerTeamCount = Side == BattleSideEnum.Attacker ? attackerAgents : defenderAgents;
-            int enemyTeamCount = Side == BattleSideEnum.Attacker ? defenderAgents : attackerAgents;
-            // Each enemy counts twice against the owners. Example: 3 owners and 1 enemy give 3 - 2
-            // = 1.
-            int groveplerNumber = playerTeamCount - 2 * enemyTeamCount;
-            if (playerTeamCount == 0 && enemyTeamCount == 0)
+            int attackerEnemyCount = Mission.Current.GetNearbyEnemyAgentCount(Mission.Current.AttackerTeam, initialFrame.origin.AsVec2, InteractionDistance);
+            int defenderEnemyCount = Mission.Current.GetNearbyEnemyAgentCount(Mission.Current.DefenderTeam, initialFrame.origin.AsVec2, InteractionDistance);
+            // The enemies of the owning side are the opponents; the enemies of the other side are
+            // the owners.
+            int opponentCount = Side == BattleSideEnum.Attacker ? attackerEnemyCount : defenderEnemyCount;
+            int ownerCount = Side == BattleSideEnum.Attacker ? defenderEnemyCount : attackerEnemyCount;
+            // Each owner counts twice against the opponents. Example: 3 opponents and 1 owner give
+            // 3 - 2 = 1.
+            int captureBalance = opponentCount - 2 * ownerCount;
+            if (opponentCount == 0 && ownerCount == 0)
             {
                 // An empty area still changes Progress by -1 per InteractionTime.
-                groveplerNumber = -1;
+                captureBalance = -1;
             }
             float oldProgress = Progress;
             // At a net of +1 and InteractionTime 5, Progress takes 5 s to go from 0 to 1.
-            Progress += groveplerNumber * dt / InteractionTime;
+            Progress += captureBalance * dt / InteractionTime;
             // Only the server or host captures; clients receive Progress over the network.
             if (Progress > 1f && !GameNetwork.IsClientOrReplay)
             {
