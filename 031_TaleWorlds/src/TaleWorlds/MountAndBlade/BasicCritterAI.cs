@@ -127,9 +127,9 @@ namespace TaleWorlds.MountAndBlade
         {
             base.OnEditorTick(dt);
 
-            Vec3 worldSpaceMoveDirection = new Vec3(dvecX, dvecY, dvecZ);
+            Vec3 localMoveDirection = new Vec3(dvecX, dvecY, dvecZ);
             // Turns the editor-set local direction into the world space direction.
-            this._globalDirection = _last_frame.rotation.TransformToParent(worldSpaceMoveDirection);
+            this._globalDirection = _last_frame.rotation.TransformToParent(localMoveDirection);
             OnTick(dt);
             // Rereads the tags every 5 seconds so move points added in the editor are picked up.
             if (_editorTimer != null && _editorTimer.Check(_acculumated_time))
@@ -146,8 +146,7 @@ namespace TaleWorlds.MountAndBlade
         public Vec3 CalculateDisplacement(float dt)
         {
             // _globalDirection is used as a velocity, so its length sets the speed.
-            var displacement = _globalDirection * dt;
-            return displacement;
+            return _globalDirection * dt;
         }
     }
 }
