@@ -95,8 +95,8 @@ namespace TaleWorlds.MountAndBlade
                 rotatingEntity.SetFrame(ref frame);
 
                 var scalingEntity = scalingEntities[i];
-                MatrixFrame frame2 = scalingEntity.GetFrame();
-                Vec3 scaleVector = frame2.rotation.GetScaleVector();
+                MatrixFrame scalingFrame = scalingEntity.GetFrame();
+                Vec3 scaleVector = scalingFrame.rotation.GetScaleVector();
                 if (isScalingPositive[i])
                     scaleVector = scaleVector + new Vec3(dt * colorMultiplier, dt * colorMultiplier, dt * colorMultiplier);
                 else
@@ -114,10 +114,10 @@ namespace TaleWorlds.MountAndBlade
 
                 // The rotation is reset before scaling so the scale is not multiplied on top of
                 // itself.
-                frame2.rotation = Mat3.Identity;
-                frame2.Scale(scaleVector);
+                scalingFrame.rotation = Mat3.Identity;
+                scalingFrame.Scale(scaleVector);
 
-                scalingEntity.SetFrame(ref frame2);
+                scalingEntity.SetFrame(ref scalingFrame);
             }
         }
 

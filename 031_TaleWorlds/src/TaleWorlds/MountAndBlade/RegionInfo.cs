@@ -73,11 +73,11 @@ namespace TaleWorlds.MountAndBlade
 			foreach (KeyValuePair<TaleWorlds.Engine.GameEntity, float> scenePropWeight in scenePropWeightList)
 			{
 				// Every entity in the list must carry a RegionInfoEntity script.
-				RegionInfoEntity firstScriptOfType = scenePropWeight.Key.GetFirstScriptOfType<RegionInfoEntity>();
-				AmbientColor += scenePropWeight.Value * firstScriptOfType.rInfo.AmbientColor;
-				SunColor += scenePropWeight.Value * firstScriptOfType.rInfo.SunColor;
-				FogColor += scenePropWeight.Value * firstScriptOfType.rInfo.FogColor;
-				FogCoefficient += scenePropWeight.Value * firstScriptOfType.rInfo.FogCoefficient;
+				RegionInfoEntity regionInfoEntity = scenePropWeight.Key.GetFirstScriptOfType<RegionInfoEntity>();
+				AmbientColor += scenePropWeight.Value * regionInfoEntity.rInfo.AmbientColor;
+				SunColor += scenePropWeight.Value * regionInfoEntity.rInfo.SunColor;
+				FogColor += scenePropWeight.Value * regionInfoEntity.rInfo.FogColor;
+				FogCoefficient += scenePropWeight.Value * regionInfoEntity.rInfo.FogCoefficient;
 			}
 		}
 
@@ -90,9 +90,9 @@ namespace TaleWorlds.MountAndBlade
 		{
 			w1 *= ri1.RegionPower;
 			w2 *= ri2.RegionPower;
-			float num = w1 + w2;
-			w1 /= num;
-			w2 /= num;
+			float totalWeight = w1 + w2;
+			w1 /= totalWeight;
+			w2 /= totalWeight;
 			AmbientColor = ri1.AmbientColor * w1 + ri2.AmbientColor * w2;
 			SunColor = ri1.SunColor * w1 + ri2.SunColor * w2;
 			FogColor = ri1.FogColor * w1 + ri2.FogColor * w2;

@@ -12,10 +12,10 @@ namespace TaleWorlds.MountAndBlade.Source.Objects
 		/// </summary>
 		protected internal override void OnTick(float dt)
 		{
-			List<Agent> list = GetAgentsIn((Agent a) => a.Team != null && a.Team.Side == BattleSideEnum.Defender).ToList();
-			for (int num = list.Count - 1; num >= 0; num--)
+			List<Agent> defendersInside = GetAgentsIn((Agent a) => a.Team != null && a.Team.Side == BattleSideEnum.Defender).ToList();
+			for (int i = defendersInside.Count - 1; i >= 0; i--)
 			{
-				list[num].FadeOut(hideInstantly: false, hideMount: false);
+				defendersInside[i].FadeOut(hideInstantly: false, hideMount: false);
 			}
 		}
 	}
