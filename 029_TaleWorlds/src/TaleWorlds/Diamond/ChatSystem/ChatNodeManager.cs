@@ -84,7 +84,7 @@ namespace TaleWorlds.Diamond.ChatSystem
 
         protected override async Task<LoginResult> OnLogin(PeerId peerId, LoginMessage message, ISessionConnectionInformation connectionInformation)
         {
-            ChatNodeReadyMessage serverSelectedMessage = (ChatNodeReadyMessage)message;
+            ChatNodeReadyMessage readyMessage = (ChatNodeReadyMessage)message;
             // If the same peer logs in again, its old session is removed before a new one is made,
             // so one peer never holds two sessions.
             IChatNodeSession oldSession = await SessionManager.GetChatNodeSession(peerId);
@@ -94,7 +94,7 @@ namespace TaleWorlds.Diamond.ChatSystem
                 await SessionManager.RemoveChatNodeSession(sessionKey);
             }
 
-            string endpoint = string.Format("ws://{0}:{1}/ws", connectionInformation.GetAddress(), serverSelectedMessage.Port);
+            string endpoint = string.Format("ws://{0}:{1}/ws", connectionInformation.GetAddress(), readyMessage.Port);
             IChatNodeSession chatNodeSession = await SessionManager.CheckAndCreateNewChatNodeSession(peerId, endpoint);
             if (chatNodeSession != null)
             {
