@@ -36,18 +36,18 @@ namespace TaleWorlds.Diamond.ChatSystem.Data.Consistent
         if (peerId1 == peerId)
           return session;
       }
-      return (ISession) null;
+      return null;
     }
 
     public override async Task<ISession> GetSession(SessionKey sessionKey)
     {
-      Session session = (Session) null;
+      Session session = null;
       object obj = await this.SessionManagerQueries.SelectServerObjectType(sessionKey.Guid, DataSelectionPreference.Consistent).ExecuteScalarAsync();
       // A session key only yields a ChatNodeSession when its server object type is stored as the
       // ChatNodeSession name. Any other type, or a missing row, gives null.
       if (obj != null && (string) obj == ServerObjectType.ChatNodeSession.ToString())
-        session = (Session) new ChatNodeSession(this.Application, (SessionManager) this, sessionKey);
-      return (ISession) session;
+        session = new ChatNodeSession(this.Application, this, sessionKey);
+      return session;
     }
 
     async Task<IChatNodeSession> IChatSystemSessionManager.CheckAndCreateNewChatNodeSession(
@@ -61,26 +61,26 @@ namespace TaleWorlds.Diamond.ChatSystem.Data.Consistent
       int num1 = await this.SessionManagerQueries.InsertServerObject(sessionKey.Guid, ServerObjectType.ChatNodeSession.ToString()).ExecuteNonQueryAsync();
       int num2 = await this.SessionManagerQueries.InsertSession(sessionKey, chatNodeId, false).ExecuteNonQueryAsync();
       int num3 = await this._chatSystemSessionManagerQueries.InsertChatNodeSession(sessionKey, endpoint).ExecuteNonQueryAsync();
-      return (IChatNodeSession) new ChatNodeSession(this.Application, (SessionManager) this, chatNodeId, sessionKey);
+      return new ChatNodeSession(this.Application, this, chatNodeId, sessionKey);
     }
 
     async Task<IChatNodeSession> IChatSystemSessionManager.GetChatNodeSession(PeerId chatNodeId)
     {
-      ChatNodeSession chatSession = (ChatNodeSession) null;
+      ChatNodeSession chatSession = null;
       // DataSelectionPreference.Any is used here, while GetSession asks for Consistent.
       object obj = await this.SessionManagerQueries.SelectSessionId(chatNodeId, DataSelectionPreference.Any).ExecuteScalarAsync();
       if (obj != null)
       {
         byte[] byteArray = (byte[]) obj;
         SessionKey sessionKey = new SessionKey(byteArray);
-        chatSession = new ChatNodeSession(this.Application, (SessionManager) this, chatNodeId, sessionKey);
+        chatSession = new ChatNodeSession(this.Application, this, chatNodeId, sessionKey);
       }
-      return (IChatNodeSession) chatSession;
+      return chatSession;
     }
 
     async Task<IChatNodeSession> IChatSystemSessionManager.GetChatNodeSession(SessionKey farmSessionKey)
     {
-      ChatNodeSession chatSession = (ChatNodeSession) null;
+      ChatNodeSession chatSession = null;
       // The scalar is read as the raw bytes of a session key. A null result means no chat node row
       // matched, and the method then returns null rather than throwing.
       object obj = await this._chatSystemSessionManagerQueries.SelectChatNodeSessionId(farmSessionKey).ExecuteScalarAsync();
@@ -89,9 +89,9 @@ namespace TaleWorlds.Diamond.ChatSystem.Data.Consistent
         byte[] byteArray = (byte[]) obj;
         SessionKey sessionKey = new SessionKey(byteArray);
         // This overload does not pass a peer id to the session, unlike GetChatNodeSession(PeerId).
-        chatSession = new ChatNodeSession(this.Application, (SessionManager) this, sessionKey);
+        chatSession = new ChatNodeSession(this.Application, this, sessionKey);
       }
-      return (IChatNodeSession) chatSession;
+      return chatSession;
     }
 
     async Task<IChatNodeSession[]> IChatSystemSessionManager.GetChatNodeSessions()
@@ -104,8 +104,8 @@ namespace TaleWorlds.Diamond.ChatSystem.Data.Consistent
         // fail the cast.
         byte[] byteArray = (byte[]) selectChatSessionsReader["Id"];
         SessionKey sessionKey = new SessionKey(byteArray);
-        ChatNodeSession chatNodeSession = new ChatNodeSession(this.Application, (SessionManager) this, sessionKey);
-        chatSessions.Add((IChatNodeSession) chatNodeSession);
+        ChatNodeSession chatNodeSession = new ChatNodeSession(this.Application, this, sessionKey);
+        chatSessions.Add(chatNodeSession);
       }
       // Readers are closed only on the normal path. An exception inside the loop leaves this
       // reader open until it is collected.
@@ -181,7 +181,7 @@ namespace TaleWorlds.Diamond.ChatSystem.Data.Consistent
       if (!await selectChatRoomsReader.ReadAsync())
       {
         selectChatRoomsReader.Close();
-        return (ChatRoom) null;
+        return null;
       }
       SessionKey chatNodeSessionId = new SessionKey((byte[]) selectChatRoomsReader["ChatNode_Session_Id"]);
       string name = (string) selectChatRoomsReader["Name"];
@@ -194,7 +194,7 @@ namespace TaleWorlds.Diamond.ChatSystem.Data.Consistent
 
     async Task<ChatRoom> IChatSystemSessionManager.GetChatRoomByName(string name)
     {
-      ChatRoom room = (ChatRoom) null;
+      ChatRoom room = null;
       DbDataReader reader = await this._chatSystemSessionManagerQueries.SelectChatRoomByName(name).ExecuteReaderAsync();
       // HasRows guards the read, so an unknown name returns null. Only the first matching row is
       // used when names repeat.
