@@ -32,8 +32,8 @@ namespace TaleWorlds.Diamond.ChatSystem.Data.Consistent
       // from another peer returns null.
       if (session != null)
       {
-        PeerId peerId1 = await session.GetPeerId(DataSelectionPreference.Consistent);
-        if (peerId1 == peerId)
+        PeerId storedPeerId = await session.GetPeerId(DataSelectionPreference.Consistent);
+        if (storedPeerId == peerId)
           return session;
       }
       return null;
@@ -42,10 +42,10 @@ namespace TaleWorlds.Diamond.ChatSystem.Data.Consistent
     public override async Task<ISession> GetSession(SessionKey sessionKey)
     {
       Session session = null;
-      object obj = await this.SessionManagerQueries.SelectServerObjectType(sessionKey.Guid, DataSelectionPreference.Consistent).ExecuteScalarAsync();
+      object serverObjectType = await this.SessionManagerQueries.SelectServerObjectType(sessionKey.Guid, DataSelectionPreference.Consistent).ExecuteScalarAsync();
       // A session key only yields a ChatNodeSession when its server object type is stored as the
       // ChatNodeSession name. Any other type, or a missing row, gives null.
-      if (obj != null && (string) obj == ServerObjectType.ChatNodeSession.ToString())
+      if (serverObjectType != null && (string) serverObjectType == ServerObjectType.ChatNodeSession.ToString())
         session = new ChatNodeSession(this.Application, this, sessionKey);
       return session;
     }
@@ -68,26 +68,24 @@ namespace TaleWorlds.Diamond.ChatSystem.Data.Consistent
     {
       ChatNodeSession chatSession = null;
       // DataSelectionPreference.Any is used here, while GetSession asks for Consistent.
-      object obj = await this.SessionManagerQueries.SelectSessionId(chatNodeId, DataSelectionPreference.Any).ExecuteScalarAsync();
-      if (obj != null)
+      object sessionId = await this.SessionManagerQueries.SelectSessionId(chatNodeId, DataSelectionPreference.Any).ExecuteScalarAsync();
+      if (sessionId != null)
       {
-        byte[] byteArray = (byte[]) obj;
-        SessionKey sessionKey = new SessionKey(byteArray);
+        SessionKey sessionKey = new SessionKey((byte[]) sessionId);
         chatSession = new ChatNodeSession(this.Application, this, chatNodeId, sessionKey);
       }
       return chatSession;
     }
 
-    async Task<IChatNodeSession> IChatSystemSessionManager.GetChatNodeSession(SessionKey farmSessionKey)
+    async Task<IChatNodeSession> IChatSystemSessionManager.GetChatNodeSession(SessionKey chatNodeSessionKey)
     {
       ChatNodeSession chatSession = null;
       // The scalar is read as the raw bytes of a session key. A null result means no chat node row
       // matched, and the method then returns null rather than throwing.
-      object obj = await this._chatSystemSessionManagerQueries.SelectChatNodeSessionId(farmSessionKey).ExecuteScalarAsync();
-      if (obj != null)
+      object sessionId = await this._chatSystemSessionManagerQueries.SelectChatNodeSessionId(chatNodeSessionKey).ExecuteScalarAsync();
+      if (sessionId != null)
       {
-        byte[] byteArray = (byte[]) obj;
-        SessionKey sessionKey = new SessionKey(byteArray);
+        SessionKey sessionKey = new SessionKey((byte[]) sessionId);
         // This overload does not pass a peer id to the session, unlike GetChatNodeSession(PeerId).
         chatSession = new ChatNodeSession(this.Application, this, sessionKey);
       }
@@ -102,8 +100,7 @@ namespace TaleWorlds.Diamond.ChatSystem.Data.Consistent
       {
         // Each row's Id column holds a session key as a byte array. A DBNull value there would
         // fail the cast.
-        byte[] byteArray = (byte[]) selectChatSessionsReader["Id"];
-        SessionKey sessionKey = new SessionKey(byteArray);
+        SessionKey sessionKey = new SessionKey((byte[]) selectChatSessionsReader["Id"]);
         ChatNodeSession chatNodeSession = new ChatNodeSession(this.Application, this, sessionKey);
         chatSessions.Add(chatNodeSession);
       }
@@ -136,10 +133,10 @@ namespace TaleWorlds.Diamond.ChatSystem.Data.Consistent
         Guid id = new Guid((byte[]) selectChatRoomsReader["Id"]);
         SessionKey chatNodeSessionId = new SessionKey((byte[]) selectChatRoomsReader["ChatNode_Session_Id"]);
         string name = (string) selectChatRoomsReader["Name"];
-        string s = (string) selectChatRoomsReader["State"];
+        string stateName = (string) selectChatRoomsReader["State"];
         // State is stored as the enum member name. A value that is not a member of ChatRoomState
         // makes Enum.Parse throw and aborts the whole listing.
-        ChatRoomState state = (ChatRoomState) Enum.Parse(typeof (ChatRoomState), s);
+        ChatRoomState state = (ChatRoomState) Enum.Parse(typeof (ChatRoomState), stateName);
         string color = (string) selectChatRoomsReader["Color"];
         chatRooms.Add(new ChatRoom(id, chatNodeSessionId, name, state, color));
       }
@@ -163,8 +160,8 @@ namespace TaleWorlds.Diamond.ChatSystem.Data.Consistent
           continue;
         Guid id = new Guid((byte[]) selectChatRoomsReader["Id"]);
         string name = (string) selectChatRoomsReader["Name"];
-        string s = (string) selectChatRoomsReader["State"];
-        ChatRoomState state = (ChatRoomState) Enum.Parse(typeof (ChatRoomState), s);
+        string stateName = (string) selectChatRoomsReader["State"];
+        ChatRoomState state = (ChatRoomState) Enum.Parse(typeof (ChatRoomState), stateName);
         string color = (string) selectChatRoomsReader["Color"];
         chatRooms.Add(new ChatRoom(id, chatNodeSessionId, name, state, color));
       }
@@ -185,8 +182,8 @@ namespace TaleWorlds.Diamond.ChatSystem.Data.Consistent
       }
       SessionKey chatNodeSessionId = new SessionKey((byte[]) selectChatRoomsReader["ChatNode_Session_Id"]);
       string name = (string) selectChatRoomsReader["Name"];
-      string s = (string) selectChatRoomsReader["State"];
-      ChatRoomState state = (ChatRoomState) Enum.Parse(typeof (ChatRoomState), s);
+      string stateName = (string) selectChatRoomsReader["State"];
+      ChatRoomState state = (ChatRoomState) Enum.Parse(typeof (ChatRoomState), stateName);
       string color = (string) selectChatRoomsReader["Color"];
       selectChatRoomsReader.Close();
       return new ChatRoom(id, chatNodeSessionId, name, state, color);
@@ -203,8 +200,8 @@ namespace TaleWorlds.Diamond.ChatSystem.Data.Consistent
         await reader.ReadAsync();
         Guid id = new Guid((byte[]) reader["Id"]);
         SessionKey chatNodeSessionId = new SessionKey((byte[]) reader["ChatNode_Session_Id"]);
-        string s = (string) reader["State"];
-        ChatRoomState state = (ChatRoomState) Enum.Parse(typeof (ChatRoomState), s);
+        string stateName = (string) reader["State"];
+        ChatRoomState state = (ChatRoomState) Enum.Parse(typeof (ChatRoomState), stateName);
         string color = (string) reader["Color"];
         room = new ChatRoom(id, chatNodeSessionId, name, state, color);
       }
@@ -239,8 +236,8 @@ namespace TaleWorlds.Diamond.ChatSystem.Data.Consistent
       {
         string userName = (string) selectChatRoomPlayersReader["User_Name"];
         string displayName = (string) selectChatRoomPlayersReader["Display_Name"];
-        string s = (string) selectChatRoomPlayersReader["State"];
-        ChatRoomUserState state = (ChatRoomUserState) Enum.Parse(typeof (ChatRoomUserState), s);
+        string stateName = (string) selectChatRoomPlayersReader["State"];
+        ChatRoomUserState state = (ChatRoomUserState) Enum.Parse(typeof (ChatRoomUserState), stateName);
         roomUserList.Add(new ChatRoomUser(chatRoomId, userName, displayName, state));
       }
       selectChatRoomPlayersReader.Close();
