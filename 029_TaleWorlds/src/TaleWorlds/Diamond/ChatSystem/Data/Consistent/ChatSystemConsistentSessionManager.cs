@@ -58,9 +58,9 @@ namespace TaleWorlds.Diamond.ChatSystem.Data.Consistent
       // The server object, the session and the chat node row are inserted in that order as
       // separate statements. A failure partway leaves the earlier rows behind, and
       // RemoveChatNodeSession would then throw on the first delete that finds no row.
-      int num1 = await this.SessionManagerQueries.InsertServerObject(sessionKey.Guid, ServerObjectType.ChatNodeSession.ToString()).ExecuteNonQueryAsync();
-      int num2 = await this.SessionManagerQueries.InsertSession(sessionKey, chatNodeId, false).ExecuteNonQueryAsync();
-      int num3 = await this._chatSystemSessionManagerQueries.InsertChatNodeSession(sessionKey, endpoint).ExecuteNonQueryAsync();
+      await this.SessionManagerQueries.InsertServerObject(sessionKey.Guid, ServerObjectType.ChatNodeSession.ToString()).ExecuteNonQueryAsync();
+      await this.SessionManagerQueries.InsertSession(sessionKey, chatNodeId, false).ExecuteNonQueryAsync();
+      await this._chatSystemSessionManagerQueries.InsertChatNodeSession(sessionKey, endpoint).ExecuteNonQueryAsync();
       return new ChatNodeSession(this.Application, this, chatNodeId, sessionKey);
     }
 
@@ -112,7 +112,7 @@ namespace TaleWorlds.Diamond.ChatSystem.Data.Consistent
 
     async Task IChatSystemSessionManager.RemoveChatNodeSession(SessionKey sessionKey)
     {
-      int num1 = await this.SessionManagerQueries.DeleteSessionMessages(sessionKey).ExecuteNonQueryAsync();
+      await this.SessionManagerQueries.DeleteSessionMessages(sessionKey).ExecuteNonQueryAsync();
       // Messages are deleted first and their count is not checked, so a session with no messages
       // is fine. The next three deletes each must hit exactly one row, and a miss throws and
       // leaves the rows after it in place, because each statement runs on its own.
@@ -268,7 +268,7 @@ namespace TaleWorlds.Diamond.ChatSystem.Data.Consistent
       // A new room has no node yet. Guid.Empty as the node session key stands for unassigned until
       // SetChatRoomCreatedOnNode or SetChatRoomRequestedFromNode writes a node.
       ChatRoom chatRoom = new ChatRoom(Guid.NewGuid(), new SessionKey(Guid.Empty), name, ChatRoomState.Created, color);
-      int num = await this._chatSystemSessionManagerQueries.InsertChatRoom(chatRoom.Id, chatRoom.ChatNodeSessionId, chatRoom.Name, chatRoom.State, color).ExecuteNonQueryAsync();
+      await this._chatSystemSessionManagerQueries.InsertChatRoom(chatRoom.Id, chatRoom.ChatNodeSessionId, chatRoom.Name, chatRoom.State, color).ExecuteNonQueryAsync();
       return chatRoom;
     }
 
@@ -276,29 +276,29 @@ namespace TaleWorlds.Diamond.ChatSystem.Data.Consistent
     {
       // Users are deleted before their room, so no user row is left pointing at a room that has
       // gone. Neither row count is checked, and deleting a missing room is silent.
-      int num1 = await this._chatSystemSessionManagerQueries.DeleteChatRoomUsers(chatRoomId).ExecuteNonQueryAsync();
-      int num2 = await this._chatSystemSessionManagerQueries.DeleteChatRoom(chatRoomId).ExecuteNonQueryAsync();
+      await this._chatSystemSessionManagerQueries.DeleteChatRoomUsers(chatRoomId).ExecuteNonQueryAsync();
+      await this._chatSystemSessionManagerQueries.DeleteChatRoom(chatRoomId).ExecuteNonQueryAsync();
     }
 
     async Task IChatSystemSessionManager.SetChatRoomCreatedOnNode(
       SessionKey chatNodeSessionId,
       Guid roomId)
     {
-      int num = await this._chatSystemSessionManagerQueries.UpdateChatRoomAsCreatedOnNode(chatNodeSessionId, roomId).ExecuteNonQueryAsync();
+      await this._chatSystemSessionManagerQueries.UpdateChatRoomAsCreatedOnNode(chatNodeSessionId, roomId).ExecuteNonQueryAsync();
     }
 
     async Task IChatSystemSessionManager.SetChatRoomRequestedFromNode(
       SessionKey chatNodeSessionId,
       Guid roomId)
     {
-      int num = await this._chatSystemSessionManagerQueries.UpdateChatRoomAsRequestedFromNode(chatNodeSessionId, roomId).ExecuteNonQueryAsync();
+      await this._chatSystemSessionManagerQueries.UpdateChatRoomAsRequestedFromNode(chatNodeSessionId, roomId).ExecuteNonQueryAsync();
     }
 
     async Task IChatSystemSessionManager.SetChatRoomState(
       Guid chatRoomId,
       ChatRoomState state)
     {
-      int num = await this._chatSystemSessionManagerQueries.UpdateChatRoomState(chatRoomId, state).ExecuteNonQueryAsync();
+      await this._chatSystemSessionManagerQueries.UpdateChatRoomState(chatRoomId, state).ExecuteNonQueryAsync();
     }
 
     async Task IChatSystemSessionManager.SetChatRoomUserState(
@@ -306,14 +306,14 @@ namespace TaleWorlds.Diamond.ChatSystem.Data.Consistent
       string userName,
       ChatRoomUserState state)
     {
-      int num = await this._chatSystemSessionManagerQueries.UpdateChatRoomUserState(chatRoomId, userName, state).ExecuteNonQueryAsync();
+      await this._chatSystemSessionManagerQueries.UpdateChatRoomUserState(chatRoomId, userName, state).ExecuteNonQueryAsync();
     }
 
     async Task IChatSystemSessionManager.SetUserRequestedToRemoveOnChatRooms(string userName)
     {
       // Users are marked RequestedRemove in every room they belong to rather than deleted, so a
       // later step can act on that state.
-      int num = await this._chatSystemSessionManagerQueries.UpdateChatRoomUserStateForChatRooms(userName, ChatRoomUserState.RequestedRemove).ExecuteNonQueryAsync();
+      await this._chatSystemSessionManagerQueries.UpdateChatRoomUserStateForChatRooms(userName, ChatRoomUserState.RequestedRemove).ExecuteNonQueryAsync();
     }
 
     async Task IChatSystemSessionManager.AddChatRoomUser(
@@ -323,12 +323,12 @@ namespace TaleWorlds.Diamond.ChatSystem.Data.Consistent
     {
       // New members start in the Created state. The insert result is not checked for duplicates
       // here.
-      int num = await this._chatSystemSessionManagerQueries.InsertChatRoomUser(chatRoomId, userName, displayName, ChatRoomUserState.Created).ExecuteNonQueryAsync();
+      await this._chatSystemSessionManagerQueries.InsertChatRoomUser(chatRoomId, userName, displayName, ChatRoomUserState.Created).ExecuteNonQueryAsync();
     }
 
     async Task IChatSystemSessionManager.RemoveChatRoomUser(Guid chatRoomId, string userName)
     {
-      int num = await this._chatSystemSessionManagerQueries.DeleteChatRoomUser(chatRoomId, userName).ExecuteNonQueryAsync();
+      await this._chatSystemSessionManagerQueries.DeleteChatRoomUser(chatRoomId, userName).ExecuteNonQueryAsync();
     }
 
     async Task<string> IChatSystemSessionManager.GetChatNodeEndpoint(
