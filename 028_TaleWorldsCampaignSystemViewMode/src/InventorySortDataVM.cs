@@ -116,8 +116,8 @@ namespace TaleWorlds.CampaignSystem.ViewModelCollection
 			// The comparer array is sized from the SortCategory enum and indexed by its values, so
 			// slots 0-3 must follow the enum's declaration order; a new category needs both an
 			// enum member and a slot here.
-			int num = Enum.GetNames(typeof(InventorySortDataVM.SortCategory)).Length;
-			this._itemComparers = new InventorySortDataVM.ItemComparer[num];
+			int categoryCount = Enum.GetNames(typeof(InventorySortDataVM.SortCategory)).Length;
+			this._itemComparers = new InventorySortDataVM.ItemComparer[categoryCount];
 			this._itemComparers[0] = this._itemNameComparer;
 			this._itemComparers[1] = this._itemTypeComparer;
 			this._itemComparers[2] = this._itemQuantityComparer;
@@ -217,14 +217,14 @@ namespace TaleWorlds.CampaignSystem.ViewModelCollection
 		{
 			public override int Compare(SPItemVM x, SPItemVM y)
 			{
-				int itemObjectTypeSortIndex = CampaignUIHelper.GetItemObjectTypeSortIndex(x.ItemRosterElement.EquipmentElement.Item);
-				int itemObjectTypeSortIndex2 = CampaignUIHelper.GetItemObjectTypeSortIndex(y.ItemRosterElement.EquipmentElement.Item);
+				int xTypeSortIndex = CampaignUIHelper.GetItemObjectTypeSortIndex(x.ItemRosterElement.EquipmentElement.Item);
+				int yTypeSortIndex = CampaignUIHelper.GetItemObjectTypeSortIndex(y.ItemRosterElement.EquipmentElement.Item);
 				// Multiplying by the SortOrder value (-1 or 1) reverses the comparison for
 				// descending, e.g. 3 vs 5 gives -1 ascending and 1 descending.
-				int num = itemObjectTypeSortIndex.CompareTo(itemObjectTypeSortIndex2) * (int)this.sortOrder;
-				if (num != 0)
+				int typeComparison = xTypeSortIndex.CompareTo(yTypeSortIndex) * (int)this.sortOrder;
+				if (typeComparison != 0)
 				{
-					return num;
+					return typeComparison;
 				}
 				// Items of the same type fall back to cost, in the same direction as the primary
 				// key.
@@ -248,10 +248,10 @@ namespace TaleWorlds.CampaignSystem.ViewModelCollection
 			{
 				// Equal counts are ordered by cost so the result does not depend on the list's
 				// prior order for those items.
-				int num = x.ItemCount.CompareTo(y.ItemCount) * (int)this.sortOrder;
-				if (num != 0)
+				int countComparison = x.ItemCount.CompareTo(y.ItemCount) * (int)this.sortOrder;
+				if (countComparison != 0)
 				{
-					return num;
+					return countComparison;
 				}
 				return x.ItemCost.CompareTo(y.ItemCost) * (int)this.sortOrder;
 			}
@@ -261,10 +261,10 @@ namespace TaleWorlds.CampaignSystem.ViewModelCollection
 		{
 			public override int Compare(SPItemVM x, SPItemVM y)
 			{
-				int num = x.ItemCost.CompareTo(y.ItemCost) * (int)this.sortOrder;
-				if (num != 0)
+				int costComparison = x.ItemCost.CompareTo(y.ItemCost) * (int)this.sortOrder;
+				if (costComparison != 0)
 				{
-					return num;
+					return costComparison;
 				}
 				// Equal costs fall back to the item description, following the same direction.
 				return x.ItemDescription.CompareTo(y.ItemDescription) * (int)this.sortOrder;
