@@ -17,7 +17,7 @@ namespace TaleWorlds.MountAndBlade.GauntletUI.Mission.Singleplayer {
 
         private PlayerRoleSelectionVM _dataSource;
 
-        private bool _isLastActiveGameStateActive;
+        private bool _wasActiveStateDisabledByUser;
 
         public override void OnMissionScreenInitialize() {
             base.OnMissionScreenInitialize();
@@ -84,7 +84,7 @@ namespace TaleWorlds.MountAndBlade.GauntletUI.Mission.Singleplayer {
             List<int> remainingFormationIndices) {
             // The previous disabled flag is stored here, but OnSelectionOver always sets the flag
             // to false rather than reading this field back.
-            _isLastActiveGameStateActive = GameStateManager.Current.ActiveStateDisabledByUser;
+            _wasActiveStateDisabledByUser = GameStateManager.Current.ActiveStateDisabledByUser;
             // Input is restricted before the view model is enabled so that no mission input passes
             // through while the selection screen is up.
             _gauntletLayer.InputRestrictions.SetInputRestrictions(true, InputUsageMask.All);
