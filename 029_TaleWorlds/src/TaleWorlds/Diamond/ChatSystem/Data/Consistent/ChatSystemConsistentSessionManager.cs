@@ -32,22 +32,22 @@ namespace TaleWorlds.Diamond.ChatSystem.Data.Consistent
       // from another peer returns null.
       if (session != null)
       {
-        PeerId peerId1 = await session.GetPeerId(DataSelectionPreference.Consistent);
-        if (peerId1 == peerId)
+        PeerId storedPeerId = await session.GetPeerId(DataSelectionPreference.Consistent);
+        if (storedPeerId == peerId)
           return session;
       }
-      return (ISession) null;
+      return null;
     }
 
     public override async Task<ISession> GetSession(SessionKey sessionKey)
     {
-      Session session = (Session) null;
-      object obj = await this.SessionManagerQueries.SelectServerObjectType(sessionKey.Guid, DataSelectionPreference.Consistent).ExecuteScalarAsync();
+      Session session = null;
+      object serverObjectType = await this.SessionManagerQueries.SelectServerObjectType(sessionKey.Guid, DataSelectionPreference.Consistent).ExecuteScalarAsync();
       // A session key only yields a ChatNodeSession when its server object type is stored as the
       // ChatNodeSession name. Any other type, or a missing row, gives null.
-      if (obj != null && (string) obj == ServerObjectType.ChatNodeSession.ToString())
-        session = (Session) new ChatNodeSession(this.Application, (SessionManager) this, sessionKey);
-      return (ISession) session;
+      if (serverObjectType != null && (string) serverObjectType == ServerObjectType.ChatNodeSession.ToString())
+        session = new ChatNodeSession(this.Application, this, sessionKey);
+      return session;
     }
 
     async Task<IChatNodeSession> IChatSystemSessionManager.CheckAndCreateNewChatNodeSession(
@@ -58,40 +58,38 @@ namespace TaleWorlds.Diamond.ChatSystem.Data.Consistent
       // The server object, the session and the chat node row are inserted in that order as
       // separate statements. A failure partway leaves the earlier rows behind, and
       // RemoveChatNodeSession would then throw on the first delete that finds no row.
-      int num1 = await this.SessionManagerQueries.InsertServerObject(sessionKey.Guid, ServerObjectType.ChatNodeSession.ToString()).ExecuteNonQueryAsync();
-      int num2 = await this.SessionManagerQueries.InsertSession(sessionKey, chatNodeId, false).ExecuteNonQueryAsync();
-      int num3 = await this._chatSystemSessionManagerQueries.InsertChatNodeSession(sessionKey, endpoint).ExecuteNonQueryAsync();
-      return (IChatNodeSession) new ChatNodeSession(this.Application, (SessionManager) this, chatNodeId, sessionKey);
+      await this.SessionManagerQueries.InsertServerObject(sessionKey.Guid, ServerObjectType.ChatNodeSession.ToString()).ExecuteNonQueryAsync();
+      await this.SessionManagerQueries.InsertSession(sessionKey, chatNodeId, false).ExecuteNonQueryAsync();
+      await this._chatSystemSessionManagerQueries.InsertChatNodeSession(sessionKey, endpoint).ExecuteNonQueryAsync();
+      return new ChatNodeSession(this.Application, this, chatNodeId, sessionKey);
     }
 
     async Task<IChatNodeSession> IChatSystemSessionManager.GetChatNodeSession(PeerId chatNodeId)
     {
-      ChatNodeSession chatSession = (ChatNodeSession) null;
+      ChatNodeSession chatSession = null;
       // DataSelectionPreference.Any is used here, while GetSession asks for Consistent.
-      object obj = await this.SessionManagerQueries.SelectSessionId(chatNodeId, DataSelectionPreference.Any).ExecuteScalarAsync();
-      if (obj != null)
+      object sessionId = await this.SessionManagerQueries.SelectSessionId(chatNodeId, DataSelectionPreference.Any).ExecuteScalarAsync();
+      if (sessionId != null)
       {
-        byte[] byteArray = (byte[]) obj;
-        SessionKey sessionKey = new SessionKey(byteArray);
-        chatSession = new ChatNodeSession(this.Application, (SessionManager) this, chatNodeId, sessionKey);
+        SessionKey sessionKey = new SessionKey((byte[]) sessionId);
+        chatSession = new ChatNodeSession(this.Application, this, chatNodeId, sessionKey);
       }
-      return (IChatNodeSession) chatSession;
+      return chatSession;
     }
 
-    async Task<IChatNodeSession> IChatSystemSessionManager.GetChatNodeSession(SessionKey farmSessionKey)
+    async Task<IChatNodeSession> IChatSystemSessionManager.GetChatNodeSession(SessionKey chatNodeSessionKey)
     {
-      ChatNodeSession chatSession = (ChatNodeSession) null;
+      ChatNodeSession chatSession = null;
       // The scalar is read as the raw bytes of a session key. A null result means no chat node row
       // matched, and the method then returns null rather than throwing.
-      object obj = await this._chatSystemSessionManagerQueries.SelectChatNodeSessionId(farmSessionKey).ExecuteScalarAsync();
-      if (obj != null)
+      object sessionId = await this._chatSystemSessionManagerQueries.SelectChatNodeSessionId(chatNodeSessionKey).ExecuteScalarAsync();
+      if (sessionId != null)
       {
-        byte[] byteArray = (byte[]) obj;
-        SessionKey sessionKey = new SessionKey(byteArray);
+        SessionKey sessionKey = new SessionKey((byte[]) sessionId);
         // This overload does not pass a peer id to the session, unlike GetChatNodeSession(PeerId).
-        chatSession = new ChatNodeSession(this.Application, (SessionManager) this, sessionKey);
+        chatSession = new ChatNodeSession(this.Application, this, sessionKey);
       }
-      return (IChatNodeSession) chatSession;
+      return chatSession;
     }
 
     async Task<IChatNodeSession[]> IChatSystemSessionManager.GetChatNodeSessions()
@@ -102,10 +100,9 @@ namespace TaleWorlds.Diamond.ChatSystem.Data.Consistent
       {
         // Each row's Id column holds a session key as a byte array. A DBNull value there would
         // fail the cast.
-        byte[] byteArray = (byte[]) selectChatSessionsReader["Id"];
-        SessionKey sessionKey = new SessionKey(byteArray);
-        ChatNodeSession chatNodeSession = new ChatNodeSession(this.Application, (SessionManager) this, sessionKey);
-        chatSessions.Add((IChatNodeSession) chatNodeSession);
+        SessionKey sessionKey = new SessionKey((byte[]) selectChatSessionsReader["Id"]);
+        ChatNodeSession chatNodeSession = new ChatNodeSession(this.Application, this, sessionKey);
+        chatSessions.Add(chatNodeSession);
       }
       // Readers are closed only on the normal path. An exception inside the loop leaves this
       // reader open until it is collected.
@@ -115,7 +112,7 @@ namespace TaleWorlds.Diamond.ChatSystem.Data.Consistent
 
     async Task IChatSystemSessionManager.RemoveChatNodeSession(SessionKey sessionKey)
     {
-      int num1 = await this.SessionManagerQueries.DeleteSessionMessages(sessionKey).ExecuteNonQueryAsync();
+      await this.SessionManagerQueries.DeleteSessionMessages(sessionKey).ExecuteNonQueryAsync();
       // Messages are deleted first and their count is not checked, so a session with no messages
       // is fine. The next three deletes each must hit exactly one row, and a miss throws and
       // leaves the rows after it in place, because each statement runs on its own.
@@ -136,10 +133,10 @@ namespace TaleWorlds.Diamond.ChatSystem.Data.Consistent
         Guid id = new Guid((byte[]) selectChatRoomsReader["Id"]);
         SessionKey chatNodeSessionId = new SessionKey((byte[]) selectChatRoomsReader["ChatNode_Session_Id"]);
         string name = (string) selectChatRoomsReader["Name"];
-        string s = (string) selectChatRoomsReader["State"];
+        string stateName = (string) selectChatRoomsReader["State"];
         // State is stored as the enum member name. A value that is not a member of ChatRoomState
         // makes Enum.Parse throw and aborts the whole listing.
-        ChatRoomState state = (ChatRoomState) Enum.Parse(typeof (ChatRoomState), s);
+        ChatRoomState state = (ChatRoomState) Enum.Parse(typeof (ChatRoomState), stateName);
         string color = (string) selectChatRoomsReader["Color"];
         chatRooms.Add(new ChatRoom(id, chatNodeSessionId, name, state, color));
       }
@@ -163,8 +160,8 @@ namespace TaleWorlds.Diamond.ChatSystem.Data.Consistent
           continue;
         Guid id = new Guid((byte[]) selectChatRoomsReader["Id"]);
         string name = (string) selectChatRoomsReader["Name"];
-        string s = (string) selectChatRoomsReader["State"];
-        ChatRoomState state = (ChatRoomState) Enum.Parse(typeof (ChatRoomState), s);
+        string stateName = (string) selectChatRoomsReader["State"];
+        ChatRoomState state = (ChatRoomState) Enum.Parse(typeof (ChatRoomState), stateName);
         string color = (string) selectChatRoomsReader["Color"];
         chatRooms.Add(new ChatRoom(id, chatNodeSessionId, name, state, color));
       }
@@ -181,12 +178,12 @@ namespace TaleWorlds.Diamond.ChatSystem.Data.Consistent
       if (!await selectChatRoomsReader.ReadAsync())
       {
         selectChatRoomsReader.Close();
-        return (ChatRoom) null;
+        return null;
       }
       SessionKey chatNodeSessionId = new SessionKey((byte[]) selectChatRoomsReader["ChatNode_Session_Id"]);
       string name = (string) selectChatRoomsReader["Name"];
-      string s = (string) selectChatRoomsReader["State"];
-      ChatRoomState state = (ChatRoomState) Enum.Parse(typeof (ChatRoomState), s);
+      string stateName = (string) selectChatRoomsReader["State"];
+      ChatRoomState state = (ChatRoomState) Enum.Parse(typeof (ChatRoomState), stateName);
       string color = (string) selectChatRoomsReader["Color"];
       selectChatRoomsReader.Close();
       return new ChatRoom(id, chatNodeSessionId, name, state, color);
@@ -194,7 +191,7 @@ namespace TaleWorlds.Diamond.ChatSystem.Data.Consistent
 
     async Task<ChatRoom> IChatSystemSessionManager.GetChatRoomByName(string name)
     {
-      ChatRoom room = (ChatRoom) null;
+      ChatRoom room = null;
       DbDataReader reader = await this._chatSystemSessionManagerQueries.SelectChatRoomByName(name).ExecuteReaderAsync();
       // HasRows guards the read, so an unknown name returns null. Only the first matching row is
       // used when names repeat.
@@ -203,8 +200,8 @@ namespace TaleWorlds.Diamond.ChatSystem.Data.Consistent
         await reader.ReadAsync();
         Guid id = new Guid((byte[]) reader["Id"]);
         SessionKey chatNodeSessionId = new SessionKey((byte[]) reader["ChatNode_Session_Id"]);
-        string s = (string) reader["State"];
-        ChatRoomState state = (ChatRoomState) Enum.Parse(typeof (ChatRoomState), s);
+        string stateName = (string) reader["State"];
+        ChatRoomState state = (ChatRoomState) Enum.Parse(typeof (ChatRoomState), stateName);
         string color = (string) reader["Color"];
         room = new ChatRoom(id, chatNodeSessionId, name, state, color);
       }
@@ -239,8 +236,8 @@ namespace TaleWorlds.Diamond.ChatSystem.Data.Consistent
       {
         string userName = (string) selectChatRoomPlayersReader["User_Name"];
         string displayName = (string) selectChatRoomPlayersReader["Display_Name"];
-        string s = (string) selectChatRoomPlayersReader["State"];
-        ChatRoomUserState state = (ChatRoomUserState) Enum.Parse(typeof (ChatRoomUserState), s);
+        string stateName = (string) selectChatRoomPlayersReader["State"];
+        ChatRoomUserState state = (ChatRoomUserState) Enum.Parse(typeof (ChatRoomUserState), stateName);
         roomUserList.Add(new ChatRoomUser(chatRoomId, userName, displayName, state));
       }
       selectChatRoomPlayersReader.Close();
@@ -271,7 +268,7 @@ namespace TaleWorlds.Diamond.ChatSystem.Data.Consistent
       // A new room has no node yet. Guid.Empty as the node session key stands for unassigned until
       // SetChatRoomCreatedOnNode or SetChatRoomRequestedFromNode writes a node.
       ChatRoom chatRoom = new ChatRoom(Guid.NewGuid(), new SessionKey(Guid.Empty), name, ChatRoomState.Created, color);
-      int num = await this._chatSystemSessionManagerQueries.InsertChatRoom(chatRoom.Id, chatRoom.ChatNodeSessionId, chatRoom.Name, chatRoom.State, color).ExecuteNonQueryAsync();
+      await this._chatSystemSessionManagerQueries.InsertChatRoom(chatRoom.Id, chatRoom.ChatNodeSessionId, chatRoom.Name, chatRoom.State, color).ExecuteNonQueryAsync();
       return chatRoom;
     }
 
@@ -279,29 +276,29 @@ namespace TaleWorlds.Diamond.ChatSystem.Data.Consistent
     {
       // Users are deleted before their room, so no user row is left pointing at a room that has
       // gone. Neither row count is checked, and deleting a missing room is silent.
-      int num1 = await this._chatSystemSessionManagerQueries.DeleteChatRoomUsers(chatRoomId).ExecuteNonQueryAsync();
-      int num2 = await this._chatSystemSessionManagerQueries.DeleteChatRoom(chatRoomId).ExecuteNonQueryAsync();
+      await this._chatSystemSessionManagerQueries.DeleteChatRoomUsers(chatRoomId).ExecuteNonQueryAsync();
+      await this._chatSystemSessionManagerQueries.DeleteChatRoom(chatRoomId).ExecuteNonQueryAsync();
     }
 
     async Task IChatSystemSessionManager.SetChatRoomCreatedOnNode(
       SessionKey chatNodeSessionId,
       Guid roomId)
     {
-      int num = await this._chatSystemSessionManagerQueries.UpdateChatRoomAsCreatedOnNode(chatNodeSessionId, roomId).ExecuteNonQueryAsync();
+      await this._chatSystemSessionManagerQueries.UpdateChatRoomAsCreatedOnNode(chatNodeSessionId, roomId).ExecuteNonQueryAsync();
     }
 
     async Task IChatSystemSessionManager.SetChatRoomRequestedFromNode(
       SessionKey chatNodeSessionId,
       Guid roomId)
     {
-      int num = await this._chatSystemSessionManagerQueries.UpdateChatRoomAsRequestedFromNode(chatNodeSessionId, roomId).ExecuteNonQueryAsync();
+      await this._chatSystemSessionManagerQueries.UpdateChatRoomAsRequestedFromNode(chatNodeSessionId, roomId).ExecuteNonQueryAsync();
     }
 
     async Task IChatSystemSessionManager.SetChatRoomState(
       Guid chatRoomId,
       ChatRoomState state)
     {
-      int num = await this._chatSystemSessionManagerQueries.UpdateChatRoomState(chatRoomId, state).ExecuteNonQueryAsync();
+      await this._chatSystemSessionManagerQueries.UpdateChatRoomState(chatRoomId, state).ExecuteNonQueryAsync();
     }
 
     async Task IChatSystemSessionManager.SetChatRoomUserState(
@@ -309,14 +306,14 @@ namespace TaleWorlds.Diamond.ChatSystem.Data.Consistent
       string userName,
       ChatRoomUserState state)
     {
-      int num = await this._chatSystemSessionManagerQueries.UpdateChatRoomUserState(chatRoomId, userName, state).ExecuteNonQueryAsync();
+      await this._chatSystemSessionManagerQueries.UpdateChatRoomUserState(chatRoomId, userName, state).ExecuteNonQueryAsync();
     }
 
     async Task IChatSystemSessionManager.SetUserRequestedToRemoveOnChatRooms(string userName)
     {
       // Users are marked RequestedRemove in every room they belong to rather than deleted, so a
       // later step can act on that state.
-      int num = await this._chatSystemSessionManagerQueries.UpdateChatRoomUserStateForChatRooms(userName, ChatRoomUserState.RequestedRemove).ExecuteNonQueryAsync();
+      await this._chatSystemSessionManagerQueries.UpdateChatRoomUserStateForChatRooms(userName, ChatRoomUserState.RequestedRemove).ExecuteNonQueryAsync();
     }
 
     async Task IChatSystemSessionManager.AddChatRoomUser(
@@ -326,12 +323,12 @@ namespace TaleWorlds.Diamond.ChatSystem.Data.Consistent
     {
       // New members start in the Created state. The insert result is not checked for duplicates
       // here.
-      int num = await this._chatSystemSessionManagerQueries.InsertChatRoomUser(chatRoomId, userName, displayName, ChatRoomUserState.Created).ExecuteNonQueryAsync();
+      await this._chatSystemSessionManagerQueries.InsertChatRoomUser(chatRoomId, userName, displayName, ChatRoomUserState.Created).ExecuteNonQueryAsync();
     }
 
     async Task IChatSystemSessionManager.RemoveChatRoomUser(Guid chatRoomId, string userName)
     {
-      int num = await this._chatSystemSessionManagerQueries.DeleteChatRoomUser(chatRoomId, userName).ExecuteNonQueryAsync();
+      await this._chatSystemSessionManagerQueries.DeleteChatRoomUser(chatRoomId, userName).ExecuteNonQueryAsync();
     }
 
     async Task<string> IChatSystemSessionManager.GetChatNodeEndpoint(
