@@ -24,7 +24,7 @@ public class FaceGen__TaleWorlds_MountAndBlade_ViewModelCollection_FaceGenerator
     public override void SetAttributes()
     {
         base.SetAttributes();
-        base.HorizontalAlignment = (TaleWorlds.GauntletUI.HorizontalAlignment)2;
+        base.HorizontalAlignment = TaleWorlds.GauntletUI.HorizontalAlignment.Right;
         base.MarginTop = 14f;
     }
 
