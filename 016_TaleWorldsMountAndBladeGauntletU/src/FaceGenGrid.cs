@@ -49,50 +49,50 @@ public class FaceGen__TaleWorlds_MountAndBlade_ViewModelCollection_FaceGenVM_Dep
 
     public void SetAttributes()
     {
-        this.WidthSizePolicy = (TaleWorlds.GauntletUI.SizePolicy)1;
-        this.HeightSizePolicy = (TaleWorlds.GauntletUI.SizePolicy)1;
-        this.StackLayout.LayoutMethod = (TaleWorlds.GauntletUI.LayoutMethod)1;
+        this.WidthSizePolicy = TaleWorlds.GauntletUI.SizePolicy.StretchToParent;
+        this.HeightSizePolicy = TaleWorlds.GauntletUI.SizePolicy.StretchToParent;
+        this.StackLayout.LayoutMethod = TaleWorlds.GauntletUI.LayoutMethod.HorizontalRightToLeft;
         // Child widgets in this panel are laid out without the custom scale.
         this.DoNotUseCustomScaleAndChildren = true;
-        _widget_0.WidthSizePolicy = (TaleWorlds.GauntletUI.SizePolicy)0;
-        _widget_0.HeightSizePolicy = (TaleWorlds.GauntletUI.SizePolicy)1;
+        _widget_0.WidthSizePolicy = TaleWorlds.GauntletUI.SizePolicy.Fixed;
+        _widget_0.HeightSizePolicy = TaleWorlds.GauntletUI.SizePolicy.StretchToParent;
         _widget_0.SuggestedWidth = 8f;
-        _widget_0.HorizontalAlignment = (TaleWorlds.GauntletUI.HorizontalAlignment)2;
-        _widget_0.VerticalAlignment = (TaleWorlds.GauntletUI.VerticalAlignment)1;
+        _widget_0.HorizontalAlignment = TaleWorlds.GauntletUI.HorizontalAlignment.Right;
+        _widget_0.VerticalAlignment = TaleWorlds.GauntletUI.VerticalAlignment.Center;
         _widget_0.MarginTop = 15f;
         _widget_0.MarginBottom = 15f;
-        _widget_0.AlignmentAxis = (TaleWorlds.GauntletUI.AlignmentAxis)1;
+        _widget_0.AlignmentAxis = TaleWorlds.GauntletUI.AlignmentAxis.Vertical;
         // The handle must be a child of the scrollbar; it is created under it in CreateWidgets.
         _widget_0.Handle = _widget_0_1;
         _widget_0.MaxValue = 100f;
         _widget_0.MinValue = 0f;
-        _widget_0_0.WidthSizePolicy = (TaleWorlds.GauntletUI.SizePolicy)0;
-        _widget_0_0.HeightSizePolicy = (TaleWorlds.GauntletUI.SizePolicy)1;
+        _widget_0_0.WidthSizePolicy = TaleWorlds.GauntletUI.SizePolicy.Fixed;
+        _widget_0_0.HeightSizePolicy = TaleWorlds.GauntletUI.SizePolicy.StretchToParent;
         _widget_0_0.SuggestedWidth = 4f;
-        _widget_0_0.HorizontalAlignment = (TaleWorlds.GauntletUI.HorizontalAlignment)1;
+        _widget_0_0.HorizontalAlignment = TaleWorlds.GauntletUI.HorizontalAlignment.Center;
         _widget_0_0.Sprite = base.Context.SpriteData.GetSprite("BlankWhiteSquare_9");
         _widget_0_0.Color = new TaleWorlds.Library.Color(0.3529412f, 0.2509804f, 0.2f, 1f);
         _widget_0_0.AlphaFactor = 0.2f;
-        _widget_0_1.WidthSizePolicy = (TaleWorlds.GauntletUI.SizePolicy)0;
-        _widget_0_1.HeightSizePolicy = (TaleWorlds.GauntletUI.SizePolicy)0;
+        _widget_0_1.WidthSizePolicy = TaleWorlds.GauntletUI.SizePolicy.Fixed;
+        _widget_0_1.HeightSizePolicy = TaleWorlds.GauntletUI.SizePolicy.Fixed;
         _widget_0_1.SuggestedHeight = 10f;
         _widget_0_1.SuggestedWidth = 8f;
-        _widget_0_1.HorizontalAlignment = (TaleWorlds.GauntletUI.HorizontalAlignment)1;
+        _widget_0_1.HorizontalAlignment = TaleWorlds.GauntletUI.HorizontalAlignment.Center;
         _widget_0_1.Brush = base.Context.GetBrush("FaceGen.Scrollbar.Handle");
-        _widget_1.WidthSizePolicy = (TaleWorlds.GauntletUI.SizePolicy)1;
-        _widget_1.HeightSizePolicy = (TaleWorlds.GauntletUI.SizePolicy)1;
+        _widget_1.WidthSizePolicy = TaleWorlds.GauntletUI.SizePolicy.StretchToParent;
+        _widget_1.HeightSizePolicy = TaleWorlds.GauntletUI.SizePolicy.StretchToParent;
         // The panel scrolls the grid inside the clip rectangle and drives the scrollbar created
         // above, hiding the bar when everything fits.
         _widget_1.AutoHideScrollBars = true;
         _widget_1.ClipRect = _widget_1_0;
         _widget_1.InnerPanel = _widget_1_0_0;
         _widget_1.VerticalScrollbar = _widget_0;
-        _widget_1_0.WidthSizePolicy = (TaleWorlds.GauntletUI.SizePolicy)1;
-        _widget_1_0.HeightSizePolicy = (TaleWorlds.GauntletUI.SizePolicy)1;
+        _widget_1_0.WidthSizePolicy = TaleWorlds.GauntletUI.SizePolicy.StretchToParent;
+        _widget_1_0.HeightSizePolicy = TaleWorlds.GauntletUI.SizePolicy.StretchToParent;
         _widget_1_0.ClipContents = true;
-        _widget_1_0_0.WidthSizePolicy = (TaleWorlds.GauntletUI.SizePolicy)2;
-        _widget_1_0_0.HeightSizePolicy = (TaleWorlds.GauntletUI.SizePolicy)2;
-        _widget_1_0_0.HorizontalAlignment = (TaleWorlds.GauntletUI.HorizontalAlignment)1;
+        _widget_1_0_0.WidthSizePolicy = TaleWorlds.GauntletUI.SizePolicy.CoverChildren;
+        _widget_1_0_0.HeightSizePolicy = TaleWorlds.GauntletUI.SizePolicy.CoverChildren;
+        _widget_1_0_0.HorizontalAlignment = TaleWorlds.GauntletUI.HorizontalAlignment.Center;
         // Five 112-unit columns make the grid 560 units wide, so a list of 12 styles fills three
         // rows, the last with two tiles.
         _widget_1_0_0.ColumnCount = 5;
@@ -101,13 +101,13 @@ public class FaceGen__TaleWorlds_MountAndBlade_ViewModelCollection_FaceGenVM_Dep
         // Gradient overlay at the bottom edge; it ignores input so that clicks pass through to the
         // tiles below it.
         _widget_1_1.DoNotAcceptEvents = true;
-        _widget_1_1.WidthSizePolicy = (TaleWorlds.GauntletUI.SizePolicy)0;
-        _widget_1_1.HeightSizePolicy = (TaleWorlds.GauntletUI.SizePolicy)0;
+        _widget_1_1.WidthSizePolicy = TaleWorlds.GauntletUI.SizePolicy.Fixed;
+        _widget_1_1.HeightSizePolicy = TaleWorlds.GauntletUI.SizePolicy.Fixed;
         _widget_1_1.SuggestedWidth = 576f;
         _widget_1_1.SuggestedHeight = 57f;
-        _widget_1_1.HorizontalAlignment = (TaleWorlds.GauntletUI.HorizontalAlignment)2;
+        _widget_1_1.HorizontalAlignment = TaleWorlds.GauntletUI.HorizontalAlignment.Right;
         _widget_1_1.PositionXOffset = 13f;
-        _widget_1_1.VerticalAlignment = (TaleWorlds.GauntletUI.VerticalAlignment)2;
+        _widget_1_1.VerticalAlignment = TaleWorlds.GauntletUI.VerticalAlignment.Bottom;
         _widget_1_1.Sprite = base.Context.SpriteData.GetSprite("General\\CharacterCreation\\character_creation_scroll_gradient");
     }
 
