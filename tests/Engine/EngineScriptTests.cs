@@ -235,7 +235,7 @@ namespace Tests.Engine
         }
 
         [Fact]
-        public void BasicCritterAIWithOnePointKeepsIt()
+        public async Task BasicCritterAIWithOnePointKeepsIt()
         {
             Scene scene = Scene.CreateNewScene(true);
             BasicCritterAI ai = AddScript<BasicCritterAI>(GameEntity.CreateEmpty(scene));
@@ -245,7 +245,8 @@ namespace Tests.Engine
 
             ai.ReadTags();
             ai.DecideNextTarget();
-            Assert.True(Task.Run(ai.DecideNextTarget).Wait(5000));
+            Task decide = Task.Run(ai.DecideNextTarget);
+            Assert.Same(decide, await Task.WhenAny(decide, Task.Delay(5000)));
             Assert.Equal(1f, ai.DirectionToGo().x, 4);
         }
     }
