@@ -4,7 +4,7 @@ namespace Microsoft.CodeAnalysis
     /// Marks types the compiler embeds in this assembly, so consumers do not treat them as public
     /// API.
     /// </summary>
-    internal sealed class EmbeddedAttribute : System.Attribute
+    internal sealed partial class EmbeddedAttribute : System.Attribute
     {
     }
 }

@@ -6,7 +6,7 @@ namespace Microsoft.CodeAnalysis
 	/// Marks compiler-embedded types.
 	/// </summary>
 	[Embedded]
-	internal sealed class EmbeddedAttribute : Attribute
+	internal sealed partial class EmbeddedAttribute : Attribute
 	{
 	}
 }

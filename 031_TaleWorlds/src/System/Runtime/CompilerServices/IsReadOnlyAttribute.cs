@@ -4,5 +4,5 @@ namespace System.Runtime.CompilerServices
     /// Declared locally so readonly struct and in-parameter metadata can be emitted under .NET
     /// Standard 2.0.
     /// </summary>
-    internal sealed class IsReadOnlyAttribute : Attribute {}
+    internal sealed partial class IsReadOnlyAttribute : Attribute {}
 }

@@ -6,6 +6,6 @@ namespace System.Runtime.CompilerServices
     /// Marks readonly structs for the compiler.
     /// </summary>
     [AttributeUsage(AttributeTargets.Struct, AllowMultiple = false, Inherited = false)]
-    internal sealed class IsReadOnlyAttribute : Attribute
+    internal sealed partial class IsReadOnlyAttribute : Attribute
     { }
 }
